@@ -93,7 +93,7 @@ namespace framservice
              
             }
         }
-        public static OutPutData ServiceHessianMethodCall(object[] inputs) 
+        public static OutPutData ServiceHessianMethodCall(params object[] inputs) 
         {
             ServiceInstance();
             OutPutData outputData = null;

@@ -1,7 +1,4 @@
 using Com.Obvivio.PubSystem.Api;
-using Com.Obvivio.PubSystem.Common.Cache;
-using Com.Obvivio.PubSystem.Common.pub;
-using com.obvivio.his.client.common;
 using com.obvivio.his.model.common;
 using com.obvivio.his.model.dto;
 using System.Web;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Com.Obvivio.PubSystem.Common.Resource;
 
 namespace Com.Obvivio.PubSystem.Common.Exceptions
 {

@@ -18,15 +18,11 @@ namespace Com.Obvivio.PubSystem.Common.Handler
     using System.Reflection.Emit;
     using Newtonsoft.Json;
     using com.obvivio.his.model;
-    using com.obvivio.his.model.emr.redis;
     using com.obvivio.his.model.emr.ext;
     using System.Collections;
     using Com.Obvivio.PubSystem.Common.Sevicetransfer;
     using com.obvivio.his.model.common;
     using Com.Obvivio.PubSystem.Common.Exceptions;
-    using com.obvivio.his.model.emr.wzms.dto;
-    using com.obvivio.his.model.emr.testdto;
-    using com.obvivio.his.model.emr.temp;
     using System.Linq;
     using com.obvivio.his.model.emr.dto;
     using System.IO.Compression;

@@ -9,7 +9,6 @@ using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Util;
 using System.Security.Cryptography;
-using com.obvivio.his.model.extdto;
 using com.obvivio.his.model.emr.dto;
 
 namespace Com.Obvivio.PubSystem.Common.Handler

@@ -66,7 +66,8 @@ namespace Com.Obvivio.PubSystem.Common.Logs
                 // Only the first caller's object is kept; later arguments to GetLogger are
                 // ignored.
                 obj = o;
-                // Creates empty log files up front so later appends find them in place.
+                // Creates the log folder, then empty log files up front so later appends find them in place.
+                _instance.CheckLogPath();
                 if (!File.Exists(_instance._errorsfilename))
                 {
                     File.Create(_instance._errorsfilename).Close();

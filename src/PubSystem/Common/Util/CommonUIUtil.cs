@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Text;
 using Com.Obvivio.PubSystem.Api;
 using Com.Obvivio.PubSystem.Apiimpl;
-using Com.Obvivio.PubSystem.Common.Util.SecurrityUtil;
 using com.obvivio.his.model.dto;
 
 namespace Com.Obvivio.PubSystem.Common.Util

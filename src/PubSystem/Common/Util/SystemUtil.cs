@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using Com.Obvivio.OutpatientEMR.Entity.Common;
+
+namespace Com.Obvivio.PubSystem.Common.Util
+{
+    /// <summary>
+    /// 进程级系统信息：客户端目录下 config.ini 的配置（服务器地址等）、登录用户与系统参数
+    /// </summary>
+    public class SystemUtil
+    {
+        public static IniFile ini = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini"));
+
+        /// <summary>
+        /// 当前服务器地址：[SERVER-URL] 第一个地址
+        /// </summary>
+        public static string url = ini.IniReadValue("SERVER-URL", "1");
+        public static int urlSize = GetServerUrls().Count;
+        public static string clientVersion = ini.IniReadValue("SYSTEM", "VERSION");
+        public static string secondPath = ini.IniReadValue("SYSTEM", "SECONDPATH");
+        public static string IPAddress = getIp();
+
+        /// <summary>
+        /// 登录用户，退出时为 null
+        /// </summary>
+        public static UserEntity LoginUser;
+
+        /// <summary>
+        /// 登录员工编号、登录科室编号
+        /// </summary>
+        public static int userId;
+        public static int deptId;
+
+        /// <summary>
+        /// 本次登录日志流水号（XT_XTRZ00）
+        /// </summary>
+        public static long lsh000;
+
+        public static string jzbrmfh;
+
+        /// <summary>
+        /// 系统参数：参数名 -> 参数值
+        /// </summary>
+        public static Hashtable SystemParameters = new Hashtable();
+
+        /// <summary>
+        /// [SERVER-URL] 节按 1、2、3… 顺序配置的服务器地址
+        /// </summary>
+        public static ArrayList GetServerUrls()
+        {
+            ArrayList urls = new ArrayList();
+            for (int i = 1; ini.IniReadValue("SERVER-URL", i.ToString()) != ""; i++)
+            {
+                urls.Add(ini.IniReadValue("SERVER-URL", i.ToString()));
+            }
+            return urls;
+        }
+
+        /// <summary>
+        /// 服务器地址模式：0 顺序切换，1 由服务器分配
+        /// </summary>
+        public static string GetServerAddressMode()
+        {
+            return ini.IniReadValue("SYSTEM", "ADDRESSMODE");
+        }
+
+        public static bool HaveBackFunctionNameById(string functionId)
+        {
+            return !string.IsNullOrEmpty(functionId);
+        }
+
+        public static string getSystemTrackProcess()
+        {
+            return ini.IniReadValue("SYSTEM", "TODB");
+        }
+
+        public static string getIp()
+        {
+            foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                foreach (UnicastIPAddressInformation address in nic.GetIPProperties().UnicastAddresses)
+                {
+                    if (address.Address.AddressFamily == AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(address.Address))
+                    {
+                        return address.Address.ToString();
+                    }
+                }
+            }
+            return "127.0.0.1";
+        }
+
+        public static string getMac()
+        {
+            foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.GetPhysicalAddress().GetAddressBytes().Length > 0)
+                {
+                    return nic.GetPhysicalAddress().ToString();
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// 取系统参数，未设置时返回空串
+        /// </summary>
+        public static string GetSystemParameter(string name)
+        {
+            return GetSystemParameter(name, "");
+        }
+
+        /// <summary>
+        /// 取系统参数，未设置时返回默认值
+        /// </summary>
+        public static string GetSystemParameter(string name, string defaultValue)
+        {
+            object value = SystemParameters[name];
+            return value == null ? defaultValue : value.ToString();
+        }
+    }
+}

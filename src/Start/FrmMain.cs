@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Com.Obvivio.OutpatientEMR.Entity.Common;
+using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.Util;
+
+namespace Com.Obvivio.PubSystem.Start
+{
+    /// <summary>
+    /// 主窗口：登录用户、科室、角色与权限、服务器、空闲时间；修改密码、退出登录；各对话框的入口
+    /// </summary>
+    public class FrmMain : Form
+    {
+        public Label lblUser = new Label();
+        public Label lblServer = new Label();
+        public Label lblIdle = new Label();
+        public ListBox lstRoles = new ListBox();
+        public ListView lvDialogs = new ListView();
+        public Button btnPassword = new Button();
+        public Button btnSignOut = new Button();
+        private Timer timer = new Timer();
+
+        /// <summary>
+        /// 用户选择了退出登录（而不是关闭程序）
+        /// </summary>
+        public bool SignedOut;
+
+        public FrmMain()
+        {
+            UserEntity user = SystemUtil.LoginUser;
+            Text = "医生工作站 - " + user.UserName;
+            ClientSize = new Size(560, 420);
+            StartPosition = FormStartPosition.CenterScreen;
+            lblUser.SetBounds(12, 12, 536, 20);
+            lblUser.Text = "用户：" + user.UserName + "（" + user.CardNumber + "）  科室：" + user.Department.DeptName
+                + "  职务：" + (user.Duty == null ? "" : user.Duty.DutyName);
+            lblServer.SetBounds(12, 36, 536, 20);
+            lblIdle.SetBounds(12, 60, 536, 20);
+            lstRoles.SetBounds(12, 86, 260, 280);
+            foreach (RoleEntity role in user.RoleList)
+            {
+                lstRoles.Items.Add("角色：" + role.RoleName + "（" + role.RoleId + "）");
+                foreach (RoleRightEntity right in role.RightList)
+                {
+                    lstRoles.Items.Add("    权限：" + right.SubSystemId + " " + right.PlugInId);
+                }
+            }
+            foreach (DepartmentRightEntity dept in user.DeptRightList)
+            {
+                lstRoles.Items.Add("可登录科室：" + dept.DeptName);
+            }
+            lvDialogs.SetBounds(288, 86, 260, 280);
+            lvDialogs.View = View.List;
+            lvDialogs.ItemActivate += (s, e) => ((Action)lvDialogs.SelectedItems[0].Tag)();
+            btnPassword.Text = "修改密码";
+            btnPassword.SetBounds(12, 378, 100, 30);
+            btnPassword.Click += (s, e) => new FrmChangePassword().ShowDialog(this);
+            btnSignOut.Text = "退出登录";
+            btnSignOut.SetBounds(448, 378, 100, 30);
+            btnSignOut.Click += btnSignOut_Click;
+            Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lstRoles, lvDialogs, btnPassword, btnSignOut });
+            timer.Interval = 1000;
+            timer.Tick += (s, e) => ShowStatus();
+            timer.Start();
+            ShowStatus();
+        }
+
+        /// <summary>
+        /// 加入一个对话框入口，双击打开
+        /// </summary>
+        public void AddDialog(string name, Action open)
+        {
+            lvDialogs.Items.Add(new ListViewItem(name) { Tag = open });
+        }
+
+        private void ShowStatus()
+        {
+            lblServer.Text = "服务器：" + (framservice.ServiceGetMethodInfo.effectiveServerAddress ?? SystemUtil.url + "（未连接）");
+            lblIdle.Text = "空闲：" + new SystemAutoLock().GetLastInputTime() / 1000 + " 秒";
+        }
+
+        private void btnSignOut_Click(object sender, EventArgs e)
+        {
+            new UserHandler().Logout();
+            CommonUIUtil.GetUserService().setUserContext(null);
+            SystemUtil.userId = 0;
+            SystemUtil.deptId = 0;
+            SignedOut = true;
+            Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            timer.Stop();
+            base.OnFormClosed(e);
+        }
+    }
+}

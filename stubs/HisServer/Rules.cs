@@ -1,0 +1,252 @@
+// Stand-in for the hospital's business server: answers each functionId by one rule of rules.txt run on the database.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using hessiancsharp.io;
+using OracleLite;
+
+namespace HisServer
+{
+    /// <summary>
+    /// A rule line: functionId | kind | statement or table | reply key (optional, default: the request DTO's key).
+    /// Kinds: query/insert/update/delete on a table (default: the one the request DTO names, Xt_xtrz00ExtDTO -> XT_XTRZ00;
+    /// update takes "TABLE KEY1,KEY2"); list, one, merge, value, exec, refuse run one SQL statement whose :names are bound
+    /// from the request's fields. list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's
+    /// columns put over it; value: the first column of the first row; exec: the count of rows changed; refuse: a row found
+    /// refuses the request with its first column as the message, else the request DTO comes back.
+    /// </summary>
+    public class Rules
+    {
+        private readonly Dictionary<string, string[]> rules = new Dictionary<string, string[]>();
+        private readonly string connectionString;
+
+        public Rules(string file, string connectionString)
+        {
+            this.connectionString = connectionString;
+            foreach (string line in File.ReadAllLines(file))
+            {
+                if (line.Trim().Length > 0 && !line.StartsWith("#"))
+                {
+                    string[] parts = line.Split('|').Select(p => p.Trim()).ToArray();
+                    rules[parts[0]] = parts.Skip(1).ToArray();
+                }
+            }
+        }
+
+        public CHessianMap Serve(string functionId, Hashtable parameters)
+        {
+            CHessianMap reply = new CHessianMap("com.obvivio.his.model.common.OutPutData");
+            Hashtable beanMap = new Hashtable();
+            reply["beanMap"] = beanMap;
+            reply["functionID"] = functionId;
+            reply["result"] = 0;
+            try
+            {
+                if (functionId == "PT_BACK_INPUTMETHOD_000")
+                {
+                    reply["dataList"] = new ArrayList { ToRsData(Run((string)parameters["SQL"], new Hashtable(), true)) };
+                    return reply;
+                }
+                string[] rule;
+                if (!rules.TryGetValue(functionId, out rule))
+                {
+                    throw new Exception("服务端没有功能号“" + functionId + "”");
+                }
+                string key = null;
+                CHessianMap dto = null;
+                Hashtable values = new Hashtable(StringComparer.OrdinalIgnoreCase);
+                foreach (DictionaryEntry entry in parameters)
+                {
+                    values[entry.Key] = entry.Value;
+                    CHessianMap map = entry.Value as CHessianMap;
+                    if (map != null && !string.IsNullOrEmpty(map.TypeName))
+                    {
+                        key = (string)entry.Key;
+                        dto = map;
+                        foreach (DictionaryEntry field in map)
+                        {
+                            values[field.Key] = field.Value;
+                        }
+                    }
+                }
+                if (rule.Length > 2 && rule[2] != "")
+                {
+                    key = rule[2];
+                }
+                beanMap[key] = Apply(rule[0], rule[1], dto, values);
+            }
+            catch (Exception e)
+            {
+                reply["result"] = -1;
+                reply["exceptionType"] = "ServiceException";
+                reply["describe"] = e.Message;
+                reply["exceptionMsg"] = e.ToString();
+            }
+            return reply;
+        }
+
+        private object Apply(string kind, string text, CHessianMap dto, Hashtable values)
+        {
+            string table = text.Split(' ')[0];
+            if (table == "" && dto != null)
+            {
+                table = Regex.Replace(dto.TypeName.Substring(dto.TypeName.LastIndexOf('.') + 1), "(Ext)?DTO$", "").ToUpper();
+            }
+            List<string> fields = dto == null ? new List<string>()
+                : dto.Keys.Cast<string>().Where(f => dto[f] != null && !(dto[f] is ICollection)).ToList();
+            switch (kind)
+            {
+                case "query":
+                    return ToDtos(Run("select * from " + table + Where(fields, " and "), values, true), dto);
+                case "insert":
+                    return Run("insert into " + table + "(" + string.Join(",", fields) + ") values(" + string.Join(",", fields.Select(f => ":" + f)) + ")", values, false).Rows[0][0];
+                case "update":
+                    string[] keys = text.Substring(table.Length).Trim().Split(',');
+                    List<string> sets = fields.Where(f => !keys.Contains(f, StringComparer.OrdinalIgnoreCase)).ToList();
+                    return Run("update " + table + " set " + string.Join(",", sets.Select(f => f + "=:" + f)) + Where(keys.ToList(), " and "), values, false).Rows[0][0];
+                case "delete":
+                    return Run("delete from " + table + Where(fields, " and "), values, false).Rows[0][0];
+                case "exec":
+                    return Run(text, values, false).Rows[0][0];
+            }
+            DataTable rows = Run(text, values, true);
+            switch (kind)
+            {
+                case "list":
+                    return ToDtos(rows, dto);
+                case "one":
+                    return rows.Rows.Count == 0 ? null : ToDtos(rows, dto)[0];
+                case "value":
+                    return rows.Rows.Count == 0 ? null : rows.Rows[0][0];
+                case "merge":
+                    CHessianMap merged = new CHessianMap(dto.TypeName);
+                    foreach (DictionaryEntry field in dto)
+                    {
+                        merged[field.Key] = field.Value;
+                    }
+                    if (rows.Rows.Count > 0)
+                    {
+                        foreach (DictionaryEntry field in (CHessianMap)ToDtos(rows, dto)[0])
+                        {
+                            merged[field.Key] = field.Value;
+                        }
+                    }
+                    return merged;
+                case "refuse":
+                    if (rows.Rows.Count > 0)
+                    {
+                        throw new Exception(Convert.ToString(rows.Rows[0][0]));
+                    }
+                    return dto;
+            }
+            throw new Exception("rules.txt: unknown kind " + kind);
+        }
+
+        private static string Where(List<string> fields, string separator)
+        {
+            return fields.Count == 0 ? "" : " where " + string.Join(separator, fields.Select(f => f + "=:" + f));
+        }
+
+        /// <summary>
+        /// Runs one statement with its :names bound from values (a list binds as comma-joined text). A statement that
+        /// is not a query gives one row holding the count of rows changed.
+        /// </summary>
+        private DataTable Run(string sql, Hashtable values, bool query)
+        {
+            using (DbConnection conn = OracleLiteFactory.Instance.CreateConnection())
+            {
+                conn.ConnectionString = connectionString;
+                conn.Open();
+                DbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                foreach (string name in Regex.Matches(sql, @"(?<![:\w]):(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct())
+                {
+                    object value = values[name];
+                    if (value is ICollection && !(value is string))
+                    {
+                        value = string.Join(",", ((ICollection)value).Cast<object>());
+                    }
+                    DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = name;
+                    p.Value = value ?? DBNull.Value;
+                    cmd.Parameters.Add(p);
+                }
+                DataTable table = new DataTable();
+                if (query)
+                {
+                    using (DbDataReader reader = cmd.ExecuteReader())
+                    {
+                        for (int i = 0; i < reader.FieldCount; i++)
+                        {
+                            table.Columns.Add(reader.GetName(i), typeof(object));
+                        }
+                        while (reader.Read())
+                        {
+                            object[] row = new object[reader.FieldCount];
+                            reader.GetValues(row);
+                            table.Rows.Add(row);
+                        }
+                    }
+                }
+                else
+                {
+                    table.Columns.Add("COUNT", typeof(int));
+                    table.Rows.Add(cmd.ExecuteNonQuery());
+                }
+                return table;
+            }
+        }
+
+        /// <summary>
+        /// Rows as DTOs of the request's type: an upper-case column name becomes the lower-case field name, an alias keeps its case.
+        /// </summary>
+        private static ArrayList ToDtos(DataTable rows, CHessianMap dto)
+        {
+            ArrayList list = new ArrayList();
+            foreach (DataRow row in rows.Rows)
+            {
+                CHessianMap map = new CHessianMap(dto == null ? null : dto.TypeName);
+                foreach (DataColumn column in rows.Columns)
+                {
+                    string name = column.ColumnName == column.ColumnName.ToUpper() ? column.ColumnName.ToLower() : column.ColumnName;
+                    map[name] = Plain(row[column]);
+                }
+                list.Add(map);
+            }
+            return list;
+        }
+
+        private static object Plain(object value)
+        {
+            if (value == DBNull.Value)
+            {
+                return null;
+            }
+            if (value is decimal && (decimal)value == Math.Truncate((decimal)value))
+            {
+                return (long)(decimal)value;
+            }
+            return value;
+        }
+
+        private static CHessianMap ToRsData(DataTable rows)
+        {
+            CHessianMap rsData = new CHessianMap("com.obvivio.his.model.common.RsData");
+            string[] names = rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName.ToUpper()).ToArray();
+            rsData["enFieldName"] = names;
+            rsData["cnFieldName"] = names;
+            ArrayList data = new ArrayList();
+            foreach (DataRow row in rows.Rows)
+            {
+                data.Add(row.ItemArray.Select(v => v == DBNull.Value ? null : Convert.ToString(Plain(v))).ToArray());
+            }
+            rsData["dataList"] = data;
+            return rsData;
+        }
+    }
+}
