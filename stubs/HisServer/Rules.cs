@@ -13,7 +13,7 @@ using OracleLite;
 namespace HisServer
 {
     /// <summary>
-    /// A rule line: functionId | kind | statement or table | reply key (optional, default: the request DTO's key).
+    /// A rule line (parts parted by " | "): functionId | kind | statement or table | reply key (optional, default: the request DTO's key).
     /// Kinds: query/insert/update/delete on a table (default: the one the request DTO names, Xt_xtrz00ExtDTO -> XT_XTRZ00;
     /// update takes "TABLE KEY1,KEY2"); list, one, merge, value, exec, refuse run one SQL statement whose :names are bound
     /// from the request's fields. list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's
@@ -32,7 +32,7 @@ namespace HisServer
             {
                 if (line.Trim().Length > 0 && !line.StartsWith("#"))
                 {
-                    string[] parts = line.Split('|').Select(p => p.Trim()).ToArray();
+                    string[] parts = line.Split(new[] { " | " }, StringSplitOptions.None).Select(p => p.Trim()).ToArray();
                     rules[parts[0]] = parts.Skip(1).ToArray();
                 }
             }

@@ -1,0 +1,76 @@
+using System.Linq;
+using Com.Obvivio.PubSystem.Common.Exceptions;
+using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.Util;
+using Com.Obvivio.PubSystem.Start;
+using Xunit;
+
+namespace Common.Tests
+{
+    [Collection("His")]
+    public class SignInTests
+    {
+        public SignInTests()
+        {
+            HisFixture.WriteIni("0", HisFixture.Url1);
+        }
+
+        [Fact]
+        public void SignInShowsNameDepartmentAndRoles()
+        {
+            FrmLogin.SignIn("1002", "123456");
+            using (FrmMain main = new FrmMain())
+            {
+                Assert.Contains("王芳", main.lblUser.Text);
+                Assert.Contains("外科门诊", main.lblUser.Text);
+                string[] roles = main.lstRoles.Items.Cast<string>().ToArray();
+                Assert.Contains("角色：系统管理员（0002）", roles);
+                Assert.Contains("    权限：OE OE_XT", roles);
+            }
+            Assert.Equal(1002, CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00());
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            CustomedException e = Assert.Throws<CustomedException>(() => FrmLogin.SignIn("1001", "654321"));
+            Assert.Equal("用户名或者密码错误！", e.Message);
+        }
+
+        [Fact]
+        public void SignOutClearsTheUserAndSigningInAgainWorks()
+        {
+            FrmLogin.SignIn("1001", "123456");
+            using (FrmMain main = new FrmMain())
+            {
+                main.Show();
+                main.btnSignOut.PerformClick();
+                Assert.True(main.SignedOut);
+            }
+            Assert.Null(SystemUtil.LoginUser);
+            Assert.Null(CommonUIUtil.GetCurUserContext());
+            FrmLogin.SignIn("1001", "123456");
+            Assert.Equal("李明", SystemUtil.LoginUser.UserName);
+        }
+
+        [Fact]
+        public void ChangedPasswordFollowsTheRulesAndSignsIn()
+        {
+            ServiceException refused = Assert.Throws<ServiceException>(() => EditPwdHandler.checkPwd("abcdefgh", 1003, 1));
+            Assert.Equal("密码至少6位，且须同时包含字母和数字！", refused.ErrMsg);
+            FrmLogin.SignIn("1003", "123456");
+            Assert.True(EditPwdHandler.checkPwd("new123", 1003, 1));
+            EditPwdHandler.updatePwd("new123", 1003, 1);
+            Assert.Throws<CustomedException>(() => FrmLogin.SignIn("1003", "123456"));
+            FrmLogin.SignIn("1003", "new123");
+            Assert.Equal(1003, SystemUtil.userId);
+        }
+
+        [Fact]
+        public void IdleTimeComesFromTheDisplay()
+        {
+            long idle = new SystemAutoLock().GetLastInputTime();
+            Assert.InRange(idle, 1, 3600 * 1000);
+        }
+    }
+}
