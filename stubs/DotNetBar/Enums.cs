@@ -3,11 +3,16 @@ using System;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { StyleManagerControlled }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, Office2007, VS2005 }
 
-    public enum eColorSchemePart { None, PanelBackground, PanelBackground2, PanelBorder, PanelText }
+    public enum eColorSchemePart
+    {
+        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2,
+        BarDockedBorder, ItemText, ItemHotBackground, ItemHotBackground2, ItemHotBorder, ItemHotText,
+        ItemPressedBackground, ItemPressedBackground2, ItemPressedBorder, ItemPressedText
+    }
 
-    public enum eBackgroundImagePosition { Stretch }
+    public enum eBackgroundImagePosition { Stretch, Left, TopLeft }
 
     public enum eBorderType { None, SingleLine }
 
@@ -18,9 +23,9 @@ namespace DevComponents.DotNetBar
 
     public enum eGradientType { Linear }
 
-    public enum eStyleBackgroundImage { Stretch }
+    public enum eStyleBackgroundImage { Stretch, TopLeft }
 
-    public enum eStyleBorderType { None }
+    public enum eStyleBorderType { None, Solid }
 
     public enum eStyleTextAlignment { Near, Center }
 
@@ -28,17 +33,25 @@ namespace DevComponents.DotNetBar
 
     public enum eShortcut { None }
 
-    public enum eRenderMode { Instance }
+    public enum eRenderMode { Global, Instance, Office2007, Standard }
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground }
 
-    public enum eHotTrackingStyle { Default }
+    public enum eHotTrackingStyle { Default, None }
 
     public enum eImagePosition { Left }
 
-    public enum ePopupSide { Default }
+    public enum ePopupSide { Default, Left }
 
     public enum eButtonTextAlignment { Center }
+
+    public enum eOrientation { Horizontal, Vertical }
+
+    public enum eCheckBoxPosition { Left, Right }
+
+    public enum eCheckBoxStyle { CheckBox, RadioButton }
+
+    public enum eSplitterStyle { Office2007 }
 }

@@ -13,16 +13,22 @@ using OracleLite;
 namespace HisServer
 {
     /// <summary>
-    /// A rule line (parts parted by " | "): functionId | kind | statement or table | reply key (optional, default: the request DTO's key).
+    /// A rule line (parts parted by " | "): functionId | kind | statement or table | reply key (optional, default: the
+    /// request DTO's key; a full type name types the rows and its short name is the key). A functionId with several lines
+    /// answers each under its key.
     /// Kinds: query/insert/update/delete on a table (default: the one the request DTO names, Xt_xtrz00ExtDTO -> XT_XTRZ00;
-    /// update takes "TABLE KEY1,KEY2"); list, one, merge, value, exec, refuse run one SQL statement whose :names are bound
-    /// from the request's fields. list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's
-    /// columns put over it; value: the first column of the first row; exec: the count of rows changed; refuse: a row found
-    /// refuses the request with its first column as the message, else the request DTO comes back.
+    /// update takes "TABLE KEY1,KEY2"); save takes "TABLE KEY SEQUENCE": an update by KEY when the request has it, else an
+    /// insert with the next KEY, which comes back. list, one, merge, value, map, rows, exec, refuse run one SQL statement
+    /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
+    /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
+    /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
+    /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
+    /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
+    /// the field the statement names.
     /// </summary>
     public class Rules
     {
-        private readonly Dictionary<string, string[]> rules = new Dictionary<string, string[]>();
+        private readonly Dictionary<string, List<string[]>> rules = new Dictionary<string, List<string[]>>();
         private readonly string connectionString;
 
         public Rules(string file, string connectionString)
@@ -33,7 +39,11 @@ namespace HisServer
                 if (line.Trim().Length > 0 && !line.StartsWith("#"))
                 {
                     string[] parts = line.Split(new[] { " | " }, StringSplitOptions.None).Select(p => p.Trim()).ToArray();
-                    rules[parts[0]] = parts.Skip(1).ToArray();
+                    if (!rules.ContainsKey(parts[0]))
+                    {
+                        rules[parts[0]] = new List<string[]>();
+                    }
+                    rules[parts[0]].Add(parts.Skip(1).ToArray());
                 }
             }
         }
@@ -52,8 +62,8 @@ namespace HisServer
                     reply["dataList"] = new ArrayList { ToRsData(Run((string)parameters["SQL"], new Hashtable(), true)) };
                     return reply;
                 }
-                string[] rule;
-                if (!rules.TryGetValue(functionId, out rule))
+                List<string[]> lines;
+                if (!rules.TryGetValue(functionId, out lines))
                 {
                     throw new Exception("服务端没有功能号“" + functionId + "”");
                 }
@@ -74,11 +84,18 @@ namespace HisServer
                         }
                     }
                 }
-                if (rule.Length > 2 && rule[2] != "")
+                foreach (string[] rule in lines)
                 {
-                    key = rule[2];
+                    string typeName = dto == null ? null : dto.TypeName;
+                    string replyKey = key;
+                    if (rule.Length > 2 && rule[2] != "")
+                    {
+                        replyKey = rule[2].Substring(rule[2].LastIndexOf('.') + 1);
+                        typeName = rule[2].Contains(".") ? rule[2] : typeName;
+                    }
+                    string text = Regex.Replace(rule[1], @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
+                    beanMap[replyKey] = Apply(rule[0], text, dto, typeName, values);
                 }
-                beanMap[key] = Apply(rule[0], rule[1], dto, values);
             }
             catch (Exception e)
             {
@@ -90,7 +107,7 @@ namespace HisServer
             return reply;
         }
 
-        private object Apply(string kind, string text, CHessianMap dto, Hashtable values)
+        private object Apply(string kind, string text, CHessianMap dto, string typeName, Hashtable values)
         {
             string table = text.Split(' ')[0];
             if (table == "" && dto != null)
@@ -102,7 +119,7 @@ namespace HisServer
             switch (kind)
             {
                 case "query":
-                    return ToDtos(Run("select * from " + table + Where(fields, " and "), values, true), dto);
+                    return ToDtos(Run("select * from " + table + Where(fields, " and "), values, true), typeName);
                 case "insert":
                     return Run("insert into " + table + "(" + string.Join(",", fields) + ") values(" + string.Join(",", fields.Select(f => ":" + f)) + ")", values, false).Rows[0][0];
                 case "update":
@@ -113,25 +130,51 @@ namespace HisServer
                     return Run("delete from " + table + Where(fields, " and "), values, false).Rows[0][0];
                 case "exec":
                     return Run(text, values, false).Rows[0][0];
+                case "save":
+                    string[] save = text.Split(' ');
+                    string keyField = save[1].ToLower();
+                    if (dto[keyField] != null)
+                    {
+                        List<string> changed = fields.Where(f => f != keyField).ToList();
+                        Run("update " + table + " set " + string.Join(",", changed.Select(f => f + "=:" + f)) + Where(new List<string> { keyField }, ""), values, false);
+                        return dto[keyField];
+                    }
+                    values[keyField] = NextValue(save[2]);
+                    fields.Add(keyField);
+                    Run("insert into " + table + "(" + string.Join(",", fields) + ") values(" + string.Join(",", fields.Select(f => ":" + f)) + ")", values, false);
+                    return values[keyField];
+                case "sequence":
+                    return NextValue(Convert.ToString(values[text]));
+                case "sequence-text":
+                    return Convert.ToString(NextValue(Convert.ToString(values[text])));
             }
             DataTable rows = Run(text, values, true);
             switch (kind)
             {
                 case "list":
-                    return ToDtos(rows, dto);
+                    return ToDtos(rows, typeName);
                 case "one":
-                    return rows.Rows.Count == 0 ? null : ToDtos(rows, dto)[0];
+                    return rows.Rows.Count == 0 ? null : ToDtos(rows, typeName)[0];
+                case "map":
+                    Hashtable map = new Hashtable();
+                    foreach (CHessianMap row in ToDtos(rows, typeName))
+                    {
+                        map[Convert.ToString(row[Name(rows.Columns[0])])] = row;
+                    }
+                    return map;
+                case "rows":
+                    return ToDtos(rows, null);
                 case "value":
                     return rows.Rows.Count == 0 ? null : rows.Rows[0][0];
                 case "merge":
-                    CHessianMap merged = new CHessianMap(dto.TypeName);
+                    CHessianMap merged = new CHessianMap(typeName);
                     foreach (DictionaryEntry field in dto)
                     {
                         merged[field.Key] = field.Value;
                     }
                     if (rows.Rows.Count > 0)
                     {
-                        foreach (DictionaryEntry field in (CHessianMap)ToDtos(rows, dto)[0])
+                        foreach (DictionaryEntry field in (CHessianMap)ToDtos(rows, typeName)[0])
                         {
                             merged[field.Key] = field.Value;
                         }
@@ -145,6 +188,18 @@ namespace HisServer
                     return dto;
             }
             throw new Exception("rules.txt: unknown kind " + kind);
+        }
+
+        /// <summary>
+        /// The next value of a sequence (its name must be a plain identifier).
+        /// </summary>
+        private long NextValue(string sequence)
+        {
+            if (!Regex.IsMatch(sequence, @"^\w+$"))
+            {
+                throw new Exception("序列名不正确：" + sequence);
+            }
+            return Convert.ToInt64(Run("select " + sequence + ".NEXTVAL from dual", new Hashtable(), true).Rows[0][0]);
         }
 
         private static string Where(List<string> fields, string separator)
@@ -205,20 +260,24 @@ namespace HisServer
         /// <summary>
         /// Rows as DTOs of the request's type: an upper-case column name becomes the lower-case field name, an alias keeps its case.
         /// </summary>
-        private static ArrayList ToDtos(DataTable rows, CHessianMap dto)
+        private static ArrayList ToDtos(DataTable rows, string typeName)
         {
             ArrayList list = new ArrayList();
             foreach (DataRow row in rows.Rows)
             {
-                CHessianMap map = new CHessianMap(dto == null ? null : dto.TypeName);
+                CHessianMap map = new CHessianMap(typeName);
                 foreach (DataColumn column in rows.Columns)
                 {
-                    string name = column.ColumnName == column.ColumnName.ToUpper() ? column.ColumnName.ToLower() : column.ColumnName;
-                    map[name] = Plain(row[column]);
+                    map[typeName == null ? column.ColumnName : Name(column)] = Plain(row[column]);
                 }
                 list.Add(map);
             }
             return list;
+        }
+
+        private static string Name(DataColumn column)
+        {
+            return column.ColumnName == column.ColumnName.ToUpper() ? column.ColumnName.ToLower() : column.ColumnName;
         }
 
         private static object Plain(object value)

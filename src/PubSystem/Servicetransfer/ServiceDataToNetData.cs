@@ -18,7 +18,27 @@ namespace Com.Obvivio.PubSystem.Servicetransfer
             {
                 return null;
             }
-            RsData rsData = (RsData)outputData.getDataList()[0];
+            return CreateDataTable((RsData)outputData.getDataList()[0]);
+        }
+
+        /// <summary>
+        /// 每个结果集一个 DataTable
+        /// </summary>
+        public static DataSet CreateDataSetByOutputData(OutPutData outputData)
+        {
+            DataSet ds = new DataSet();
+            if (outputData != null && outputData.getDataList() != null)
+            {
+                foreach (RsData rsData in outputData.getDataList())
+                {
+                    ds.Tables.Add(CreateDataTable(rsData));
+                }
+            }
+            return ds;
+        }
+
+        private static DataTable CreateDataTable(RsData rsData)
+        {
             DataTable table = new DataTable();
             foreach (string name in rsData.getEnFieldName())
             {

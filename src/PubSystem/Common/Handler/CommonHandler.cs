@@ -981,7 +981,7 @@ namespace Com.Obvivio.PubSystem.Common.Handler
         /// <param name="position">位置 一般放在2 表示数据前</param>
         /// <returns>数据集合</returns>
         public static ArrayList getComboxList(string nameField, string valueField, string tablename, string wherecondition
-             , string defaultname, string defaultvalue, int position)
+             , string defaultname = null, string defaultvalue = null, int position = -1)
         {
             try
             {

@@ -5,7 +5,6 @@ using Com.Obvivio.PubSystem.Common.Data;
 using System.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Common.sql;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 using com.obvivio.his.model.common;
 using Com.Obvivio.PubSystem.Common.sqlite;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -42,9 +43,27 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static string jzbrmfh;
 
         /// <summary>
+        /// 医院编码、医保医师代码（SystemHandler.GetHospitalInfo 设置）、默认挂号科室、院区
+        /// </summary>
+        public static string gsHospitalCode;
+        public static string ybygdm;
+        public static int iMrghks;
+        public static com.obvivio.his.model.dto.Bm_yqxx00DTO yqxx;
+
+        /// <summary>
+        /// 本地 SQLite 缓存：[SQLITE] 节的目录、文件名、下载临时文件名、版本，是否启用本地库、是否先查本地库
+        /// </summary>
+        public static string sqlitepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini.IniReadValue("SQLITE", "PATH"));
+        public static string sqlitename = ini.IniReadValue("SQLITE", "NAME");
+        public static string sqliteTemp = ini.IniReadValue("SQLITE", "TEMP");
+        public static string sqliteVersion = ini.IniReadValue("SQLITE", "VERSION");
+        public static bool localdb = "1".Equals(ini.IniReadValue("SQLITE", "LOCALDB"));
+        public static bool sqliteflag = "1".Equals(ini.IniReadValue("SQLITE", "SQLITEFLAG"));
+
+        /// <summary>
         /// 系统参数：参数名 -> 参数值
         /// </summary>
-        public static Hashtable SystemParameters = new Hashtable();
+        public static Dictionary<string, string> SystemParameters = new Dictionary<string, string>();
 
         /// <summary>
         /// [SERVER-URL] 节按 1、2、3… 顺序配置的服务器地址
@@ -117,8 +136,8 @@ namespace Com.Obvivio.PubSystem.Common.Util
         /// </summary>
         public static string GetSystemParameter(string name, string defaultValue)
         {
-            object value = SystemParameters[name];
-            return value == null ? defaultValue : value.ToString();
+            string value;
+            return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
     }
 }

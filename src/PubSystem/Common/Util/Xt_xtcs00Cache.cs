@@ -1,5 +1,4 @@
 using Com.Obvivio.PubSystem.Common.Exceptions;
-using Com.Obvivio.PubSystem.Common.pub;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 using com.obvivio.his.model.common;
 using com.obvivio.his.model.dto;
