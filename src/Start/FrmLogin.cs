@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Exceptions;
-using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.model.dto;
 
 namespace Com.Obvivio.PubSystem.Start
 {
@@ -39,7 +35,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             try
             {
-                SignIn(txtCardNo.Text.Trim(), txtPassword.Text);
+                SignInLoader.SignIn(txtCardNo.Text.Trim(), txtPassword.Text);
                 DialogResult = DialogResult.OK;
             }
             catch (CustomedException ex)
@@ -50,24 +46,6 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
             }
-        }
-
-        /// <summary>
-        /// 登录并设置当前用户、科室与会话
-        /// </summary>
-        public static void SignIn(string cardNumber, string password)
-        {
-            new UserHandler().Login(cardNumber, password);
-            UserEntity user = SystemUtil.LoginUser;
-            SystemUtil.userId = user.UserId;
-            SystemUtil.deptId = user.Department.DeptId;
-            UserContext context = new UserContext();
-            context.setSys_session_id(Guid.NewGuid().ToString());
-            context.setBm_ygbm00_ygbh00(user.UserId);
-            context.setBm_ygbm00_zwxm00(user.UserName);
-            context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
-            context.setLoginBmbh00(user.Department.DeptId);
-            CommonUIUtil.GetUserService().setUserContext(context);
         }
     }
 }

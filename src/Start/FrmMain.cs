@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
+using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
 
@@ -15,6 +16,7 @@ namespace Com.Obvivio.PubSystem.Start
         public Label lblUser = new Label();
         public Label lblServer = new Label();
         public Label lblIdle = new Label();
+        public LinkLabel lblNotices = new LinkLabel();
         public ListBox lstRoles = new ListBox();
         public ListView lvDialogs = new ListView();
         public Button btnPassword = new Button();
@@ -36,7 +38,9 @@ namespace Com.Obvivio.PubSystem.Start
             lblUser.Text = "用户：" + user.UserName + "（" + user.CardNumber + "）  科室：" + user.Department.DeptName
                 + "  职务：" + (user.Duty == null ? "" : user.Duty.DutyName);
             lblServer.SetBounds(12, 36, 536, 20);
-            lblIdle.SetBounds(12, 60, 536, 20);
+            lblIdle.SetBounds(12, 60, 260, 20);
+            lblNotices.SetBounds(288, 60, 260, 20);
+            lblNotices.Click += (s, e) => OpenDialog(new FrmNotices());
             lstRoles.SetBounds(12, 86, 260, 280);
             foreach (RoleEntity role in user.RoleList)
             {
@@ -59,7 +63,12 @@ namespace Com.Obvivio.PubSystem.Start
             btnSignOut.Text = "退出登录";
             btnSignOut.SetBounds(448, 378, 100, 30);
             btnSignOut.Click += btnSignOut_Click;
-            Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lstRoles, lvDialogs, btnPassword, btnSignOut });
+            Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lblNotices, lstRoles, lvDialogs, btnPassword, btnSignOut });
+            AddDialog("角色与权限", () => OpenDialog(new FrmRoles()));
+            AddDialog("系统参数与用户参数", () => OpenDialog(new FrmParameters()));
+            AddDialog("处方打印数据", () => OpenDialog(new FrmPrint()));
+            AddDialog("系统通知", () => OpenDialog(new FrmNotices()));
+            ShowNotices();
             timer.Interval = 1000;
             timer.Tick += (s, e) => ShowStatus();
             timer.Start();
@@ -74,6 +83,23 @@ namespace Com.Obvivio.PubSystem.Start
             lvDialogs.Items.Add(new ListViewItem(name) { Tag = open });
         }
 
+        private void OpenDialog(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.ShowDialog(this);
+            }
+            ShowNotices();
+        }
+
+        /// <summary>
+        /// 本科室、本人的未读系统通知条数
+        /// </summary>
+        public void ShowNotices()
+        {
+            lblNotices.Text = "未读通知：" + SystemMessageManager.getInstance().GetMessageCount(Convert.ToString(SystemUtil.deptId), SystemUtil.userId) + " 条";
+        }
+
         private void ShowStatus()
         {
             lblServer.Text = "服务器：" + (framservice.ServiceGetMethodInfo.effectiveServerAddress ?? SystemUtil.url + "（未连接）");
@@ -82,10 +108,14 @@ namespace Com.Obvivio.PubSystem.Start
 
         private void btnSignOut_Click(object sender, EventArgs e)
         {
-            new UserHandler().Logout();
-            CommonUIUtil.GetUserService().setUserContext(null);
-            SystemUtil.userId = 0;
-            SystemUtil.deptId = 0;
+            try
+            {
+                SignInLoader.SignOut();
+            }
+            catch (Exception ex)
+            {
+                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
+            }
             SignedOut = true;
             Close();
         }

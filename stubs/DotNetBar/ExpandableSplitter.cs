@@ -6,8 +6,23 @@ namespace DevComponents.DotNetBar
 {
     public class ExpandableSplitter : Splitter
     {
-        /// <summary>The control the splitter would collapse; stored only, no expand button is shown.</summary>
-        public Control ExpandableControl { get; set; }
+        private Control expandableControl;
+        private bool expanded = true;
+
+        /// <summary>The control the splitter collapses and expands (no expand button is drawn).</summary>
+        public Control ExpandableControl
+        {
+            get => expandableControl;
+            set { expandableControl = value; ApplyExpanded(); }
+        }
+
+        /// <summary>False hides the ExpandableControl, true shows it again.</summary>
+        public bool Expanded
+        {
+            get => expanded;
+            set { expanded = value; ApplyExpanded(); }
+        }
+
         public eShortcut Shortcut { get; set; }
         public eSplitterStyle Style { get; set; }
 
@@ -34,5 +49,13 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotGripDarkColorSchemePart { get; set; }
         public Color HotGripLightColor { get; set; }
         public eColorSchemePart HotGripLightColorSchemePart { get; set; }
+
+        private void ApplyExpanded()
+        {
+            if (expandableControl != null)
+            {
+                expandableControl.Visible = expanded;
+            }
+        }
     }
 }

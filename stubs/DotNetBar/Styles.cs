@@ -29,10 +29,14 @@ namespace DevComponents.DotNetBar
         public int GradientAngle { get; set; }
     }
 
-    /// <summary>The border style of the DotNetBar editors (TextBoxX.Border).</summary>
+    /// <summary>The border and background style of the DotNetBar editors and labels (TextBoxX.Border, LabelX.BackgroundStyle).</summary>
     public class ElementStyle
     {
         public string Class { get; set; } = "";
+        /// <summary>Stored only; the project sets the control's own BackColor alongside it.</summary>
+        public Color BackColor { get; set; } = Color.Empty;
+        public Color BorderColor { get; set; } = Color.Empty;
+        public int BorderBottomWidth { get; set; }
         public eColorSchemePart BackColorSchemePart { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }
         public eGradientType BackColorGradientType { get; set; }

@@ -43,7 +43,7 @@ namespace HisServer
                     {
                         rules[parts[0]] = new List<string[]>();
                     }
-                    rules[parts[0]].Add(parts.Skip(1).ToArray());
+                    rules[parts[0]].Add(parts.Skip(1).Concat(new[] { "", "" }).Take(3).ToArray());
                 }
             }
         }
@@ -88,7 +88,7 @@ namespace HisServer
                 {
                     string typeName = dto == null ? null : dto.TypeName;
                     string replyKey = key;
-                    if (rule.Length > 2 && rule[2] != "")
+                    if (rule[2] != "")
                     {
                         replyKey = rule[2].Substring(rule[2].LastIndexOf('.') + 1);
                         typeName = rule[2].Contains(".") ? rule[2] : typeName;

@@ -28,7 +28,7 @@
 #define CARD_MAX_KEYS 32
 typedef struct { int n; char *key[CARD_MAX_KEYS]; char *val[CARD_MAX_KEYS]; char text[8192]; } card_t;
 
-static char *card_trim(char *s)
+static inline char *card_trim(char *s)
 {
     char *e;
     while (*s == ' ' || *s == '\t') s++;
@@ -38,10 +38,10 @@ static char *card_trim(char *s)
 }
 
 /* Reads the card file into c; 0 when there is none. */
-static int card_load(card_t *c)
+static inline int card_load(card_t *c)
 {
     const char *path = getenv("HIS_CARD_FILE");
-    char *p, *line, *eq;
+    char *p, *line, *eq, *save;
     size_t len;
     FILE *f = fopen(path && *path ? path : "card.txt", "rb");
     c->n = 0;
@@ -51,7 +51,7 @@ static int card_load(card_t *c)
     c->text[len] = 0;
     p = c->text;
     if ((unsigned char)p[0] == 0xEF && (unsigned char)p[1] == 0xBB && (unsigned char)p[2] == 0xBF) p += 3;
-    for (line = strtok(p, "\n"); line != 0 && c->n < CARD_MAX_KEYS; line = strtok(0, "\n"))
+    for (line = strtok_r(p, "\n", &save); line != 0 && c->n < CARD_MAX_KEYS; line = strtok_r(0, "\n", &save))
     {
         line = card_trim(line);
         if (*line == '#' || (eq = strchr(line, '=')) == 0) continue;
@@ -63,7 +63,7 @@ static int card_load(card_t *c)
 }
 
 /* The value of key, "" when absent. */
-static const char *card_get(const card_t *c, const char *key)
+static inline const char *card_get(const card_t *c, const char *key)
 {
     int i;
     for (i = c->n - 1; i >= 0; i--)
@@ -72,7 +72,7 @@ static const char *card_get(const card_t *c, const char *key)
 }
 
 /* Appends s to the NUL-terminated text in buf (size bytes), escaped for XML (json 0) or JSON (json 1). */
-static void cat_esc(char *buf, size_t size, const char *s, int json)
+static inline void cat_esc(char *buf, size_t size, const char *s, int json)
 {
     size_t len = strlen(buf);
     char one[8];
@@ -93,14 +93,14 @@ static void cat_esc(char *buf, size_t size, const char *s, int json)
 }
 
 /* Appends s unescaped. */
-static void cat(char *buf, size_t size, const char *s)
+static inline void cat(char *buf, size_t size, const char *s)
 {
     size_t len = strlen(buf);
     if (len + strlen(s) < size) strcpy(buf + len, s);
 }
 
 /* Copies src into dst of size bytes, cut at a whole UTF-8 character, always NUL-terminated. */
-static void copy_out(char *dst, size_t size, const char *src)
+static inline void copy_out(char *dst, size_t size, const char *src)
 {
     size_t n = strlen(src);
     if (dst == 0 || size == 0) return;
@@ -112,7 +112,7 @@ static void copy_out(char *dst, size_t size, const char *src)
 
 /* Writes UTF-8 src into dst as GBK (what callers decode with Encoding.GetEncoding("GBK")),
    NUL-terminated within size bytes; characters GBK lacks become '?'. UTF-8 if iconv has no GBK. */
-static void copy_gbk(char *dst, size_t size, const char *src)
+static inline void copy_gbk(char *dst, size_t size, const char *src)
 {
     iconv_t cd;
     char *in = (char *)src, *out = dst;

@@ -18,7 +18,7 @@ namespace Common.Tests
         [Fact]
         public void SignInShowsNameDepartmentAndRoles()
         {
-            FrmLogin.SignIn("1002", "123456");
+            SignInLoader.SignIn("1002", "123456");
             using (FrmMain main = new FrmMain())
             {
                 Assert.Contains("王芳", main.lblUser.Text);
@@ -33,14 +33,14 @@ namespace Common.Tests
         [Fact]
         public void AWrongPasswordIsRefused()
         {
-            CustomedException e = Assert.Throws<CustomedException>(() => FrmLogin.SignIn("1001", "654321"));
+            CustomedException e = Assert.Throws<CustomedException>(() => SignInLoader.SignIn("1001", "654321"));
             Assert.Equal("用户名或者密码错误！", e.Message);
         }
 
         [Fact]
         public void SignOutClearsTheUserAndSigningInAgainWorks()
         {
-            FrmLogin.SignIn("1001", "123456");
+            SignInLoader.SignIn("1001", "123456");
             using (FrmMain main = new FrmMain())
             {
                 main.Show();
@@ -49,7 +49,7 @@ namespace Common.Tests
             }
             Assert.Null(SystemUtil.LoginUser);
             Assert.Null(CommonUIUtil.GetCurUserContext());
-            FrmLogin.SignIn("1001", "123456");
+            SignInLoader.SignIn("1001", "123456");
             Assert.Equal("李明", SystemUtil.LoginUser.UserName);
         }
 
@@ -58,11 +58,11 @@ namespace Common.Tests
         {
             ServiceException refused = Assert.Throws<ServiceException>(() => EditPwdHandler.checkPwd("abcdefgh", 1003, 1));
             Assert.Equal("密码至少6位，且须同时包含字母和数字！", refused.ErrMsg);
-            FrmLogin.SignIn("1003", "123456");
+            SignInLoader.SignIn("1003", "123456");
             Assert.True(EditPwdHandler.checkPwd("new123", 1003, 1));
             EditPwdHandler.updatePwd("new123", 1003, 1);
-            Assert.Throws<CustomedException>(() => FrmLogin.SignIn("1003", "123456"));
-            FrmLogin.SignIn("1003", "new123");
+            Assert.Throws<CustomedException>(() => SignInLoader.SignIn("1003", "123456"));
+            SignInLoader.SignIn("1003", "new123");
             Assert.Equal(1003, SystemUtil.userId);
         }
 

@@ -7,6 +7,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         private eCheckBoxPosition checkBoxPosition;
 
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eCheckBoxStyle CheckBoxStyle { get; set; }
         public eRenderMode RenderMode { get; set; }
         public eDotNetBarStyle Style { get; set; }

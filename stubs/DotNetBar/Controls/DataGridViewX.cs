@@ -7,5 +7,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         /// <summary>Stored only; column headers are drawn as a plain DataGridView draws them.</summary>
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
+        /// <summary>Stored only; selected cells use DefaultCellStyle.SelectionBackColor as in a plain DataGridView.</summary>
+        public bool PaintEnhancedSelection { get; set; } = true;
     }
 }

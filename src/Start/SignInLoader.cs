@@ -1,0 +1,58 @@
+using System;
+using Com.Obvivio.OutpatientEMR.Entity.Common;
+using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.MedicalSystemCode;
+using Com.Obvivio.PubSystem.Common.Util;
+using com.obvivio.his.model.dto;
+
+namespace Com.Obvivio.PubSystem.Start
+{
+    /// <summary>
+    /// 登录与退出时工作站要做的事：当前用户、科室与会话，登录日志，系统参数与缓存
+    /// </summary>
+    public static class SignInLoader
+    {
+        public static void SignIn(string cardNumber, string password)
+        {
+            new UserHandler().Login(cardNumber, password);
+            UserEntity user = SystemUtil.LoginUser;
+            SystemUtil.userId = user.UserId;
+            SystemUtil.deptId = user.Department.DeptId;
+            UserContext context = new UserContext();
+            context.setSys_session_id(Guid.NewGuid().ToString());
+            context.setBm_ygbm00_ygbh00(user.UserId);
+            context.setBm_ygbm00_zwxm00(user.UserName);
+            context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
+            context.setLoginBmbh00(user.Department.DeptId);
+            CommonUIUtil.GetUserService().setUserContext(context);
+            CommonHandler.AddXt_xtrz00();
+            LoadParameters();
+        }
+
+        /// <summary>
+        /// 系统参数（本系统的参数与全部参数缓存）和门诊处方缓存
+        /// </summary>
+        public static void LoadParameters()
+        {
+            SystemUtil.SystemParameters = new SystemHandler().GetSystemPatameters(AllSystemCode.SYS_Code);
+            Xt_xtcs00Cache.getInstance().getXtcsAll(true);
+            CacheManage.getInstance().getInpatientCache();
+        }
+
+        public static void SignOut()
+        {
+            try
+            {
+                CommonHandler.UpdateXt_xtrz00();
+            }
+            finally
+            {
+                new UserHandler().Logout();
+                CommonUIUtil.GetUserService().setUserContext(null);
+                SystemUtil.userId = 0;
+                SystemUtil.deptId = 0;
+                SystemUtil.lsh000 = 0;
+            }
+        }
+    }
+}
