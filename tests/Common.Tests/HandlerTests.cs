@@ -113,5 +113,23 @@ namespace Common.Tests
             Assert.Contains("系统管理员", SystemUtil.LoginUser.RoleList.Select(r => r.RoleName));
             Assert.Contains("OE_XT", SystemUtil.LoginUser.RoleList.Single(r => r.RoleName == "门诊医生").RightList.Select(r => r.PlugInId));
         }
+
+        [Fact]
+        public void MasterIndexAndExamReportComeFromTheBus()
+        {
+            new SystemHandler().updateSystemPatameters("ZS_JCPTURL", HisFixture.EsbUrl);
+            SignInLoader.LoadParameters();
+            DataTable index = CommonHandler.GetMasterIndexBrid00(5001);
+            Assert.Equal(new[] { "5001/HIS", "T5001/PEIS" }, index.Rows.Cast<DataRow>().Select(r => r["BRID00"] + "/" + r["BRLB00"]));
+            ArrayList reports = CommonHandler.GetExamineReport("T5001");
+            com.obvivio.his.model.extdto.Yj_yw0000ExtDTO report = (com.obvivio.his.model.extdto.Yj_yw0000ExtDTO)reports[1];
+            Assert.Equal(2, reports.Count);
+            Assert.Equal("腹部彩超", report.Zlxmjc);
+            Assert.Equal("周医生", report.Kdysxm);
+            Assert.Equal("20261203", report.Zxrq00);
+            Assert.Equal("张三 男 46岁", report.Brxxstr);
+            Assert.Equal(5001, report.Brid00);
+            new SystemHandler().updateSystemPatameters("ZS_JCPTURL", "http://127.0.0.1:18090/esb");
+        }
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Starts the HisServer stand-in for the test run and writes the settings the client reads.
+    /// Starts the HisServer and VendorServer stand-ins for the test run and writes the settings the client reads.
     /// </summary>
     public class HisFixture : IDisposable
     {
@@ -16,17 +16,28 @@ namespace Common.Tests
         public const string Url2 = "http://127.0.0.1:18181/his";
         public const string DeadUrl = "http://127.0.0.1:18199/his";
         public static readonly string Home = AppDomain.CurrentDomain.BaseDirectory;
+        public const string EsbUrl = "http://127.0.0.1:18190/esb";
         private readonly Process server;
+        private readonly Process vendor;
 
         public HisFixture()
         {
             WriteIni("0", Url1);
             server = StartServer(18180, "his.db");
+            vendor = Start("VendorServer.exe", "18190");
         }
 
         public static Process StartServer(int port, string db)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Home, "HisServer.exe") + "\" " + port + " \"" + Path.Combine(Home, db) + "\"");
+            return Start("HisServer.exe", port + " \"" + Path.Combine(Home, db) + "\"");
+        }
+
+        /// <summary>
+        /// Starts a stand-in under mono and waits for its first line (it is listening).
+        /// </summary>
+        private static Process Start(string exe, string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Home, exe) + "\" " + arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             Process process = Process.Start(info);
@@ -58,6 +69,7 @@ namespace Common.Tests
         {
             WriteIni("0", Url1);
             server.Kill();
+            vendor.Kill();
         }
     }
 

@@ -7,9 +7,6 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
-        public eRenderMode RenderMode { get; set; }
-        /// <summary>Stored only; no watermark is drawn.</summary>
-        public string WatermarkText { get; set; } = "";
         public eWatermarkBehavior WatermarkBehavior { get; set; }
 
         /// <summary>

@@ -6,18 +6,7 @@ namespace DevComponents.Editors
 {
     public class ComboItem
     {
-        public ComboItem()
-        {
-        }
-
-        public ComboItem(string text)
-        {
-            Text = text;
-        }
-
         public string Text { get; set; } = "";
-        public object Value { get; set; }
-        public object Tag { get; set; }
         public FontStyle FontStyle { get; set; }
         public HorizontalAlignment ImagePosition { get; set; }
         public StringAlignment TextAlignment { get; set; }
