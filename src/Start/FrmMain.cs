@@ -68,6 +68,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("系统参数与用户参数", () => OpenDialog(new FrmParameters()));
             AddDialog("处方打印数据", () => OpenDialog(new FrmPrint()));
             AddDialog("系统通知", () => OpenDialog(new FrmNotices()));
+            AddDialog("收费项目（分页）", () => OpenDialog(new FrmPagingGrid()));
             ShowNotices();
             timer.Interval = 1000;
             timer.Tick += (s, e) => ShowStatus();

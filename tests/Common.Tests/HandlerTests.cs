@@ -131,5 +131,24 @@ namespace Common.Tests
             Assert.Equal(5001, report.Brid00);
             new SystemHandler().updateSystemPatameters("ZS_JCPTURL", "http://127.0.0.1:18090/esb");
         }
+
+        [Fact]
+        public void ThePagingBarPagesThroughTheResults()
+        {
+            using (FrmPagingGrid form = new FrmPagingGrid())
+            {
+                form.Show();
+                List<int> pages = new List<int>();
+                form.paging.EventPaging += e => pages.Add(form.paging.CurrentPage);
+                Assert.Equal(3, form.paging.PageCount);
+                Assert.Equal(20, form.grid.Rows.Count);
+                ((Button)form.paging.Controls.Find("btnNext", true)[0]).PerformClick();
+                Assert.Equal("21", Convert.ToString(form.grid.Rows[0].Cells["SFXMID"].Value));
+                ((Button)form.paging.Controls.Find("btnLast", true)[0]).PerformClick();
+                Assert.Equal(5, form.grid.Rows.Count);
+                Assert.Equal(new[] { 2, 3 }, pages);
+                Assert.Equal("显示 41-45 条", form.paging.Controls.Find("lblRecordRegion", true)[0].Text);
+            }
+        }
     }
 }

@@ -17,10 +17,6 @@ namespace hessiancsharp.client
 
         public CHessianMethodCaller(CHessianProxyFactory factory, Uri uri)
         {
-            if (uri == null)
-            {
-                throw new ArgumentNullException("uri");
-            }
             this.factory = factory ?? new CHessianProxyFactory();
             this.uri = uri;
         }
@@ -62,6 +58,7 @@ namespace hessiancsharp.client
             catch (WebException e)
             {
                 // A server may send its fault with an HTTP error status: prefer the fault's message.
+                string message = e.Message;
                 if (e.Response != null)
                 {
                     using (e.Response)
@@ -70,19 +67,13 @@ namespace hessiancsharp.client
                         {
                             ReadReply(e.Response, typeof(object));
                         }
-                        catch (CHessianException fault)
+                        catch (Exception fault)
                         {
-                            if (!fault.Message.StartsWith("bad Hessian data"))
-                            {
-                                throw new CHessianException(fault.Message, e);
-                            }
-                        }
-                        catch (Exception)
-                        {
+                            message = fault is CHessianException && !fault.Message.StartsWith("bad Hessian data") ? fault.Message : message;
                         }
                     }
                 }
-                throw new CHessianException(e.Message, e);
+                throw new CHessianException(message, e);
             }
             catch (Exception e)
             {

@@ -223,7 +223,7 @@ namespace hessiancsharp.io
                         field.SetValue(result, value);
                     }
                 }
-                catch (Exception e)
+                catch (Exception e) when (!e.Message.StartsWith("bad Hessian data"))
                 {
                     throw new CHessianException("cannot set field " + type.FullName + "." + name + ": " + e.Message, e);
                 }
