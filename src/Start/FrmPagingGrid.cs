@@ -27,6 +27,7 @@ namespace Com.Obvivio.PubSystem.Start
             grid.AllowUserToAddRows = false;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             paging.Location = new Point(12, 410);
+            ClientSize = new Size(Math.Max(700, paging.Width + 24), 460);
             Controls.AddRange(new Control[] { grid, paging });
             items = SqliteQueryMgr.getInstance().queryDataServiceOracle("select SFXMID, XMMC00, PYSM00, DJ0000, DW0000 from BM_YYSFXM order by SFXMID");
             paging.PageSize = 20;

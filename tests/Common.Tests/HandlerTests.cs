@@ -150,5 +150,17 @@ namespace Common.Tests
                 Assert.Equal("显示 41-45 条", form.paging.Controls.Find("lblRecordRegion", true)[0].Text);
             }
         }
+
+        [Fact]
+        public void PrintDataOfAPrescriptionComesByMedicineKind()
+        {
+            using (FrmPrint print = new FrmPrint())
+            {
+                print.Query();
+                Assert.Equal(new[] { 2, 1, 1 }, print.grids.Select(g => ((DataTable)g.DataSource).Rows.Count));
+                Assert.Equal("金银花", ((DataTable)print.grids[2].DataSource).Rows[0]["YPMC00"]);
+                Assert.Equal("打印模板：mzcf.frx", print.lblTemplate.Text);
+            }
+        }
     }
 }
