@@ -69,6 +69,8 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("处方打印数据", () => OpenDialog(new FrmPrint()));
             AddDialog("系统通知", () => OpenDialog(new FrmNotices()));
             AddDialog("收费项目（分页）", () => OpenDialog(new FrmPagingGrid()));
+            AddDialog("本地库服务端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteServerForm()));
+            AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             ShowNotices();
             timer.Interval = 1000;
             timer.Tick += (s, e) => ShowStatus();

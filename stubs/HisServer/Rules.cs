@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using hessiancsharp.io;
 using OracleLite;
@@ -24,7 +25,7 @@ namespace HisServer
     /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
-    /// the field the statement names.
+    /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
     /// </summary>
     public class Rules
     {
@@ -143,6 +144,8 @@ namespace HisServer
                     fields.Add(keyField);
                     Run("insert into " + table + "(" + string.Join(",", fields) + ") values(" + string.Join(",", fields.Select(f => ":" + f)) + ")", values, false);
                     return values[keyField];
+                case "sqlite-ftp":
+                    return BuildCache(text.Split(' ')[0], text.Split(' ')[1].Split(','));
                 case "sequence":
                     return NextValue(Convert.ToString(values[text]));
                 case "sequence-text":
@@ -165,7 +168,7 @@ namespace HisServer
                 case "rows":
                     return ToDtos(rows, null);
                 case "value":
-                    return rows.Rows.Count == 0 ? null : rows.Rows[0][0];
+                    return rows.Rows.Count == 0 ? null : Plain(rows.Rows[0][0]);
                 case "merge":
                     CHessianMap merged = new CHessianMap(typeName);
                     foreach (DictionaryEntry field in dto)
@@ -200,6 +203,32 @@ namespace HisServer
                 throw new Exception("序列名不正确：" + sequence);
             }
             return Convert.ToInt64(Run("select " + sequence + ".NEXTVAL from dual", new Hashtable(), true).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The clients' local cache: a new version number, a SQLite file holding a copy of the tables named, put on the
+        /// outpatient FTP server (YS_MZFTP0, write account) as version + file name.
+        /// </summary>
+        private long BuildCache(string fileName, string[] tables)
+        {
+            long version = NextValue("SQ_XT_SQLITEBB_BBH000");
+            string file = Path.Combine(Path.GetTempPath(), version + fileName);
+            File.Delete(file);
+            Run("attach database '" + file.Replace("'", "''") + "' as cache;"
+                + string.Concat(tables.Select(t => "create table cache." + t + " as select * from " + t + ";")) + "detach database cache", new Hashtable(), false);
+            DataRow ftp = Run("select FTPDZ0, FTPDKH, DXYHM0, DXMM00 from YS_MZFTP0", new Hashtable(), true).Rows[0];
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + ftp["FTPDZ0"] + ":" + Plain(ftp["FTPDKH"]) + "/" + version + fileName);
+            request.Method = WebRequestMethods.Ftp.UploadFile;
+            request.Credentials = new NetworkCredential((string)ftp["DXYHM0"], (string)ftp["DXMM00"]);
+            using (Stream upload = request.GetRequestStream())
+            {
+                byte[] content = File.ReadAllBytes(file);
+                upload.Write(content, 0, content.Length);
+            }
+            request.GetResponse().Close();
+            File.Delete(file);
+            Run("insert into XT_SQLITEBB(BBH000) values(" + version + ")", new Hashtable(), false);
+            return version;
         }
 
         private static string Where(List<string> fields, string separator)

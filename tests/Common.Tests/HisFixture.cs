@@ -8,7 +8,8 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Starts the HisServer and VendorServer stand-ins for the test run and writes the settings the client reads.
+    /// Starts the HisServer and VendorServer stand-ins and the FTP server for the test run, and writes the settings the
+    /// client reads.
     /// </summary>
     public class HisFixture : IDisposable
     {
@@ -19,12 +20,19 @@ namespace Common.Tests
         public const string EsbUrl = "http://127.0.0.1:18190/esb";
         private readonly Process server;
         private readonly Process vendor;
+        private readonly Process ftp;
 
         public HisFixture()
         {
+            File.Delete(Path.Combine(Home, "config.ini"));
+            File.Delete(Path.Combine(Home, "his_cache.db"));
             WriteIni("0", Url1);
             server = StartServer(18180, "his.db");
             vendor = Start("VendorServer.exe", "18190");
+            Directory.CreateDirectory(Path.Combine(Home, "ftp"));
+            ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2221 -w -u his -P his2026 -d \"" + Path.Combine(Home, "ftp") + "\"") { UseShellExecute = false, RedirectStandardError = true });
+            new Thread(() => ftp.StandardError.ReadToEnd()) { IsBackground = true }.Start();
+            Com.Obvivio.PubSystem.Common.Data.OracleDataAccess.ExecuteNoneQuery("update YS_MZFTP0 set FTPDKH=2221");
         }
 
         public static Process StartServer(int port, string db)
@@ -51,14 +59,26 @@ namespace Common.Tests
         /// </summary>
         public static void WriteIni(string mode, params string[] urls)
         {
+            string path = Path.Combine(Home, "config.ini");
+            string version = new IniFile(path).IniReadValue("SQLITE", "VERSION");
             string ini = "[SERVER-URL]\n";
             for (int i = 0; i < urls.Length; i++)
             {
                 ini += (i + 1) + "=" + urls[i] + "\n";
             }
             ini += "[SYSTEM]\nADDRESSMODE=" + mode + "\nVERSION=1.0.0\nSECONDPATH=/Logs\n"
-                + "[DATABASE]\nPROVIDER=OracleLite.OracleLiteFactory, OracleLite\nCONNECTION=Data Source=" + Path.Combine(Home, "his.db") + "\n";
-            File.WriteAllText(Path.Combine(Home, "config.ini"), ini);
+                + "[DATABASE]\nPROVIDER=OracleLite.OracleLiteFactory, OracleLite\nCONNECTION=Data Source=" + Path.Combine(Home, "his.db") + "\n"
+                + "[SQLITE]\nNAME=his_cache.db\nTEMP=his_cache.tmp\nLOCALDB=1\nSQLITEFLAG=1\nVERSION=" + version + "\n";
+            File.WriteAllText(path, ini);
+            PointAt(urls);
+        }
+
+        /// <summary>
+        /// Apart from WriteIni: Mono may run SystemUtil's static initialisers (which read config.ini) as soon as a method
+        /// naming SystemUtil is compiled, so the file is written before this is.
+        /// </summary>
+        private static void PointAt(string[] urls)
+        {
             SystemUtil.urlSize = urls.Length;
             SystemUtil.url = urls[0];
             framservice.ServiceGetMethodInfo.methodInfo = null;
@@ -70,6 +90,7 @@ namespace Common.Tests
             WriteIni("0", Url1);
             server.Kill();
             vendor.Kill();
+            ftp.Kill();
         }
     }
 

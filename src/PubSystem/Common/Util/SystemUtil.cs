@@ -51,14 +51,22 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static com.obvivio.his.model.dto.Bm_yqxx00DTO yqxx;
 
         /// <summary>
-        /// 本地 SQLite 缓存：[SQLITE] 节的目录、文件名、下载临时文件名、版本，是否启用本地库、是否先查本地库
+        /// 本地 SQLite 缓存：[SQLITE] 节的目录（客户端目录下，以分隔符结尾）、文件名、下载临时文件名、版本，是否启用本地库、是否先查本地库
         /// </summary>
-        public static string sqlitepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini.IniReadValue("SQLITE", "PATH"));
+        public static string sqlitepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini.IniReadValue("SQLITE", "PATH")).TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
         public static string sqlitename = ini.IniReadValue("SQLITE", "NAME");
         public static string sqliteTemp = ini.IniReadValue("SQLITE", "TEMP");
         public static string sqliteVersion = ini.IniReadValue("SQLITE", "VERSION");
         public static bool localdb = "1".Equals(ini.IniReadValue("SQLITE", "LOCALDB"));
         public static bool sqliteflag = "1".Equals(ini.IniReadValue("SQLITE", "SQLITEFLAG"));
+
+        /// <summary>
+        /// 门诊 FTP 服务器信息，首次使用时从服务器取得
+        /// </summary>
+        public static com.obvivio.his.model.emr.dto.Ys_mzftp0DTO ftpInfo
+        {
+            get { return Catch.FtpCatch.getFtpInfo(); }
+        }
 
         /// <summary>
         /// 系统参数：参数名 -> 参数值
@@ -76,6 +84,15 @@ namespace Com.Obvivio.PubSystem.Common.Util
                 urls.Add(ini.IniReadValue("SERVER-URL", i.ToString()));
             }
             return urls;
+        }
+
+        /// <summary>
+        /// 记下本地库版本（写入配置文件）
+        /// </summary>
+        public static void writeSqliteVersion(string version)
+        {
+            sqliteVersion = version;
+            ini.IniWriteValue("SQLITE", "VERSION", version);
         }
 
         /// <summary>
