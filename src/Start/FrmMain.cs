@@ -16,6 +16,8 @@ namespace Com.Obvivio.PubSystem.Start
         public Label lblUser = new Label();
         public Label lblServer = new Label();
         public Label lblIdle = new Label();
+        public Label lblPatient = new Label();
+        public Button btnReadCard = new Button();
         public LinkLabel lblNotices = new LinkLabel();
         public ListBox lstRoles = new ListBox();
         public ListView lvDialogs = new ListView();
@@ -41,7 +43,11 @@ namespace Com.Obvivio.PubSystem.Start
             lblIdle.SetBounds(12, 60, 260, 20);
             lblNotices.SetBounds(288, 60, 260, 20);
             lblNotices.Click += (s, e) => OpenDialog(new FrmNotices());
-            lstRoles.SetBounds(12, 86, 260, 280);
+            lblPatient.SetBounds(12, 84, 430, 20);
+            btnReadCard.Text = "读卡选病人";
+            btnReadCard.SetBounds(448, 80, 100, 27);
+            btnReadCard.Click += (s, e) => SelectPatient(() => PatientSelector.ReadCard(this));
+            lstRoles.SetBounds(12, 110, 260, 256);
             foreach (RoleEntity role in user.RoleList)
             {
                 lstRoles.Items.Add("角色：" + role.RoleName + "（" + role.RoleId + "）");
@@ -54,7 +60,7 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 lstRoles.Items.Add("可登录科室：" + dept.DeptName);
             }
-            lvDialogs.SetBounds(288, 86, 260, 280);
+            lvDialogs.SetBounds(288, 110, 260, 256);
             lvDialogs.View = View.List;
             lvDialogs.ItemActivate += (s, e) => ((Action)lvDialogs.SelectedItems[0].Tag)();
             btnPassword.Text = "修改密码";
@@ -63,7 +69,7 @@ namespace Com.Obvivio.PubSystem.Start
             btnSignOut.Text = "退出登录";
             btnSignOut.SetBounds(448, 378, 100, 30);
             btnSignOut.Click += btnSignOut_Click;
-            Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lblNotices, lstRoles, lvDialogs, btnPassword, btnSignOut });
+            Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lblNotices, lblPatient, btnReadCard, lstRoles, lvDialogs, btnPassword, btnSignOut });
             AddDialog("角色与权限", () => OpenDialog(new FrmRoles()));
             AddDialog("系统参数与用户参数", () => OpenDialog(new FrmParameters()));
             AddDialog("处方打印数据", () => OpenDialog(new FrmPrint()));
@@ -71,7 +77,10 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("收费项目（分页）", () => OpenDialog(new FrmPagingGrid()));
             AddDialog("本地库服务端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteServerForm()));
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
+            AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
+            AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
             ShowNotices();
+            lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;
             timer.Tick += (s, e) => ShowStatus();
             timer.Start();
@@ -93,6 +102,24 @@ namespace Com.Obvivio.PubSystem.Start
                 dialog.ShowDialog(this);
             }
             ShowNotices();
+            lblPatient.Text = PatientSelector.Describe();
+        }
+
+        private void SelectPatient(Action select)
+        {
+            try
+            {
+                select();
+            }
+            catch (CustomedException ex)
+            {
+                MessageBox.Show(ex.Message, Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
+            }
+            lblPatient.Text = PatientSelector.Describe();
         }
 
         /// <summary>

@@ -18,12 +18,13 @@ namespace Com.Obvivio.PubSystem.Start
             UserEntity user = SystemUtil.LoginUser;
             SystemUtil.userId = user.UserId;
             SystemUtil.deptId = user.Department.DeptId;
+            SystemUtil.userName = user.UserName;
             UserContext context = new UserContext();
             context.setSys_session_id(Guid.NewGuid().ToString());
             context.setBm_ygbm00_ygbh00(user.UserId);
             context.setBm_ygbm00_zwxm00(user.UserName);
             context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
-            context.setLoginBmbh00(user.Department.DeptId);
+            context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
             CommonUIUtil.GetUserService().setUserContext(context);
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
@@ -52,6 +53,8 @@ namespace Com.Obvivio.PubSystem.Start
                 SystemUtil.userId = 0;
                 SystemUtil.deptId = 0;
                 SystemUtil.lsh000 = 0;
+                SystemUtil.patient = null;
+                SystemUtil.dqghxx00 = null;
             }
         }
     }

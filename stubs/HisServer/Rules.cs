@@ -23,6 +23,7 @@ namespace HisServer
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
     /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
+    /// columns: each column of the first row under its own name;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
     /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
@@ -95,7 +96,18 @@ namespace HisServer
                         typeName = rule[2].Contains(".") ? rule[2] : typeName;
                     }
                     string text = Regex.Replace(rule[1], @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
-                    beanMap[replyKey] = Apply(rule[0], text, dto, typeName, values);
+                    object answer = Apply(rule[0], text, dto, typeName, values);
+                    if (rule[0] == "columns")
+                    {
+                        foreach (DictionaryEntry column in (Hashtable)answer)
+                        {
+                            beanMap[column.Key] = column.Value;
+                        }
+                    }
+                    else
+                    {
+                        beanMap[replyKey] = answer;
+                    }
                 }
             }
             catch (Exception e)
@@ -167,6 +179,8 @@ namespace HisServer
                     return map;
                 case "rows":
                     return ToDtos(rows, null);
+                case "columns":
+                    return rows.Rows.Count == 0 ? new Hashtable() : (Hashtable)ToDtos(rows, null)[0];
                 case "value":
                     return rows.Rows.Count == 0 ? null : Plain(rows.Rows[0][0]);
                 case "merge":

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace OracleLite
 {
-    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE() and ORA_ADD_DAYS.</summary>
+    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE(), ORA_ADD_DAYS and ENCRYPT_SFZH.</summary>
     public static class OracleLiteFunctions
     {
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
@@ -47,6 +47,18 @@ namespace OracleLite
             Def(c, "TO_DATE", -1, a => IsNull(a[0]) ? null : ParseDate(Convert.ToString(a[0], Inv), a.Length > 1 ? Convert.ToString(a[1], Inv) : null)?.ToString(DateFormat, Inv));
             Def(c, "TO_NUMBER", -1, a => ToNumber(a[0]));
             Def(c, "TRUNC", -1, Trunc);
+            Def(c, "ENCRYPT_SFZH", 2, a => IsNull(a[0]) ? null : EncryptSfzh(Convert.ToString(a[0], Inv), Convert.ToString(a[1], Inv)));
+        }
+
+        /// <summary>
+        /// The hospital database's function that keeps ID numbers encrypted: upper-case hex MD5 of "key:number".
+        /// </summary>
+        private static string EncryptSfzh(string number, string key)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(key + ":" + number))).Replace("-", "");
+            }
         }
 
         /// <summary>Oracle's NULL: also the empty string.</summary>

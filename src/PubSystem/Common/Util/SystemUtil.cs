@@ -43,6 +43,26 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static string jzbrmfh;
 
         /// <summary>
+        /// 登录员工姓名
+        /// </summary>
+        public static string userName;
+
+        /// <summary>
+        /// 读卡结果：卡号、卡内编号；电子健康卡（医保电子凭证）读到的凭证与病人编号；卡号定长（空或 0 为不补齐）
+        /// </summary>
+        public static string sCardNo;
+        public static string sCardNBH;
+        public static string dzjkk;
+        public static string dzjkkbrid;
+        public static string ickh00length = ini.IniReadValue("SYSTEM", "ICKH00LENGTH");
+
+        /// <summary>
+        /// 当前病人及其当前挂号
+        /// </summary>
+        public static com.obvivio.his.model.emr.ext.Vw_ys_brxxb0ExtDTO patient;
+        public static com.obvivio.his.model.emr.ext.Vw_ys_yxgh00ExtDTO dqghxx00;
+
+        /// <summary>
         /// 医院编码、医保医师代码（SystemHandler.GetHospitalInfo 设置）、默认挂号科室、院区
         /// </summary>
         public static string gsHospitalCode;

@@ -12,7 +12,7 @@ namespace com.obvivio.his.model.dto
         private int bm_ygbm00_ygbh00;
         private string bm_ygbm00_zwxm00;
         private string bm_ygbm00_bmbh00;
-        private int loginBmbh00;
+        private string loginBmbh00;
 
         public string getSys_session_id()
         {
@@ -54,12 +54,12 @@ namespace com.obvivio.his.model.dto
             this.bm_ygbm00_bmbh00 = bm_ygbm00_bmbh00;
         }
 
-        public int getLoginBmbh00()
+        public string getLoginBmbh00()
         {
             return this.loginBmbh00;
         }
 
-        public void setLoginBmbh00(int loginBmbh00)
+        public void setLoginBmbh00(string loginBmbh00)
         {
             this.loginBmbh00 = loginBmbh00;
         }

@@ -1,0 +1,54 @@
+using System;
+
+namespace com.obvivio.his.model.emr.ext
+{
+    /// <summary>
+    /// 病人信息（按病人编号、卡号或身份证号查询）
+    /// </summary>
+    [Serializable]
+    public class Vw_ys_brxxb0ExtDTO
+    {
+        private long? brid00;
+        private string ickh00;
+        private string brxm00;
+        private string brxb00;
+        private int? brnl00;
+        private string brzjbh;
+
+        public long? Brid00
+        {
+            get { return brid00; }
+            set { brid00 = value; }
+        }
+
+        public string Ickh00
+        {
+            get { return ickh00; }
+            set { ickh00 = value; }
+        }
+
+        public string Brxm00
+        {
+            get { return brxm00; }
+            set { brxm00 = value; }
+        }
+
+        public string Brxb00
+        {
+            get { return brxb00; }
+            set { brxb00 = value; }
+        }
+
+        public int? Brnl00
+        {
+            get { return brnl00; }
+            set { brnl00 = value; }
+        }
+
+        public string Brzjbh
+        {
+            get { return brzjbh; }
+            set { brzjbh = value; }
+        }
+    }
+}
