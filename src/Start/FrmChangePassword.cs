@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
 
@@ -40,7 +39,7 @@ namespace Com.Obvivio.PubSystem.Start
                 MessageBox.Show("两次输入的密码不一致！", Text);
                 return;
             }
-            try
+            Ui.Run(this, () =>
             {
                 if (EditPwdHandler.checkPwd(txtNew.Text, SystemUtil.userId, 1))
                 {
@@ -48,15 +47,7 @@ namespace Com.Obvivio.PubSystem.Start
                     MessageBox.Show("密码已修改，下次登录请使用新密码。", Text);
                     DialogResult = DialogResult.OK;
                 }
-            }
-            catch (ServiceException ex)
-            {
-                MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, Text, MessageBoxIconX.Warning);
-            }
-            catch (Exception ex)
-            {
-                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-            }
+            });
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Frm;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -27,33 +26,11 @@ namespace Com.Obvivio.PubSystem.Start
             txtCode.SetBounds(12, 12, 456, 23);
             lblResult.SetBounds(12, 90, 456, 70);
             Controls.AddRange(new Control[] { txtCode, lblResult,
-                Button("查询持卡人", 12, ShowHolder),
-                Button("申请授权", 104, Authorize),
-                Button("授权结果", 196, () => lblResult.Text = "授权 " + authorizeNo + " 状态：" + handler.dzjkkYhsqcx(authorizeNo).BeanMap["auth_status"]),
-                Button("推送文书", 288, Push),
-                Button("医保电子凭证", 380, ReadVoucher) });
-        }
-
-        private Button Button(string text, int left, Action action)
-        {
-            Button button = new Button { Text = text };
-            button.SetBounds(left, 48, 88, 30);
-            button.Click += (s, e) =>
-            {
-                try
-                {
-                    action();
-                }
-                catch (ServiceException ex)
-                {
-                    MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, Text, MessageBoxIconX.Error);
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-                }
-            };
-            return button;
+                Ui.Button(this, "查询持卡人", 12, 48, 88, ShowHolder),
+                Ui.Button(this, "申请授权", 104, 48, 88, Authorize),
+                Ui.Button(this, "授权结果", 196, 48, 88, () => lblResult.Text = "授权 " + authorizeNo + " 状态：" + handler.dzjkkYhsqcx(authorizeNo).BeanMap["auth_status"]),
+                Ui.Button(this, "推送文书", 288, 48, 88, Push),
+                Ui.Button(this, "医保电子凭证", 380, 48, 88, ReadVoucher) });
         }
 
         /// <summary>

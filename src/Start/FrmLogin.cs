@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 
 namespace Com.Obvivio.PubSystem.Start
 {
@@ -33,19 +32,11 @@ namespace Com.Obvivio.PubSystem.Start
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            try
+            Ui.Run(this, () =>
             {
                 SignInLoader.SignIn(txtCardNo.Text.Trim(), txtPassword.Text);
                 DialogResult = DialogResult.OK;
-            }
-            catch (CustomedException ex)
-            {
-                MessageBox.Show(ex.Message, Text);
-            }
-            catch (Exception ex)
-            {
-                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-            }
+            });
         }
     }
 }

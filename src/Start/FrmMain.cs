@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
 
@@ -107,18 +106,7 @@ namespace Com.Obvivio.PubSystem.Start
 
         private void SelectPatient(Action select)
         {
-            try
-            {
-                select();
-            }
-            catch (CustomedException ex)
-            {
-                MessageBox.Show(ex.Message, Text);
-            }
-            catch (Exception ex)
-            {
-                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-            }
+            Ui.Run(this, select);
             lblPatient.Text = PatientSelector.Describe();
         }
 
@@ -138,14 +126,7 @@ namespace Com.Obvivio.PubSystem.Start
 
         private void btnSignOut_Click(object sender, EventArgs e)
         {
-            try
-            {
-                SignInLoader.SignOut();
-            }
-            catch (Exception ex)
-            {
-                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-            }
+            Ui.Run(this, SignInLoader.SignOut);
             SignedOut = true;
             Close();
         }

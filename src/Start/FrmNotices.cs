@@ -27,29 +27,10 @@ namespace Com.Obvivio.PubSystem.Start
             lstNotices.DisplayMember = "Xxnr00";
             txtContent.SetBounds(12, 222, 536, 23);
             Controls.AddRange(new Control[] { lstNotices, txtContent,
-                Button("已读", 12, () => { string msg = ""; SystemMessageManager.getInstance().InsertMessage(Selected(), Convert.ToString(SystemUtil.deptId), Convert.ToString(SystemUtil.userId), ref msg); }),
-                Button("发送（本科室）", 112, () => SystemMessageManager.getInstance().SendMessage(Notice(null))),
-                Button("撤销", 212, () => SystemMessageManager.getInstance().CancelMessage(Notice(Selected().Xh0000))) });
+                Ui.Button(this, "已读", 12, 258, 92, () => { string msg = ""; SystemMessageManager.getInstance().InsertMessage(Selected(), Convert.ToString(SystemUtil.deptId), Convert.ToString(SystemUtil.userId), ref msg); LoadNotices(); }),
+                Ui.Button(this, "发送（本科室）", 112, 258, 92, () => { SystemMessageManager.getInstance().SendMessage(Notice(null)); LoadNotices(); }),
+                Ui.Button(this, "撤销", 212, 258, 92, () => { SystemMessageManager.getInstance().CancelMessage(Notice(Selected().Xh0000)); LoadNotices(); }) });
             LoadNotices();
-        }
-
-        private Button Button(string text, int left, Action action)
-        {
-            Button button = new Button { Text = text };
-            button.SetBounds(left, 258, 92, 30);
-            button.Click += (s, e) =>
-            {
-                try
-                {
-                    action();
-                    LoadNotices();
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-                }
-            };
-            return button;
         }
 
         private Vw_ht_xttsxx_dzblExtDTO Selected()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.MedicalSystemCode;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -46,29 +45,10 @@ namespace Com.Obvivio.PubSystem.Start
             txtName.SetBounds(424, 12, 204, 23);
             txtValue.SetBounds(424, 44, 204, 23);
             Controls.AddRange(new Control[] { gridSystem, gridUser, txtName, txtValue,
-                Button("保存系统参数", 80, () => handler.updateSystemPatameters(txtName.Text, txtValue.Text)),
-                Button("重新加载", 116, () => SignInLoader.LoadParameters()),
-                Button("保存用户参数", 272, () => SystemHandler.saveOtherParamers(txtName.Text, txtValue.Text, Convert.ToString(SystemUtil.userId), "")) });
+                Ui.Button(this, "保存系统参数", 424, 80, 120, () => { handler.updateSystemPatameters(txtName.Text, txtValue.Text); ShowParameters(); }),
+                Ui.Button(this, "重新加载", 424, 116, 120, () => { SignInLoader.LoadParameters(); ShowParameters(); }),
+                Ui.Button(this, "保存用户参数", 424, 272, 120, () => { SystemHandler.saveOtherParamers(txtName.Text, txtValue.Text, Convert.ToString(SystemUtil.userId), ""); ShowParameters(); }) });
             ShowParameters();
-        }
-
-        private Button Button(string text, int top, Action action)
-        {
-            Button button = new Button { Text = text };
-            button.SetBounds(424, top, 120, 27);
-            button.Click += (s, e) =>
-            {
-                try
-                {
-                    action();
-                    ShowParameters();
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-                }
-            };
-            return button;
         }
 
         /// <summary>

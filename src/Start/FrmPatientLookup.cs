@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 
 namespace Com.Obvivio.PubSystem.Start
 {
@@ -19,31 +18,9 @@ namespace Com.Obvivio.PubSystem.Start
             StartPosition = FormStartPosition.CenterParent;
             txtNumber.SetBounds(12, 12, 316, 23);
             Controls.AddRange(new Control[] { txtNumber,
-                Button("按身份证号", 12, () => PatientSelector.SelectByIdNumber(txtNumber.Text.Trim())),
-                Button("按社保号", 130, () => PatientSelector.SelectBySocialSecurityNo(txtNumber.Text.Trim())) });
+                Ui.Button(this, "按身份证号", 12, 48, 110, () => { PatientSelector.SelectByIdNumber(txtNumber.Text.Trim()); DialogResult = DialogResult.OK; }),
+                Ui.Button(this, "按社保号", 130, 48, 110, () => { PatientSelector.SelectBySocialSecurityNo(txtNumber.Text.Trim()); DialogResult = DialogResult.OK; }) });
         }
 
-        private Button Button(string text, int left, Action select)
-        {
-            Button button = new Button { Text = text };
-            button.SetBounds(left, 48, 110, 30);
-            button.Click += (s, e) =>
-            {
-                try
-                {
-                    select();
-                    DialogResult = DialogResult.OK;
-                }
-                catch (CustomedException ex)
-                {
-                    MessageBox.Show(ex.Message, Text);
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-                }
-            };
-            return button;
-        }
     }
 }

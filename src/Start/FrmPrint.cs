@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using com.obvivio.his.model.common;
 
@@ -47,7 +46,7 @@ namespace Com.Obvivio.PubSystem.Start
 
         public void Query()
         {
-            try
+            Ui.Run(this, () =>
             {
                 Hashtable print = PrintHandler.getInstance().getPrintInfoHashMap(txtCfh.Text.Trim(), new List<PrintDTO>(), new List<PrintDTO>(), new List<PrintDTO>());
                 for (int i = 0; i < grids.Length; i++)
@@ -55,11 +54,7 @@ namespace Com.Obvivio.PubSystem.Start
                     grids[i].DataSource = print[keys[i]] as DataTable;
                 }
                 lblTemplate.Text = "打印模板：" + print["FRXWJ0"];
-            }
-            catch (Exception ex)
-            {
-                MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-            }
+            });
         }
     }
 }

@@ -35,29 +35,10 @@ namespace Com.Obvivio.PubSystem.Start
             cmbModule.DataSource = CommonHandler.getComboxList("MKMC00", "MKDM00", "XT_CDBM00", "where XTDM00='" + AllSystemCode.SYS_Code + "'");
             cmbUser.DataSource = CommonHandler.getComboxList("ZWXM00", "to_char(YGBH00)", "BM_YGBM00", "where CZBZ00<>'2' order by YGBH00");
             Controls.AddRange(new Control[] { tvRoles, txtRoleName, cmbModule, cmbUser,
-                Button("新增角色", 10, (s, e) => handler.AddRole(txtRoleName.Text.Trim())),
-                Button("授予权限", 50, (s, e) => handler.AddRoleRight(SelectedRole().RoleId, (string)cmbModule.SelectedValue, AllSystemCode.SYS_Code)),
-                Button("加入角色", 90, (s, e) => AddMember()) });
+                Ui.Button(this, "新增角色", 460, 10, 88, () => { handler.AddRole(txtRoleName.Text.Trim()); LoadRoles(); }),
+                Ui.Button(this, "授予权限", 460, 50, 88, () => { handler.AddRoleRight(SelectedRole().RoleId, (string)cmbModule.SelectedValue, AllSystemCode.SYS_Code); LoadRoles(); }),
+                Ui.Button(this, "加入角色", 460, 90, 88, () => { AddMember(); LoadRoles(); }) });
             LoadRoles();
-        }
-
-        private Button Button(string text, int top, EventHandler click)
-        {
-            Button button = new Button { Text = text };
-            button.SetBounds(460, top, 88, 27);
-            button.Click += (s, e) =>
-            {
-                try
-                {
-                    click(s, e);
-                    LoadRoles();
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxX.Show(ex.Message, ex.ToString(), Text, MessageBoxIconX.Error);
-                }
-            };
-            return button;
         }
 
         private RoleEntity SelectedRole()
