@@ -128,5 +128,18 @@ namespace Common.Tests
             Assert.False(new DZPZDKNEW().dzjkkSm());
             Assert.Equal("unchanged", SystemUtil.sCardNo);
         }
+
+        [Fact]
+        public void TheDoctorsRegistrationLookupsAnswer()
+        {
+            CardreadHandler handler = new CardreadHandler();
+            Assert.Single(handler.GetYsghhblist("1001", 101));
+            Assert.Single(handler.Getysyxghhlist("201", "1002", "1", 2));
+            Assert.Single(handler.Getckdylist("1", null));
+            Assert.Single(handler.GetXtyhzblist("0002", 1002));
+            Assert.NotNull(handler.getIcyyid00Byyyid("H001"));
+            Assert.Equal("01", handler.getCkKldH());
+            Assert.Equal("GH20261214002", ((com.obvivio.his.model.emr.ext.Vw_ys_yxgh00ExtDTO)handler.getGhxxByghh("GH20261214002")[0]).Ghh000);
+        }
     }
 }
