@@ -78,6 +78,8 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("CA证书（绑定、登录验证、签名验签）", () => OpenDialog(new FrmCertificate()));
+            AddDialog("电子签章", () => OpenDialog(new Common.Certificate.CertificateStampForm()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

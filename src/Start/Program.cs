@@ -22,6 +22,8 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 return;
             }
+            Common.Certificate.CertificateSignHandler.ServerIP = SystemUtil.ini.IniReadValue("CA", "SERVERIP");
+            Common.Certificate.CertificateSignHandler.ServerPort = Convert.ToInt32(SystemUtil.ini.IniReadValue("CA", "SERVERPORT"));
             while (true)
             {
                 using (FrmLogin login = new FrmLogin())

@@ -24,6 +24,7 @@ namespace HisServer
     /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
     /// columns: each column of the first row under its own name;
+    /// count: the number of rows;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
     /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
@@ -181,6 +182,8 @@ namespace HisServer
                     return ToDtos(rows, null);
                 case "columns":
                     return rows.Rows.Count == 0 ? new Hashtable() : (Hashtable)ToDtos(rows, null)[0];
+                case "count":
+                    return rows.Rows.Count;
                 case "value":
                     return rows.Rows.Count == 0 ? null : Plain(rows.Rows[0][0]);
                 case "merge":

@@ -1,10 +1,12 @@
 // Stand-in for the outside services the workstation calls (integration bus ...): one HTTP listener on 127.0.0.1,
-// one small handler per endpoint, each answering from what was sent. Usage: VendorServer.exe PORT
+// one small handler per endpoint, each answering from what was sent; the signature server on the next port (SignServer).
+// Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading;
 
 namespace VendorServer
 {
@@ -20,6 +22,7 @@ namespace VendorServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             listener.Start();
+            new Thread(() => SignServer.Serve(int.Parse(args[0]) + 1)) { IsBackground = true }.Start();
             Console.WriteLine("VendorServer listening on 127.0.0.1:" + args[0]);
             while (true)
             {

@@ -8,7 +8,7 @@ using System.Data;
 using System.Web;
 using System.Windows.Forms;
 
-using Com.Obvivio.PubSystem.Common.Data.OracleDataAccess;
+using Com.Obvivio.PubSystem.Common.Data;
 using BJCA_SVS_CLIENTCOMLib;
 using System.Security.Cryptography.X509Certificates;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
@@ -21,10 +21,11 @@ using Com.Obvivio.PubSystem.Common.Util;
 using System.Text.RegularExpressions;
 using System.IO;
 using TZXT_SafeSign;
+using Com.Obvivio.PubSystem.Common.MedicalSystemCode;
 
 namespace Medical.Common.Handler
 {
-    public class CertificateUserHandler
+    public class CertificateUserHandler : ICertificateUserHandler, ICertificateEventNotes
     {
         BJCASVSEngineClass bjca;
 
@@ -900,6 +901,96 @@ namespace Medical.Common.Handler
         }
 
 
+        /// <summary>
+        /// 绑定证书：已打开的USB Key证书绑定到用户，并记录绑定事件
+        /// </summary>
+        public void BindCert(int userId, string userName, ICertificatePropertyHandler myCertificateSignHandler)
+        {
+            string serial = myCertificateSignHandler.GetCertSerial();
+            if (!Bind(userId.ToString(), userName, serial, null, myCertificateSignHandler.GetIssueFrom(),
+                myCertificateSignHandler.GetEffectiveDate(), myCertificateSignHandler.GetExpirationDate(), null, null))
+            {
+                throw new Exception("绑定证书失败！");
+            }
+            LogEvent(serial, AllSystemCode.SYS_Code, userId, userName, CertificateEventType.Event_Bind, "");
+        }
+
+        public string GetUserCardNumber(string serialNumber)
+        {
+            DataTable dt = OracleDataAccess.ExecuteDataSet("select SFZBH0 from BM_YGBM00 where YGBH00=:YGBH00", new OracleParameter(":YGBH00", GetUserId(serialNumber))).Tables[0];
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : null;
+        }
+
+        public string GetXlh(int userId, int isAll)
+        {
+            return new CertificateSignHandler().GetXlh(userId, isAll);
+        }
+
+        public ArrayList QueryBindData(string serialNumber, int? userID)
+        {
+            Bm_szzsxxExtDTO queryDto = new Bm_szzsxxExtDTO();
+            queryDto.Xlh000 = serialNumber;
+            queryDto.Ygbh00 = userID;
+            Hashtable ht = new Hashtable();
+            ht.Add(queryDto.GetType().Name, queryDto);
+            return QueryBindData(ht);
+        }
+
+        /// <summary>
+        /// 证书30天内到期时提示
+        /// </summary>
+        public void ShowJZRQMessage(ICertificatePropertyHandler certificatePropertyHandler)
+        {
+            DateTime jzrq = DateTime.ParseExact(certificatePropertyHandler.GetExpirationDate(), "yyyyMMdd", null);
+            int days = (jzrq - DateTime.Today).Days;
+            if (days <= 30)
+            {
+                MessageBox.Show("您的数字证书将于" + jzrq.ToString("yyyy年MM月dd日") + "到期（剩余" + days + "天），请及时更新。", "数字证书");
+            }
+        }
+
+        public int UnBindCert(int userId)
+        {
+            try
+            {
+                string serial = GetXlh(userId, 0);
+                if (!UnBind(userId.ToString()))
+                {
+                    return -1;
+                }
+                LogEvent(serial, AllSystemCode.SYS_Code, userId, null, CertificateEventType.Event_UnBind, "");
+                return 1;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        public int UnBindCert(string serialNumber)
+        {
+            return UnBindCert(GetUserId(serialNumber));
+        }
+
+        /// <summary>
+        /// 事件类型按名称对应CA事件类型，没有对应的记为“记录失败”
+        /// </summary>
+        public void LogEvent(string serialNumber, string systemCode, int userId, string userName, CertificateEventType certificateEventType, string mark)
+        {
+            EventTypeCA eventTypeCA;
+            LogEvent(serialNumber, systemCode, userId.ToString(), userName, Enum.TryParse(certificateEventType.ToString(), out eventTypeCA) ? eventTypeCA : (EventTypeCA)(-1), mark);
+        }
+
+        public ArrayList QueryEventData(string serialNumber, int? userID)
+        {
+            Bm_zssjxxDTO queryDto = new Bm_zssjxxDTO();
+            queryDto.Zsxlh0 = serialNumber;
+            queryDto.Ygbh00 = userID;
+            Hashtable ht = new Hashtable();
+            ht.Add(queryDto.GetType().Name, queryDto);
+            OutPutData output = GetOutPutDataFromService.GetOutPutData("OE_BACK_DZQM_00008", ht);
+            return output.BeanMap[queryDto.GetType().Name] as ArrayList;
+        }
 
 
 private X509Certificate2 x509 = new X509Certificate2();

@@ -49,11 +49,10 @@ namespace Com.Obvivio.PubSystem.Common.Certificate
                 if (SignObject.ReadCertFromKey())
                 {
                     string cert = SignObject.GetCertData();
-                    // The certificate text is passed to Import as ASCII bytes, a form
+                    // The certificate text is passed to the constructor as ASCII bytes, a form
                     // X509Certificate2 accepts for PEM or Base64 input.
                     byte[] fCertBytes = System.Text.Encoding.ASCII.GetBytes(cert);
-                    x509 = new X509Certificate2();
-                    x509.Import(fCertBytes);
+                    x509 = new X509Certificate2(fCertBytes);
 
                     serialNumber = x509.GetSerialNumberString();
                     return true;
@@ -83,8 +82,7 @@ namespace Com.Obvivio.PubSystem.Common.Certificate
                 {
                     string cert = SignObject.GetCertData();
                     byte[] fCertBytes = System.Text.Encoding.ASCII.GetBytes(cert);
-                    x509 = new X509Certificate2();
-                    x509.Import(fCertBytes);
+                    x509 = new X509Certificate2(fCertBytes);
 
                     return true;
                 }
@@ -108,8 +106,7 @@ namespace Com.Obvivio.PubSystem.Common.Certificate
                 {
                     string cert = SignObject.GetCertData();
                     byte[] fCertBytes = System.Text.Encoding.ASCII.GetBytes(cert);
-                    x509 = new X509Certificate2();
-                    x509.Import(fCertBytes);
+                    x509 = new X509Certificate2(fCertBytes);
                     serialNumber = x509.GetSerialNumberString();
 
                     return true;

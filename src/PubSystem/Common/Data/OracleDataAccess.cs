@@ -24,6 +24,30 @@ namespace Com.Obvivio.PubSystem.Common.Data
             return conn;
         }
 
+        private static DbConnection sharedConnection;
+        private static DbCommand sharedCommand;
+
+        /// <summary>
+        /// 共用的连接（由调用方打开）与其上的命令
+        /// </summary>
+        public static DbConnection connection
+        {
+            get
+            {
+                if (sharedConnection == null)
+                {
+                    sharedConnection = Factory().CreateConnection();
+                    sharedConnection.ConnectionString = SystemUtil.ini.IniReadValue("DATABASE", "CONNECTION");
+                }
+                return sharedConnection;
+            }
+        }
+
+        public static DbCommand command
+        {
+            get { return sharedCommand ?? (sharedCommand = connection.CreateCommand()); }
+        }
+
         private static DbCommand CreateCommand(DbConnection conn, string sql, DbParameter[] parameters)
         {
             DbCommand cmd = conn.CreateCommand();

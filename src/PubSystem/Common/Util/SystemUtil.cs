@@ -89,6 +89,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
         }
 
         /// <summary>
+        /// CA：USB Key 登录验证已通过及其时间，USB Key 已由别处打开
+        /// </summary>
+        public static bool calogn;
+        public static DateTime calosj;
+        public static bool UkeyState;
+
+        /// <summary>
         /// 系统参数：参数名 -> 参数值
         /// </summary>
         public static Dictionary<string, string> SystemParameters = new Dictionary<string, string>();
