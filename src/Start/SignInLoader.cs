@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.MedicalSystemCode;
@@ -25,9 +27,11 @@ namespace Com.Obvivio.PubSystem.Start
             context.setBm_ygbm00_zwxm00(user.UserName);
             context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
+            context.setBm_ygbm00_xkh000(user.CardNumber);
             CommonUIUtil.GetUserService().setUserContext(context);
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
+            LoadDrugRights(user);
         }
 
         /// <summary>
@@ -38,6 +42,20 @@ namespace Com.Obvivio.PubSystem.Start
             SystemUtil.SystemParameters = new SystemHandler().GetSystemPatameters(AllSystemCode.SYS_Code);
             Xt_xtcs00Cache.getInstance().getXtcsAll(true);
             CacheManage.getInstance().getInpatientCache();
+            SystemUtil.SystemUserParameters = new SystemHandler().GetSystemUserPatameters(Convert.ToString(SystemUtil.userId));
+        }
+
+        /// <summary>
+        /// 医生的登录科室名与开药权限：西药、中药饮片、中成药处方权和抗生素级别（BM_YGBM00）
+        /// </summary>
+        private static void LoadDrugRights(UserEntity user)
+        {
+            SystemUtil.deptName = user.Department.DeptName;
+            DataRow row = OracleDataAccess.ExecuteDataSet("select XYQX00, ZYQX00, CYQX00, KSSJB0 from BM_YGBM00 where YGBH00=" + user.UserId).Tables[0].Rows[0];
+            SystemUtil.isXYQX00 = "1".Equals(Convert.ToString(row["XYQX00"]));
+            SystemUtil.isZYQX00 = "1".Equals(Convert.ToString(row["ZYQX00"]));
+            SystemUtil.isCYQX00 = "1".Equals(Convert.ToString(row["CYQX00"]));
+            SystemUtil.giSjkssjb0 = Convert.ToInt32(row["KSSJB0"]);
         }
 
         public static void SignOut()

@@ -3,16 +3,17 @@ using System;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, Office2007, VS2005 }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, Office2007, VS2005, Office2010 }
 
     public enum eColorSchemePart
     {
         None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2,
         BarDockedBorder, ItemText, ItemHotBackground, ItemHotBackground2, ItemHotBorder, ItemHotText,
-        ItemPressedBackground, ItemPressedBackground2, ItemPressedBorder, ItemPressedText
+        ItemPressedBackground, ItemPressedBackground2, ItemPressedBorder, ItemPressedText,
+        TabItemBackground
     }
 
-    public enum eBackgroundImagePosition { Stretch, Left, TopLeft }
+    public enum eBackgroundImagePosition { Stretch, Left, TopLeft, Tile }
 
     public enum eBorderType { None, SingleLine }
 
@@ -33,11 +34,11 @@ namespace DevComponents.DotNetBar
 
     public enum eShortcut { None }
 
-    public enum eRenderMode { Global, Instance, Office2007, Standard }
+    public enum eRenderMode { Global, Instance, Office2007, Standard, System }
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground, BlueWithBackground }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, MagentaWithBackground }
 
     public enum eHotTrackingStyle { Default, None }
 

@@ -94,6 +94,67 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static Dictionary<string, string> SystemParameters = new Dictionary<string, string>();
 
         /// <summary>
+        /// 用户参数：参数名 -> 参数值（登录时取得）
+        /// </summary>
+        public static Dictionary<string, string> SystemUserParameters = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 登录科室名称；当前病人本次就诊的生理信息（孕妇、哺乳）
+        /// </summary>
+        public static string deptName;
+        public static com.obvivio.his.model.emr.dto.Ys_bslxx0DTO dqBSLXX;
+
+        /// <summary>
+        /// 登录医生的开药权限：西药、中药饮片、中成药处方权，抗生素级别（登录时取得）
+        /// </summary>
+        public static bool isXYQX00;
+        public static bool isZYQX00;
+        public static bool isCYQX00;
+        public static int giSjkssjb0;
+
+        /// <summary>
+        /// 登录医生的处方级别与贵重、麻醉、毒品、精神药品等级
+        /// </summary>
+        public static int giSjyscfjb { get { return LoginUser.RecipeLevel; } }
+        public static string gsSjysgzdj { get { return LoginUser.CostlyLevel; } }
+        public static string gsSjysmzdj { get { return LoginUser.AnaesthesiaLevel; } }
+        public static string gsSjysdpdj { get { return LoginUser.PoisonLevel; } }
+        public static string gsSjyssjdj { get { return LoginUser.NerveLevel; } }
+
+        /// <summary>
+        /// 应急模式（不查药房库存）；本次选药是否自费（"1" 自费）；各挂号类别限开的药品内码（挂号类别 -> 逗号分隔的内码）
+        /// </summary>
+        public static bool emergency;
+        public static string sf_zf00;
+        public static Hashtable htTdghlbyp;
+
+        /// <summary>
+        /// 项目是否跨院区使用（系统参数 YS_SFXMKQYY）
+        /// </summary>
+        public static string YS_SFXMKQYY { get { return GetSystemParameter("YS_SFXMKQYY", "N"); } }
+
+        /// <summary>
+        /// 特殊病种的限制方式（BM_TSBZ00.XZFS00）：1、3 只能开所列项目，4、6 不能开所列项目，其他不限制
+        /// </summary>
+        public static string SetTsbzxz(string tsbzbh, string ybzxlb)
+        {
+            ArrayList list = Handler.CommonHandler.getComboxList("XZFS00", "XZFS00", "BM_TSBZ00", " where BH0000='" + (tsbzbh ?? "").Replace("'", "''") + "' and YBZXLB='" + (ybzxlb ?? "").Replace("'", "''") + "'");
+            return list == null || list.Count == 0 ? "" : ((NameValueEntity)list[0]).Name;
+        }
+
+        /// <summary>
+        /// 输入法匹配方式：左匹配、左右模糊、连续包含；默认按用户参数 IPTDRT（空或 Y 左匹配，N 左右模糊，其他连续包含）
+        /// </summary>
+        public static void matchingType(DevComponents.DotNetBar.Controls.ComboBoxEx cmb)
+        {
+            cmb.Items.Clear();
+            cmb.Items.AddRange(new object[] { "左匹配", "左右模糊", "连续包含" });
+            string iptdrt;
+            SystemUserParameters.TryGetValue("IPTDRT", out iptdrt);
+            cmb.SelectedIndex = string.IsNullOrEmpty(iptdrt) || iptdrt == "Y" ? 0 : iptdrt == "N" ? 1 : 2;
+        }
+
+        /// <summary>
         /// [SERVER-URL] 节按 1、2、3… 顺序配置的服务器地址
         /// </summary>
         public static ArrayList GetServerUrls()

@@ -307,7 +307,7 @@ namespace Com.Obvivio.PubSystem.Common.sqlite
         /// 用SQL语句返回查询结果 默认执行完后关闭连接
         /// </summary>
         /// <param name="pagenum">0则代表返回全部</param>
-        public DataTable queryDataService(string sql, int pagenum)
+        public DataTable queryDataService(string sql, int pagenum = 0)
         {
             return queryDataService(sql, pagenum, false);
         }

@@ -63,5 +63,17 @@ namespace com.obvivio.his.model.dto
         {
             this.loginBmbh00 = loginBmbh00;
         }
+
+        private string bm_ygbm00_xkh000;
+
+        public string getBm_ygbm00_xkh000()
+        {
+            return this.bm_ygbm00_xkh000;
+        }
+
+        public void setBm_ygbm00_xkh000(string bm_ygbm00_xkh000)
+        {
+            this.bm_ygbm00_xkh000 = bm_ygbm00_xkh000;
+        }
     }
 }

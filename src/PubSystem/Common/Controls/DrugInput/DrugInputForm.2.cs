@@ -11,18 +11,13 @@ using System.Collections;
 
 using System.Drawing.Text;
 
-using com.obvivio.his.model.inter;
 using Com.Obvivio.PubSystem.Common.sqlite;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Controls;
 using DevComponents.DotNetBar.Controls;
-using com.obvivio.services;
 using DevComponents.DotNetBar;
 using com.obvivio.his.model.common;
-using Com.Obvivio.PubSystem.Common.Biz;
-using com.obvivio.sim.his.model;
-using Com.Obvivio.PubSystem.Common.IHospital;//通用
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 
 
@@ -962,8 +957,147 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
             enterDown = false;
         }
 
+        /// <summary>
+        /// 显示后：填查询方式与匹配方式，选中根类别并查询，此后选中类别即按类别查询
+        /// </summary>
+        private void DrugInputForm_Shown(object sender, EventArgs e)
+        {
+            initCombox();
+            if (treeCategory.Nodes.Count > 0)
+            {
+                treeCategory.SelectedNode = treeCategory.Nodes[0];
+            }
+            treeCategory.AfterSelect += new TreeViewEventHandler(treeCategory_AfterSelect);
+            search();
+        }
 
+        /// <summary>
+        /// 按当前类别和搜索框查询，同选中类别
+        /// </summary>
+        private void search()
+        {
+            treeCategory_AfterSelect(treeCategory, new TreeViewEventArgs(treeCategory.SelectedNode));
+        }
 
-        
+        private void DrugInputForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+            {
+                TxtValue.Focus();
+            }
+        }
+
+        /// <summary>
+        /// 搜索框按键：上下键在列表中移动（松开时 TxtValue_KeyUp 刷新明细），回车把当前药品加入处方并关闭，
+        /// 其他键在改过搜索内容后重新查询
+        /// </summary>
+        private void TxtValue_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+            {
+                int index = grdList.CurrentRow == null ? -1 : grdList.CurrentRow.Index + (e.KeyCode == Keys.Up ? -1 : 1);
+                if (index >= 0 && index < grdList.Rows.Count)
+                {
+                    grdList.CurrentCell = grdList.Rows[index].Cells[grdList.CurrentCell.ColumnIndex];
+                }
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Return)
+            {
+                enterDown = true;
+                buttonX2_Click(sender, e);
+            }
+            else if (e.KeyCode != Keys.Left && e.KeyCode != Keys.Right && e.KeyCode != Keys.Escape)
+            {
+                BeginInvoke(new MethodInvoker(search));
+            }
+        }
+
+        /// <summary>
+        /// 列表中松开回车（按下时 grdList_KeyDown 已拦住换行）：把当前药品加入处方并关闭
+        /// </summary>
+        private void grdList_KeyUp_1(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                buttonX2_Click(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// 零库存（只显示有库存的药品）改变后重新查询
+        /// </summary>
+        private void ckbLkc_CheckedChanged(object sender, EventArgs e)
+        {
+            search();
+        }
+
+        /// <summary>
+        /// 习惯：只查本医生的常用药（YS_CYYMX0），取消后查全部
+        /// </summary>
+        private void chkXgyg_CheckedChanged(object sender, EventArgs e)
+        {
+            searchIndex = chkXgyg.Checked ? "2" : "0";
+            search();
+        }
+
+        /// <summary>
+        /// 对照医保信息的提示为单元格全文
+        /// </summary>
+        private void gridYblb_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                e.ToolTipText = Convert.ToString(gridYblb[e.ColumnIndex, e.RowIndex].Value);
+            }
+        }
+
+        /// <summary>
+        /// 设计器挂接的绘制与格式化事件：各部分未给出另外的画法，列表按绑定的数据显示
+        /// </summary>
+        private void grdList_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+        }
+
+        private void grdList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+        }
+
+        private void grdList_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 按查询带回的颜色（colours）给药品行着色
+        /// </summary>
+        private void SetZfypColor()
+        {
+            foreach (DataGridViewRow row in grdList.Rows)
+            {
+                string colour = Convert.ToString(row.Cells["colours"].Value);
+                if (colour != "")
+                {
+                    row.DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(colour);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 特殊病种病人：药品是否在其病种的限制范围内
+        /// </summary>
+        private bool checkYpxz(string ypnm00)
+        {
+            return DrugInputManage.getInstance().checkYpxzsr(ypnm00);
+        }
+
+        /// <summary>
+        /// 两费保健专用药品（SFTDFB 为 1）只给系统参数 YS_TSYPYBZX 所列“费别-医保中心类别”的病人开
+        /// </summary>
+        private bool CheckTdfbyp(string ypnm00)
+        {
+            DataRow[] rows = ((DataTable)grdList.DataSource).Select("YPNM00='" + ypnm00.Replace("'", "''") + "'");
+            return rows.Length == 0 || Convert.ToString(rows[0]["SFTDFB"]) != "1"
+                || ("," + SystemUtil.GetSystemParameter("YS_TSYPYBZX") + ",").Contains("," + SystemUtil.patient.Fbbh00 + "-" + SystemUtil.patient.Ybzxlb + ",");
+        }
     }
 }

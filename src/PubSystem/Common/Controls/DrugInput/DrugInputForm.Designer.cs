@@ -250,7 +250,7 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
             this.grdList.DoubleClick += new System.EventHandler(this.grdList_DoubleClick);
             this.grdList.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.grdList_RowPrePaint);
             this.grdList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdList_CellFormatting);
-            this.grdList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdList_KeyUp);
+            this.grdList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdList_KeyDown);
             this.grdList.SelectionChanged += new System.EventHandler(this.grdList_SelectionChanged);
             this.grdList.KeyUp += new System.Windows.Forms.KeyEventHandler(this.grdList_KeyUp_1);
             // 

@@ -6,11 +6,8 @@ using System.Data.SQLite;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Control;
-using Com.Obvivio.PubSystem.Common.Utils;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Common.Utils;
 
 #endregion
 
@@ -187,6 +184,8 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
         /// Public and false until something outside this class sets it.
         /// </summary>
         public bool sfzby0;
+
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Called with disposing true from Dispose() and with false from a finalizer. Only in the

@@ -6,7 +6,7 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人信息（按病人编号、卡号或身份证号查询）
     /// </summary>
     [Serializable]
-    public class Vw_ys_brxxb0ExtDTO
+    public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
         private long? brid00;
         private string ickh00;

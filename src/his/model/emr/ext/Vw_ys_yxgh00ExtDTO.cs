@@ -6,7 +6,7 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人有效挂号
     /// </summary>
     [Serializable]
-    public class Vw_ys_yxgh00ExtDTO
+    public class Vw_ys_yxgh00ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_yxgh00DTO
     {
         private long? brid00;
         private int? type;
