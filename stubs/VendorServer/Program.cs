@@ -1,4 +1,4 @@
-// Stand-in for the outside services the workstation calls (integration bus ...): one HTTP listener on 127.0.0.1,
+// Stand-in for the outside services the workstation calls (integration bus, cloud signature, e-signature gateway): one HTTP listener on 127.0.0.1,
 // one small handler per endpoint, each answering from what was sent; the signature server on the next port (SignServer).
 // Usage: VendorServer.exe PORT
 using System;
@@ -15,6 +15,13 @@ namespace VendorServer
         private static readonly Dictionary<string, Func<string, string>> endpoints = new Dictionary<string, Func<string, string>>
         {
             { "/esb", Esb.Answer },
+            { "/pkiserver/v1/getSignPicture", CloudSign.SignPicture },
+            { "/pkiserver/v1/signDataWithExtraInfo/signTimeStamp", CloudSign.SignData },
+            { "/gateway/doctor/synDoctorSearch", CloudSign.DoctorSearch },
+            { "/gateway/common/getSignDigest", CloudSign.SignDigest },
+            { "/gateway/recipe/synRecipeInfo", CloudSign.SyncRecipe },
+            { "/gateway/recipe/querySignDataByUniqueId", CloudSign.QueryRecipe },
+            { "/gateway/recipe/deleteUnsignedDataByUniqueId", CloudSign.DeleteRecipe },
         };
 
         public static void Main(string[] args)

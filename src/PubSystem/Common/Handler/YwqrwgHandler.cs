@@ -2,7 +2,6 @@ using com.obvivio.his.model.common;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Logs;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Connect;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

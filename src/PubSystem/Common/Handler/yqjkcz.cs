@@ -14,7 +14,7 @@ using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 using System.Data.OracleClient;
 using System.Xml.Serialization;
 using Com.Obvivio.NursingStation.Entity.Common;
-using Hessiancsharp.client;
+using hessiancsharp.client;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Com.Obvivio.PubSystem.Common.sqlite;
