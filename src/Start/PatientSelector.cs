@@ -80,6 +80,11 @@ namespace Com.Obvivio.PubSystem.Start
             SystemUtil.patient = (Vw_ys_brxxb0ExtDTO)patients[0];
             ArrayList registrations = handler.GetBryxghByid(0, SystemUtil.patient.Brid00.Value, SystemUtil.deptId, SystemUtil.userId, false, "N", 0);
             SystemUtil.dqghxx00 = registrations.Count == 0 ? null : (Vw_ys_yxgh00ExtDTO)registrations[0];
+            if (SystemUtil.dqghxx00 != null)
+            {
+                SystemUtil.patient.Ghid00 = SystemUtil.dqghxx00.Ghid00;
+                SystemUtil.patient.Ghh000 = SystemUtil.dqghxx00.Ghh000;
+            }
         }
 
         /// <summary>
@@ -93,7 +98,7 @@ namespace Com.Obvivio.PubSystem.Start
             }
             Vw_ys_brxxb0ExtDTO p = SystemUtil.patient;
             Vw_ys_yxgh00ExtDTO g = SystemUtil.dqghxx00;
-            return "当前病人：" + p.Brxm00 + " " + p.Brxb00 + " " + p.Brnl00 + "岁（" + p.Ickh00 + "）  "
+            return "当前病人：" + p.Brxm00 + " " + p.Brxb00 + " " + p.Brnl00 + "（" + p.Ickh00 + "）  "
                 + (g == null ? "无有效挂号" : "挂号：" + g.Ghh000 + " " + g.Ghlbmc + " " + g.Jzksmc + " " + g.Jzysxm);
         }
     }

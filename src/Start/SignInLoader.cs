@@ -19,6 +19,7 @@ namespace Com.Obvivio.PubSystem.Start
             SystemUtil.userId = user.UserId;
             SystemUtil.deptId = user.Department.DeptId;
             SystemUtil.userName = user.UserName;
+            SystemUtil.deptName = user.Department.DeptName;
             UserContext context = new UserContext();
             context.setSys_session_id(Guid.NewGuid().ToString());
             context.setBm_ygbm00_ygbh00(user.UserId);
@@ -36,6 +37,7 @@ namespace Com.Obvivio.PubSystem.Start
         public static void LoadParameters()
         {
             SystemUtil.SystemParameters = new SystemHandler().GetSystemPatameters(AllSystemCode.SYS_Code);
+            SystemUtil.SystemUserParameters = new SystemHandler().GetSystemUserPatameters(Convert.ToString(SystemUtil.userId));
             Xt_xtcs00Cache.getInstance().getXtcsAll(true);
             CacheManage.getInstance().getInpatientCache();
         }

@@ -9,7 +9,8 @@ namespace DevComponents.DotNetBar
     {
         None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2,
         BarDockedBorder, ItemText, ItemHotBackground, ItemHotBackground2, ItemHotBorder, ItemHotText,
-        ItemPressedBackground, ItemPressedBackground2, ItemPressedBorder, ItemPressedText
+        ItemPressedBackground, ItemPressedBackground2, ItemPressedBorder, ItemPressedText,
+        TabItemBackground
     }
 
     public enum eBackgroundImagePosition { Stretch, Left, TopLeft }
@@ -33,11 +34,11 @@ namespace DevComponents.DotNetBar
 
     public enum eShortcut { None }
 
-    public enum eRenderMode { Global, Instance, Office2007, Standard }
+    public enum eRenderMode { Global, Instance, Office2007, Standard, System }
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground, BlueWithBackground }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, Magenta }
 
     public enum eHotTrackingStyle { Default, None }
 

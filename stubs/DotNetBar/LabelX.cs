@@ -22,6 +22,8 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
         /// <summary>Stored only; the text is always drawn horizontally.</summary>
         public eOrientation TextOrientation { get; set; }
+        /// <summary>Stored only; a Label that is not AutoSize wraps its text anyway.</summary>
+        public bool WordWrap { get; set; }
 
         /// <summary>Horizontal text alignment (Near: left, Center: middle, Far: right).</summary>
         public StringAlignment TextAlignment

@@ -15,15 +15,16 @@ namespace HisServer
 {
     /// <summary>
     /// A rule line (parts parted by " | "): functionId | kind | statement or table | reply key (optional, default: the
-    /// request DTO's key; a full type name types the rows and its short name is the key). A functionId with several lines
-    /// answers each under its key.
+    /// request DTO's key; a full type name types the rows and its short name is the key; "key:full type name" both). A
+    /// functionId with several lines answers each under its key. A request that sends a list of DTOs counts its first one
+    /// as the request DTO; a kind written "each:kind" runs once for every DTO of the list and answers the list of answers.
     /// Kinds: query/insert/update/delete on a table (default: the one the request DTO names, Xt_xtrz00ExtDTO -> XT_XTRZ00;
     /// update takes "TABLE KEY1,KEY2"); save takes "TABLE KEY SEQUENCE": an update by KEY when the request has it, else an
     /// insert with the next KEY, which comes back. list, one, merge, value, map, rows, exec, refuse run one SQL statement
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
     /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
-    /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
-    /// columns: each column of the first row under its own name;
+    /// value: the first column of the first row; row: the first row as a plain map; map: the DTOs keyed by their first
+    /// column; rows: the rows as plain maps; columns: each column of the first row under its own name;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
     /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
@@ -71,11 +72,18 @@ namespace HisServer
                 }
                 string key = null;
                 CHessianMap dto = null;
+                ArrayList batch = new ArrayList();
                 Hashtable values = new Hashtable(StringComparer.OrdinalIgnoreCase);
                 foreach (DictionaryEntry entry in parameters)
                 {
                     values[entry.Key] = entry.Value;
                     CHessianMap map = entry.Value as CHessianMap;
+                    ArrayList list = entry.Value as ArrayList;
+                    if (list != null && list.Count > 0 && list[0] is CHessianMap)
+                    {
+                        batch = list;
+                        map = dto == null ? (CHessianMap)list[0] : null;
+                    }
                     if (map != null && !string.IsNullOrEmpty(map.TypeName))
                     {
                         key = (string)entry.Key;
@@ -92,11 +100,29 @@ namespace HisServer
                     string replyKey = key;
                     if (rule[2] != "")
                     {
-                        replyKey = rule[2].Substring(rule[2].LastIndexOf('.') + 1);
-                        typeName = rule[2].Contains(".") ? rule[2] : typeName;
+                        string[] keyType = rule[2].Split(':');
+                        replyKey = keyType[0].Substring(keyType[0].LastIndexOf('.') + 1);
+                        typeName = keyType[keyType.Length - 1].Contains(".") ? keyType[keyType.Length - 1] : typeName;
                     }
-                    string text = Regex.Replace(rule[1], @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
-                    object answer = Apply(rule[0], text, dto, typeName, values);
+                    object answer;
+                    if (rule[0].StartsWith("each:"))
+                    {
+                        ArrayList answers = new ArrayList();
+                        foreach (CHessianMap item in batch)
+                        {
+                            Hashtable itemValues = new Hashtable(values, StringComparer.OrdinalIgnoreCase);
+                            foreach (DictionaryEntry field in item)
+                            {
+                                itemValues[field.Key] = field.Value;
+                            }
+                            answers.Add(Apply(rule[0].Substring(5), Text(rule[1], itemValues), item, typeName, itemValues));
+                        }
+                        answer = answers;
+                    }
+                    else
+                    {
+                        answer = Apply(rule[0], Text(rule[1], values), dto, typeName, values);
+                    }
                     if (rule[0] == "columns")
                     {
                         foreach (DictionaryEntry column in (Hashtable)answer)
@@ -118,6 +144,11 @@ namespace HisServer
                 reply["exceptionMsg"] = e.ToString();
             }
             return reply;
+        }
+
+        private static string Text(string statement, Hashtable values)
+        {
+            return Regex.Replace(statement, @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
         }
 
         private object Apply(string kind, string text, CHessianMap dto, string typeName, Hashtable values)
@@ -179,6 +210,8 @@ namespace HisServer
                     return map;
                 case "rows":
                     return ToDtos(rows, null);
+                case "row":
+                    return rows.Rows.Count == 0 ? null : ToDtos(rows, null)[0];
                 case "columns":
                     return rows.Rows.Count == 0 ? new Hashtable() : (Hashtable)ToDtos(rows, null)[0];
                 case "value":

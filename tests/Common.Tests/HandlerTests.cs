@@ -145,9 +145,9 @@ namespace Common.Tests
                 ((Button)form.paging.Controls.Find("btnNext", true)[0]).PerformClick();
                 Assert.Equal("21", Convert.ToString(form.grid.Rows[0].Cells["SFXMID"].Value));
                 ((Button)form.paging.Controls.Find("btnLast", true)[0]).PerformClick();
-                Assert.Equal(5, form.grid.Rows.Count);
+                Assert.Equal(6, form.grid.Rows.Count);
                 Assert.Equal(new[] { 2, 3 }, pages);
-                Assert.Equal("显示 41-45 条", form.paging.Controls.Find("lblRecordRegion", true)[0].Text);
+                Assert.Equal("显示 41-46 条", form.paging.Controls.Find("lblRecordRegion", true)[0].Text);
             }
         }
 

@@ -11,7 +11,6 @@ using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Controls;
 using Com.Obvivio.PubSystem.Common.Controls.ObservationInput;
-using Com.Obvivio.PubSystem.Common.LogManager;
 using Com.Obvivio.PubSystem.Common.MessageShow;
 
 using com.obvivio.his.model.dto;

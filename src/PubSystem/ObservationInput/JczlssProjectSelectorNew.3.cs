@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Obvivio.ComponentModel;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.FormControl.ProjectInput;
 using Com.Obvivio.PubSystem.Common.Handler;
@@ -10,7 +9,6 @@ using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using DevComponents.DotNetBar.Controls;
-using Com.Obvivio.PubSystem.Common.Objects;
 using System.Drawing;
 using System.Media;
 

@@ -7,5 +7,15 @@ namespace Com.Obvivio.OutpatientEMR.Entity.Common
     {
         public string Name { get; set; }
         public object Value { get; set; }
+
+        public NameValueEntity()
+        {
+        }
+
+        public NameValueEntity(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
     }
 }

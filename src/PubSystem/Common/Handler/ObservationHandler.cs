@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using com.obvivio.his.model.emr;
 using com.obvivio.his.model.extdto;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.emr.dto;

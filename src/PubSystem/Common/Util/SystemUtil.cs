@@ -176,5 +176,48 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// 登录科室名称；急诊模式（诊疗目录查本地库）；就诊场所（检查检验治疗区分院区）；按挂号类别限定的诊疗项目（挂号类别 -> 诊疗项目ID串）；医保病人本次选择自费（"1"）
+        /// </summary>
+        public static string deptName;
+        public static bool emergency;
+        public static string JCJYZLQFYQ;
+        public static Hashtable htTdghlbxm;
+        public static string sf_zf00 = "0";
+
+        /// <summary>
+        /// 用户参数：参数名 -> 参数值
+        /// </summary>
+        public static Dictionary<string, string> SystemUserParameters = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 取用户参数，未设置时返回默认值
+        /// </summary>
+        public static string GetSystemUserParameter(string name, string defaultValue = "")
+        {
+            string value;
+            return SystemUserParameters.TryGetValue(name, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// 输入法的匹配方式：向后匹配、完全模糊、逐字模糊
+        /// </summary>
+        public static void matchingType(System.Windows.Forms.ComboBox cmb)
+        {
+            cmb.Items.Clear();
+            cmb.Items.AddRange(new object[] { "向后匹配", "完全模糊", "逐字模糊" });
+            cmb.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 特殊病种的项目限制方式（BM_TSBZ00.XZLX00）：1、3 药品限于对照，4、6 药品不得在对照内；2、3 诊疗项目限于对照，5、6 诊疗项目不得在对照内；未设为空串
+        /// </summary>
+        public static string SetTsbzxz(string tsbzbh, string ybzxlb)
+        {
+            System.Data.DataTable dt = Com.Obvivio.PubSystem.Common.Data.OracleDataAccess.ExecuteDataSet("select XZLX00 from BM_TSBZ00 where BH0000=:bh0000 and YBZXLB=:ybzxlb",
+                new System.Data.OracleClient.OracleParameter("bh0000", tsbzbh), new System.Data.OracleClient.OracleParameter("ybzxlb", ybzxlb)).Tables[0];
+            return dt.Rows.Count == 0 ? "" : Convert.ToString(dt.Rows[0][0]);
+        }
     }
 }

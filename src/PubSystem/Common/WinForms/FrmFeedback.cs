@@ -284,7 +284,7 @@ namespace Com.Obvivio.PubSystem.Common.WinForms
                 string entityName = bean.GetType().Name;
                 // The DTO is keyed by its runtime type name, "FeedbackDTO" here.
                 parameters.Add(bean.GetType().Name, bean);
-                result = GetOutPutDataFromService.GetOutPutData("OE_BACK_YLPA_00003", parameters);
+                result = GetOutPutDataFromService.GetOutPutData("OE_BACK_YLPA_00003", parameters).Describe;
             }
             catch (ServiceException ex)
             {

@@ -156,7 +156,7 @@ namespace Com.Obvivio.PubSystem.Common.sqlite
         /// <param name="pagenum">返回条数 为0代表返回所有</param>
         /// <param name="keepconn">保留连接标志 true保留里面不关闭连接 false执行完后关闭连接</param>
         /// <returns>DataTable</returns>
-        public DataTable queryDataService(string sql, int pagenum, bool keepconn)
+        public DataTable queryDataService(string sql, int pagenum = 0, bool keepconn = false)
         {
             StringBuilder sb = new StringBuilder();
             StringBuilder ss_sql = new StringBuilder();

@@ -13,6 +13,7 @@ namespace com.obvivio.his.model.dto
         private string bm_ygbm00_zwxm00;
         private string bm_ygbm00_bmbh00;
         private string loginBmbh00;
+        private string bm_ygbm00_yszjhm;
 
         public string getSys_session_id()
         {
@@ -62,6 +63,19 @@ namespace com.obvivio.his.model.dto
         public void setLoginBmbh00(string loginBmbh00)
         {
             this.loginBmbh00 = loginBmbh00;
+        }
+
+        /// <summary>
+        /// 医师证件号码（医路平安审核反馈的医生编码）
+        /// </summary>
+        public string getBm_ygbm00_yszjhm()
+        {
+            return this.bm_ygbm00_yszjhm;
+        }
+
+        public void setBm_ygbm00_yszjhm(string bm_ygbm00_yszjhm)
+        {
+            this.bm_ygbm00_yszjhm = bm_ygbm00_yszjhm;
         }
     }
 }

@@ -6,14 +6,19 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人信息（按病人编号、卡号或身份证号查询）
     /// </summary>
     [Serializable]
-    public class Vw_ys_brxxb0ExtDTO
+    public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
         private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
-        private int? brnl00;
         private string brzjbh;
+        private long? ghid00;
+        private string ghh000;
+        private string ybkh00;
+        private double? brye00;
+        private string wdwys0;
+        private string ip0000;
 
         public long? Brid00
         {
@@ -39,16 +44,46 @@ namespace com.obvivio.his.model.emr.ext
             set { brxb00 = value; }
         }
 
-        public int? Brnl00
-        {
-            get { return brnl00; }
-            set { brnl00 = value; }
-        }
-
         public string Brzjbh
         {
             get { return brzjbh; }
             set { brzjbh = value; }
+        }
+
+        public long? Ghid00
+        {
+            get { return ghid00; }
+            set { ghid00 = value; }
+        }
+
+        public string Ghh000
+        {
+            get { return ghh000; }
+            set { ghh000 = value; }
+        }
+
+        public string Ybkh00
+        {
+            get { return ybkh00; }
+            set { ybkh00 = value; }
+        }
+
+        public double? Brye00
+        {
+            get { return brye00; }
+            set { brye00 = value; }
+        }
+
+        public string Wdwys0
+        {
+            get { return wdwys0; }
+            set { wdwys0 = value; }
+        }
+
+        public string Ip0000
+        {
+            get { return ip0000; }
+            set { ip0000 = value; }
         }
     }
 }

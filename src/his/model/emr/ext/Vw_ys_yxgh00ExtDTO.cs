@@ -6,7 +6,7 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人有效挂号
     /// </summary>
     [Serializable]
-    public class Vw_ys_yxgh00ExtDTO
+    public class Vw_ys_yxgh00ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_yxgh00DTO
     {
         private long? brid00;
         private int? type;
@@ -23,6 +23,9 @@ namespace com.obvivio.his.model.emr.ext
         private string jzksmc;
         private string jzysxm;
         private string ghlbmc;
+        private bool sfxz00;
+        private string tsbzbh;
+        private double? zcfje0;
 
         public long? Brid00
         {
@@ -112,6 +115,24 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghlbmc; }
             set { ghlbmc = value; }
+        }
+
+        public bool Sfxz00
+        {
+            get { return sfxz00; }
+            set { sfxz00 = value; }
+        }
+
+        public string Tsbzbh
+        {
+            get { return tsbzbh; }
+            set { tsbzbh = value; }
+        }
+
+        public double? Zcfje0
+        {
+            get { return zcfje0; }
+            set { zcfje0 = value; }
         }
     }
 }
