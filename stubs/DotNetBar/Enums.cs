@@ -3,7 +3,7 @@ using System;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, Office2007, VS2005 }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, Office2007, VS2005, Office2010 }
 
     public enum eColorSchemePart
     {
@@ -13,7 +13,7 @@ namespace DevComponents.DotNetBar
         TabItemBackground
     }
 
-    public enum eBackgroundImagePosition { Stretch, Left, TopLeft }
+    public enum eBackgroundImagePosition { Stretch, Left, TopLeft, Tile }
 
     public enum eBorderType { None, SingleLine }
 
@@ -38,7 +38,7 @@ namespace DevComponents.DotNetBar
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, Magenta }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, MagentaWithBackground, Magenta }
 
     public enum eHotTrackingStyle { Default, None }
 

@@ -22,7 +22,7 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
         /// <summary>Stored only; the text is always drawn horizontally.</summary>
         public eOrientation TextOrientation { get; set; }
-        /// <summary>Stored only; a Label that is not AutoSize wraps its text anyway.</summary>
+        /// <summary>Stored only; a Label that is not auto-sized wraps its text anyway.</summary>
         public bool WordWrap { get; set; }
 
         /// <summary>Horizontal text alignment (Near: left, Center: middle, Far: right).</summary>

@@ -77,5 +77,17 @@ namespace com.obvivio.his.model.dto
         {
             this.bm_ygbm00_yszjhm = bm_ygbm00_yszjhm;
         }
+
+        private string bm_ygbm00_xkh000;
+
+        public string getBm_ygbm00_xkh000()
+        {
+            return this.bm_ygbm00_xkh000;
+        }
+
+        public void setBm_ygbm00_xkh000(string bm_ygbm00_xkh000)
+        {
+            this.bm_ygbm00_xkh000 = bm_ygbm00_xkh000;
+        }
     }
 }
