@@ -38,7 +38,7 @@ namespace DevComponents.DotNetBar
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, MagentaWithBackground }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground, MagentaWithBackground, Magenta }
 
     public enum eHotTrackingStyle { Default, None }
 

@@ -244,5 +244,20 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// 就诊场所（检查检验治疗区分院区）；各挂号类别限开的诊疗项目（挂号类别 -> 逗号分隔的诊疗项目ID）
+        /// </summary>
+        public static string JCJYZLQFYQ;
+        public static Hashtable htTdghlbxm;
+
+        /// <summary>
+        /// 取用户参数，未设置时返回默认值
+        /// </summary>
+        public static string GetSystemUserParameter(string name, string defaultValue = "")
+        {
+            string value;
+            return SystemUserParameters.TryGetValue(name, out value) ? value : defaultValue;
+        }
     }
 }
