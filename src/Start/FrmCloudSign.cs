@@ -55,7 +55,7 @@ namespace Com.Obvivio.PubSystem.Start
                 return;
             }
             FuncResCTL result = new yqjkcz().jcsftgyqyz("", SystemUtil.patient.Brid00, SystemUtil.dqghxx00.Ghid00, SystemUtil.deptId);
-            lblResult.Text = result.Issuccess ? "挂号" + SystemUtil.dqghxx00.Ghid00 + "已签名：" + JObject.Parse(result.Response)["data"]["signResult"] : result.Msg;
+            lblResult.Text = result.Issuccess ? "挂号" + SystemUtil.dqghxx00.Ghid00 + "已签名：" + JObject.Parse(result.Response)["data"]["signResult"].ToString().Substring(0, 32) + "…" : result.Msg;
         }
 
         public void CloudPicture()

@@ -81,6 +81,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("药品开单（药品输入法）", () => OpenDialog(new FrmDrugInput()));
             AddDialog("CA证书（绑定、登录验证、签名验签）", () => OpenDialog(new FrmCertificate()));
             AddDialog("电子签章", () => OpenDialog(new Common.Certificate.CertificateStampForm()));
+            AddDialog("云签名与医网签", () => OpenDialog(new FrmCloudSign()));
             AddDialog("检查治疗开单（项目输入法）", () => OpenDialog(new FrmExamOrders()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();

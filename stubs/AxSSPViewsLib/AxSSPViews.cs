@@ -1,5 +1,6 @@
 // Stand-in for the stamp viewer control (ActiveX): shows a document's page (a picture, a stamped .SSP page, or a blank page that
-// names any other file), puts a stamp on it (a red seal with the time) and saves the page as the .SSP file (a PNG picture).
+// names any other file), puts a stamp on it (a red seal with the time) and saves the page as the .SSP file (a PNG picture);
+// without a document it does nothing.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -51,6 +52,10 @@ namespace AxSSPViewsLib
 
         public void Stamp()
         {
+            if (page == null)
+            {
+                return;
+            }
             using (Graphics g = Graphics.FromImage(page))
             using (Pen pen = new Pen(Color.Red, 4))
             {
@@ -64,7 +69,7 @@ namespace AxSSPViewsLib
 
         public void SaveSSP(string path)
         {
-            page.Save(path, ImageFormat.Png);
+            page?.Save(path, ImageFormat.Png);
         }
 
         /// <summary>

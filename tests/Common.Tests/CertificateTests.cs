@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Certificate;
@@ -104,6 +107,25 @@ namespace Common.Tests
                 form.txtDocument.Text = form.txtDocument.Text.Replace("3天", "4天");
                 form.Verify();
                 Assert.Equal("验证未通过：文书已被改动或签名无效", form.lblResult.Text);
+            }
+        }
+
+        [Fact]
+        public void TheStampFormStampsAPictureAndSavesIt()
+        {
+            string document = Path.Combine(HisFixture.Home, "document.png");
+            new Bitmap(300, 200).Save(document, ImageFormat.Png);
+            File.Delete(document + ".SSP");
+            using (CertificateStampForm form = new CertificateStampForm())
+            {
+                form.Show();
+                form.openFile(document);
+                ((Button)form.Controls.Find("BtnStamp", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            using (Bitmap stamped = new Bitmap(document + ".SSP"))
+            {
+                Assert.Equal(Color.Red.ToArgb(), stamped.GetPixel(120, 95).ToArgb());
             }
         }
     }

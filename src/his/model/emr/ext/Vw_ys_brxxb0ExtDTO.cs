@@ -13,6 +13,7 @@ namespace com.obvivio.his.model.emr.ext
         private string brxm00;
         private string brxb00;
         private string brzjbh;
+        private string brlxdh;
         private long? ghid00;
         private string ghh000;
         private string ybkh00;
@@ -84,6 +85,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ip0000; }
             set { ip0000 = value; }
+        }
+
+        public string Brlxdh
+        {
+            get { return brlxdh; }
+            set { brlxdh = value; }
         }
     }
 }
