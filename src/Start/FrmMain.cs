@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.Handler.jks;
+using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.PubSystem.Start
@@ -78,6 +80,28 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("医保智能监管", () => OpenDialog(new FrmInterface("医保智能监管", Ybjgjk.Init, "处方号", "CF20261214001",
+                ("3101 明细审核", n => Ybjgjk.ZNJGJK_3101(n, "") ? "已送审处方" + n + "，有提醒时弹出提醒窗口" : ""),
+                ("3103 交易提醒", n => Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) ? "已送审病人" + SystemUtil.patient.Brid00 + "，有提醒时弹出提醒窗口" : ""))));
+            AddDialog("医保信用付与扫脸", () => OpenDialog(new FrmInterface("医保信用付与扫脸", () => SystemUtil.GetSystemParameter("YS_XYFJK") == "Y", null, null,
+                ("信用付", n => { Xyfjk.CreditPay(SystemUtil.dqghxx00, true); return "信用付已处理挂号" + SystemUtil.dqghxx00.Ghh000; }),
+                ("扫脸", n => "扫脸读到的卡号：" + Xyfjk.SweepFace()))));
+            AddDialog("医保多点结算", () => OpenDialog(new FrmInterface("医保多点结算", Ybddjs.Init, null, null,
+                ("收费结算", n => "结算" + (Ybddjs.Charge(Convert.ToString(SystemUtil.userId), Convert.ToString(SystemUtil.deptId), SystemUtil.dqghxx00.Ghh000) ? "完成" : "未完成")),
+                ("诊间建档", n => { Ybddjs.Zjjd(); return "诊间建档已处理"; }))));
+            AddDialog("食源性疾病直报", () => OpenDialog(new FrmInterface("食源性疾病直报", SyxjbsbJk.Init, null, null,
+                ("上报", n => { SyxjbsbJk.Shangbao(SystemUtil.dqghxx00.Ghid00); return "已上报挂号" + SystemUtil.dqghxx00.Ghh000; }))));
+            AddDialog("叫号与预约", () => OpenDialog(new FrmInterface("叫号与预约", Xwjk.Init, "排队序号", "1",
+                ("叫号", n => { Xwjk.Call(n == "" ? (long?)null : Convert.ToInt64(n)); return "已叫号" + n; }),
+                ("排队叫号", n => { KlyyUtil.KL_pdCeller(SystemUtil.LoginUser.CardNumber); return "已打开排队叫号"; }),
+                ("预约客户端", n => "预约客户端返回：" + KlyyUtil.KL_YYClient(SystemUtil.LoginUser.CardNumber, Handle)),
+                ("预约查询", n => { KlyyUtil.KL_YYRunQuery(SystemUtil.LoginUser.CardNumber); return "已打开预约查询"; }))));
+            AddDialog("电子病历集成平台推送", () => OpenDialog(new FrmInterface("电子病历集成平台推送", HtJk.Init, "处方号", "CF20261214001",
+                ("推送病人", n => { HtJk.SendBrxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10005"); }),
+                ("推送诊断", n => { HtJk.SendZdxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10008"); }),
+                ("推送处方", n => { HtJk.SendCfxx(n, null); return FrmInterface.ReadQueue("PS35002"); }))));
+            AddDialog("瑞博处方提醒", () => OpenDialog(new FrmInterface("瑞博处方提醒", Rbjk.Init, null, null,
+                ("推送提醒", n => { Rbjk.pushPrescribeNotify(); return "已推送挂号" + SystemUtil.dqghxx00.Ghh000 + "的处方开具提醒，结果记入日志"; }))));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

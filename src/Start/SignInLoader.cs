@@ -26,6 +26,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
             CommonUIUtil.GetUserService().setUserContext(context);
+            new SystemHandler().GetHospitalInfo();
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
         }

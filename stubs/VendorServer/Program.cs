@@ -1,5 +1,6 @@
-// Stand-in for the outside services the workstation calls (integration bus ...): one HTTP listener on 127.0.0.1,
-// one small handler per endpoint, each answering from what was sent. Usage: VendorServer.exe PORT
+// Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces): one
+// HTTP listener on 127.0.0.1, one small handler per endpoint, each answering from what was sent; a GET answers the last
+// request the endpoint took. Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,9 +11,19 @@ namespace VendorServer
 {
     public class Program
     {
+        /// <summary>
+        /// The last request each endpoint took: a GET answers it.
+        /// </summary>
+        private static readonly Dictionary<string, string> last = new Dictionary<string, string>();
+
         private static readonly Dictionary<string, Func<string, string>> endpoints = new Dictionary<string, Func<string, string>>
         {
             { "/esb", Esb.Answer },
+            { "/RequestService", Interfaces.Supervision },
+            { "/syxjb", Interfaces.Foodborne },
+            { "/xwjh", Interfaces.QueueCall },
+            { "/zjjd", Interfaces.ConsultationRoomRecord },
+            { "/ruibo", Interfaces.RuiBo },
         };
 
         public static void Main(string[] args)
@@ -27,8 +38,10 @@ namespace VendorServer
                 try
                 {
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    string path = context.Request.Url.AbsolutePath;
                     Func<string, string> endpoint;
-                    byte[] reply = Encoding.UTF8.GetBytes(endpoints.TryGetValue(context.Request.Url.AbsolutePath, out endpoint) ? endpoint(request) : "");
+                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
+                    byte[] reply = Encoding.UTF8.GetBytes(answer);
                     context.Response.StatusCode = endpoint == null ? 404 : 200;
                     context.Response.OutputStream.Write(reply, 0, reply.Length);
                 }

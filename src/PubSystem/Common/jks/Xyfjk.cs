@@ -9,10 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using com.obvivio.his.model.common;
-using com.obvivio.his.model.common.ext;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.gh;
-using com.obvivio.his.model.interf;
 
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;

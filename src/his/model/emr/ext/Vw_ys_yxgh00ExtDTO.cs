@@ -23,6 +23,7 @@ namespace com.obvivio.his.model.emr.ext
         private string jzksmc;
         private string jzysxm;
         private string ghlbmc;
+        private string wlzsgh;
 
         public long? Brid00
         {
@@ -112,6 +113,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghlbmc; }
             set { ghlbmc = value; }
+        }
+
+        public string Wlzsgh
+        {
+            get { return wlzsgh; }
+            set { wlzsgh = value; }
         }
     }
 }
