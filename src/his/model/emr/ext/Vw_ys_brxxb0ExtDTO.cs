@@ -1,5 +1,4 @@
 using System;
-using com.obvivio.his.model.emr.dto;
 
 namespace com.obvivio.his.model.emr.ext
 {
@@ -7,8 +6,9 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人信息（按病人编号、卡号或身份证号查询）
     /// </summary>
     [Serializable]
-    public class Vw_ys_brxxb0ExtDTO : Vw_ys_brxxb0DTO
+    public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
+        private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
@@ -17,6 +17,12 @@ namespace com.obvivio.his.model.emr.ext
         private string kmh000;
         private string ybkh00;
         private string fbxx00;
+
+        public long? Brid00
+        {
+            get { return brid00; }
+            set { brid00 = value; }
+        }
 
         public string Ickh00
         {
