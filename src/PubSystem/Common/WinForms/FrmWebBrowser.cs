@@ -10,10 +10,12 @@ namespace Com.Obvivio.PubSystem.Common.WinForms
     public class FrmWebBrowser : Form
     {
         public WebBrowser webBrowser = new WebBrowser();
+        public string url;
 
         public FrmWebBrowser(string title, string url, int width, int height)
         {
             Text = title;
+            this.url = url;
             ClientSize = new Size(width, height);
             StartPosition = FormStartPosition.CenterScreen;
             webBrowser.Dock = DockStyle.Fill;
