@@ -81,6 +81,9 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
             AddDialog("药品开单（药品输入法）", () => OpenDialog(new FrmDrugInput()));
+            AddDialog("CA证书（绑定、登录验证、签名验签）", () => OpenDialog(new FrmCertificate()));
+            AddDialog("电子签章", () => OpenDialog(new Common.Certificate.CertificateStampForm()));
+            AddDialog("检查治疗开单（项目输入法）", () => OpenDialog(new FrmExamOrders()));
             AddDialog("医保智能监管", () => OpenDialog(new FrmInterface("医保智能监管", Ybjgjk.Init, "处方号", "CF20261214001",
                 ("3101 明细审核", n => Ybjgjk.ZNJGJK_3101(n, "") ? "已送审处方" + n + "，有提醒时弹出提醒窗口" : ""),
                 ("3103 交易提醒", n => Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) ? "已送审病人" + SystemUtil.patient.Brid00 + "，有提醒时弹出提醒窗口" : ""))));

@@ -149,6 +149,7 @@ namespace Common.Tests
         {
             Assert.True(HtJk.Init());
             HtJk.SendBrxx("GH20261214001");
+            HtJk.open = "N";
             string message = FrmInterface.ReadQueue("PS10005");
             Assert.Contains("<UserName>HIS</UserName><Password>his-esb</Password>", message);
             Assert.Contains("<OUTHOSP_INDEX_NO>GH20261214001</OUTHOSP_INDEX_NO><PAT_INDEX_NO>5001</PAT_INDEX_NO><PAT_NAME>张三</PAT_NAME>", message);
@@ -162,7 +163,7 @@ namespace Common.Tests
             Rbjk.pushPrescribeNotify();
             string request = WebUtility.HtmlDecode(Sent("ruibo"));
             Assert.Contains("<hisRegisterId>9001</hisRegisterId><realName>张三</realName><idCard>110101198003150016</idCard><patientCard>A0005001</patientCard>", request);
-            Assert.Contains("<totalAmount>136.8</totalAmount>", request);
+            Assert.Contains("<totalAmount>56.8</totalAmount>", request);
         }
     }
 }

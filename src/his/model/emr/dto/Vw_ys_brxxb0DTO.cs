@@ -22,6 +22,7 @@ namespace com.obvivio.his.model.emr.dto
         private string brtz00;
         private string brzy00;
         private string jg0000;
+        private string brnl00;
 
         public int? Fbbh00
         {
@@ -105,6 +106,12 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return jg0000; }
             set { jg0000 = value; }
+        }
+
+        public string Brnl00
+        {
+            get { return brnl00; }
+            set { brnl00 = value; }
         }
     }
 }

@@ -23,6 +23,9 @@ namespace com.obvivio.his.model.emr.ext
         private string jzksmc;
         private string jzysxm;
         private string ghlbmc;
+        private bool sfxz00;
+        private string tsbzbh;
+        private double? zcfje0;
         private string wlzsgh;
 
         public long? Brid00
@@ -113,6 +116,24 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghlbmc; }
             set { ghlbmc = value; }
+        }
+
+        public bool Sfxz00
+        {
+            get { return sfxz00; }
+            set { sfxz00 = value; }
+        }
+
+        public string Tsbzbh
+        {
+            get { return tsbzbh; }
+            set { tsbzbh = value; }
+        }
+
+        public double? Zcfje0
+        {
+            get { return zcfje0; }
+            set { zcfje0 = value; }
         }
 
         public string Wlzsgh
