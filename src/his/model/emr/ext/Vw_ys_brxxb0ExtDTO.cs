@@ -19,6 +19,8 @@ namespace com.obvivio.his.model.emr.ext
         private double? brye00;
         private string wdwys0;
         private string ip0000;
+        private string kmh000;
+        private string fbxx00;
 
         public long? Brid00
         {
@@ -62,6 +64,12 @@ namespace com.obvivio.his.model.emr.ext
             set { ghh000 = value; }
         }
 
+        public string Kmh000
+        {
+            get { return kmh000; }
+            set { kmh000 = value; }
+        }
+
         public string Ybkh00
         {
             get { return ybkh00; }
@@ -84,6 +92,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ip0000; }
             set { ip0000 = value; }
+        }
+
+        public string Fbxx00
+        {
+            get { return fbxx00; }
+            set { fbxx00 = value; }
         }
     }
 }
