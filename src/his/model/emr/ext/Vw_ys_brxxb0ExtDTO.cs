@@ -20,6 +20,8 @@ namespace com.obvivio.his.model.emr.ext
         private double? brye00;
         private string wdwys0;
         private string ip0000;
+        private string kmh000;
+        private string fbxx00;
 
         public long? Brid00
         {
@@ -63,6 +65,12 @@ namespace com.obvivio.his.model.emr.ext
             set { ghh000 = value; }
         }
 
+        public string Kmh000
+        {
+            get { return kmh000; }
+            set { kmh000 = value; }
+        }
+
         public string Ybkh00
         {
             get { return ybkh00; }
@@ -91,6 +99,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return brlxdh; }
             set { brlxdh = value; }
+        }
+
+        public string Fbxx00
+        {
+            get { return fbxx00; }
+            set { fbxx00 = value; }
         }
     }
 }
