@@ -76,14 +76,17 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void UsbKeySignInPassesWithTheRightPinAndRefusesAWrongOne()
+        public void UsbKeySignInPassesWithTheRightPinAndRefusesAWrongOneOrAnotherKey()
         {
+            CertificateUserHandler handler = new CertificateUserHandler();
+            OracleDataAccess.ExecuteNoneQuery("insert into BM_SZZSXX(YGBH00, XLH000, ZSZT00) values(1001, 'OTHER', '1')");
+            Assert.Equal("证书和用户不匹配", CardTests.MessageOf(() => Assert.False(WithPin("123456", handler.ChkCaAuth))));
+            OracleDataAccess.ExecuteNoneQuery("delete from BM_SZZSXX where XLH000='OTHER'");
             using (FrmCertificate form = new FrmCertificate())
             {
                 form.txtPin.Text = "123456";
                 form.Bind();
             }
-            CertificateUserHandler handler = new CertificateUserHandler();
             Assert.Equal("您输入的密码错误", CardTests.MessageOf(() => Assert.False(WithPin("654321", handler.ChkCaAuth))));
             Assert.Equal(SoftKey.MaxRetries - 1, SoftKey.Retries);
             Assert.True(WithPin("123456", handler.ChkCaAuth));
