@@ -75,6 +75,10 @@ namespace Common.Tests
                 Assert.Equal(0, Pick(orders, "检查", "QQQ"));
                 Assert.Equal(2, Pick(orders, "检查", "XB", "胸部正位片", "胸部CT平扫"));
                 Assert.Equal(new[] { "胸部CT平扫 280", "胸部正位片 80" }, orders.picked.Cast<Hashtable>().Select(h => h["ZLXMJC"] + " " + h["SFJE00"]).OrderBy(s => s));
+                PatientSelector.SelectByCard("A0005003", "N0005003");
+                orders.picked.Clear();
+                Pick(orders, "检查", "XBCT", "胸部CT平扫");
+                Assert.Equal("乙类 0.2", ((Hashtable)orders.picked[0])["YBLBMC"] + " " + ((Hashtable)orders.picked[0])["ZFBL00"]);
             }
         }
 
