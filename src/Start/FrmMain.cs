@@ -78,6 +78,9 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("诊断录入（ICD10）", () => OpenDialog(new FrmPicker("诊断录入（ICD10）", FrmPicker.Icd10)));
+            AddDialog("中医诊断录入（诊断与证候）", () => OpenDialog(new FrmPicker("中医诊断录入（诊断与证候）", FrmPicker.Zy)));
+            AddDialog("手术录入（CM3）", () => OpenDialog(new FrmPicker("手术录入（CM3）", FrmPicker.Operation)));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

@@ -31,11 +31,12 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 系统参数（本系统的参数与全部参数缓存）和门诊处方缓存
+        /// 系统参数（本系统的参数与全部参数缓存）、用户参数和门诊处方缓存
         /// </summary>
         public static void LoadParameters()
         {
             SystemUtil.SystemParameters = new SystemHandler().GetSystemPatameters(AllSystemCode.SYS_Code);
+            SystemUtil.SystemUserParameters = new SystemHandler().GetSystemUserPatameters(Convert.ToString(SystemUtil.userId));
             Xt_xtcs00Cache.getInstance().getXtcsAll(true);
             CacheManage.getInstance().getInpatientCache();
         }

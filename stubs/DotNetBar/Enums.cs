@@ -37,7 +37,7 @@ namespace DevComponents.DotNetBar
 
     public enum eWatermarkBehavior { HideOnFocus }
 
-    public enum eButtonColor { OrangeWithBackground, BlueWithBackground }
+    public enum eButtonColor { OrangeWithBackground, BlueWithBackground, Office2007WithBackground }
 
     public enum eHotTrackingStyle { Default, None }
 
@@ -54,4 +54,8 @@ namespace DevComponents.DotNetBar
     public enum eCheckBoxStyle { CheckBox, RadioButton }
 
     public enum eSplitterStyle { Office2007 }
+
+    public enum eItemAlignment { Near }
+
+    public enum eMenuVisibility { VisibleAlways }
 }

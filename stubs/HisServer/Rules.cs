@@ -23,7 +23,7 @@ namespace HisServer
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
     /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
-    /// columns: each column of the first row under its own name;
+    /// columns: each column of the first row under its own name; table: the rows as a result set in the dataList;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
     /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
@@ -104,6 +104,10 @@ namespace HisServer
                             beanMap[column.Key] = column.Value;
                         }
                     }
+                    else if (rule[0] == "table")
+                    {
+                        reply["dataList"] = new ArrayList { answer };
+                    }
                     else
                     {
                         beanMap[replyKey] = answer;
@@ -179,6 +183,8 @@ namespace HisServer
                     return map;
                 case "rows":
                     return ToDtos(rows, null);
+                case "table":
+                    return ToRsData(rows);
                 case "columns":
                     return rows.Rows.Count == 0 ? new Hashtable() : (Hashtable)ToDtos(rows, null)[0];
                 case "value":

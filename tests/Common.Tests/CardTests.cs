@@ -30,7 +30,7 @@ namespace Common.Tests
         /// <summary>
         /// Runs an action that shows a modal message box, closes the box and gives its text.
         /// </summary>
-        private static string MessageOf(Action action)
+        internal static string MessageOf(Action action)
         {
             string text = null;
             Timer timer = new Timer { Interval = 100 };

@@ -819,8 +819,8 @@ namespace Medical.Common.Util
             node.Tag = "";
             node.Name = "";
             node.Nodes.Add(new TreeNode());
-            node.Expand();
             this.trvCategory.Nodes.Add(node);
+            node.Expand();
             this.trvCategory.SelectedNode = this.trvCategory.Nodes[0];
         }
 

@@ -176,5 +176,35 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// 当前用户的参数（输入法等）：参数名 -> 参数值，登录时从服务器加载
+        /// </summary>
+        public static Dictionary<string, string> SystemUserParameters = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 取用户参数，未设置时返回null
+        /// </summary>
+        public static string GetSystemUserParameter(string name)
+        {
+            return GetSystemUserParameter(name, null);
+        }
+
+        /// <summary>
+        /// 取用户参数，未设置时返回默认值
+        /// </summary>
+        public static string GetSystemUserParameter(string name, string defaultValue)
+        {
+            string value;
+            return SystemUserParameters.TryGetValue(name, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// 修改内存中的用户参数（保存到服务器用SystemHandler.saveOtherParamers）
+        /// </summary>
+        public static void SetSystemUserParameter(string name, string value)
+        {
+            SystemUserParameters[name] = value;
+        }
     }
 }

@@ -129,8 +129,8 @@ namespace Com.Obvivio.PubSystem.Common.Controls.Operation
             foreach (DataRow dr in handler.GetCatoryList(e.Node.Name).Rows)
             {
                 TreeNode tn = new TreeNode();
-                tn.Text = dr["JBLBSM"].ToString();
-                tn.Tag = dr["CMD3QSD"].ToString().Substring(0, 3) + "-" + dr["CMD3JSD"].ToString().Substring(0, 3);//BeginCode
+                tn.Text = dr["JDLBSM"].ToString();
+                tn.Tag = dr["CM3QSD"].ToString().Substring(0, 3) + "-" + dr["CM3JSD"].ToString().Substring(0, 3);//BeginCode
                 tn.Name = dr["BH0000"].ToString();//即ParentID，作检索条件
                 //添加默认xiao节点
                 tn.Nodes.Add(new TreeNode());
