@@ -75,6 +75,15 @@ namespace HisServer
                 foreach (DictionaryEntry entry in parameters)
                 {
                     values[entry.Key] = entry.Value;
+                    IList list = entry.Value as IList;
+                    if (list != null && list.Count > 0 && list[0] is CHessianMap)
+                    {
+                        // A list of DTOs: each field stands for the list of its values (bound as comma-joined text).
+                        foreach (string field in ((CHessianMap)list[0]).Keys)
+                        {
+                            values[field] = list.Cast<CHessianMap>().Select(m => m[field]).ToList();
+                        }
+                    }
                     CHessianMap map = entry.Value as CHessianMap;
                     if (map != null && !string.IsNullOrEmpty(map.TypeName))
                     {
@@ -251,7 +260,7 @@ namespace HisServer
         }
 
         /// <summary>
-        /// Runs one statement with its :names bound from values (a list binds as comma-joined text). A statement that
+        /// Runs one statement with its :names bound from values (a list binds as comma-joined text, bytes as they are). A statement that
         /// is not a query gives one row holding the count of rows changed.
         /// </summary>
         private DataTable Run(string sql, Hashtable values, bool query)
@@ -265,7 +274,7 @@ namespace HisServer
                 foreach (string name in Regex.Matches(sql, @"(?<![:\w]):(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct())
                 {
                     object value = values[name];
-                    if (value is ICollection && !(value is string))
+                    if (value is ICollection && !(value is byte[]))
                     {
                         value = string.Join(",", ((ICollection)value).Cast<object>());
                     }

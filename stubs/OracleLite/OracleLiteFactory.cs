@@ -63,6 +63,10 @@ namespace OracleLite
             {
                 c.CommandText = "CREATE TABLE IF NOT EXISTS ORA_SEQUENCE(NAME TEXT PRIMARY KEY, VALUE INTEGER)";
                 c.ExecuteNonQuery();
+                // The hospital database's schema SD_ZS (tables named SD_ZS.X) is the same file under that name.
+                c.CommandText = "ATTACH DATABASE @file AS SD_ZS";
+                c.Parameters.AddWithValue("@file", Inner.FileName);
+                c.ExecuteNonQuery();
             }
         }
 

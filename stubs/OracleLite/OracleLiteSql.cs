@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 namespace OracleLite
 {
     /// <summary>
-    /// Text rules, not a parser: string literals are set aside, then FROM DUAL, XMLTYPE wrappers, sequences,
+    /// Text rules, not a parser: string literals are set aside, then FROM DUAL, DELETE without FROM, XMLTYPE wrappers, sequences,
     /// SYSDATE (and SYSDATE +/- n), (+) outer joins and ROWNUM conditions are rewritten for SQLite.
     /// NVL, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC... stay as written: the connection defines them.
     /// </summary>
@@ -19,6 +19,7 @@ namespace OracleLite
         private static readonly Regex Literal = new Regex("'(?:[^']|'')*'");
         private static readonly Regex Placeholder = new Regex("\u0001(\\d+)\u0002");
         private static readonly Regex Dual = new Regex(@"\s+FROM\s+(?:SYS\.)?DUAL\b", I);
+        private static readonly Regex DeleteTable = new Regex(@"^\s*DELETE\s+(?!FROM\b)", I);
         private static readonly Regex XmlType = new Regex(@"\b(?:SYS\.)?XMLTYPE\.(?:GETCLOBVAL|CREATEXML)\s*\(", I);
         private static readonly Regex SequenceRef = new Regex(@"\b(?:[A-Za-z_][\w$#]*\.)?([A-Za-z_][\w$#]*)\.(NEXTVAL|CURRVAL)\b", I);
         private static readonly Regex SysdateMath = new Regex(@"\bSYSDATE\b(?:\s*\(\s*\))?\s*([+-])\s*(\d+(?:\.\d+)?)(?:\s*/\s*(\d+(?:\.\d+)?))?", I);
@@ -40,6 +41,7 @@ namespace OracleLite
             var literals = new List<string>();
             string s = Literal.Replace(oracleSql, m => { literals.Add(m.Value); return "\u0001" + (literals.Count - 1) + "\u0002"; });
             s = Dual.Replace(s, "");
+            s = DeleteTable.Replace(s, "DELETE FROM ");
             s = XmlType.Replace(s, "(");
             if (sequence != null)
                 s = SequenceRef.Replace(s, m => sequence(m.Groups[1].Value, m.Groups[2].Value.ToUpperInvariant() == "NEXTVAL").ToString(CultureInfo.InvariantCulture));

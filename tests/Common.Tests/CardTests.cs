@@ -28,9 +28,10 @@ namespace Common.Tests
         }
 
         /// <summary>
-        /// Runs an action that shows a modal message box, closes the box and gives its text.
+        /// Runs an action that shows modal message boxes, answers each with its default button (OK, Yes) and gives their
+        /// texts, one a line.
         /// </summary>
-        private static string MessageOf(Action action)
+        internal static string MessageOf(Action action)
         {
             string text = null;
             Timer timer = new Timer { Interval = 100 };
@@ -38,8 +39,8 @@ namespace Common.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
+                    text = (text == null ? "" : text + "\n") + (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.AcceptButton.PerformClick();
                 }
             };
             timer.Start();

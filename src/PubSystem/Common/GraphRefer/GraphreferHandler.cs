@@ -8,8 +8,6 @@ using Com.Obvivio.PubSystem.Common.Util;
 using System.Windows.Forms;
 using com.obvivio.his.model.emr.ext;
 using DevComponents.DotNetBar;
-using Com.Obvivio.PubSystem.Common.WinForms;
-using Excel = Microsoft.Office.Interop.Excel;
 using Com.Obvivio.PubSystem.Common.sqlite;
 
 namespace Com.Obvivio.PubSystem.Common.GraphRefer

@@ -4,11 +4,9 @@ using Com.Obvivio.PubSystem.Common.Entity;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 using Com.Obvivio.PubSystem.Common.Exceptions;
-using Com.Obvivio.PubSystem.Common.Interface;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using com.obvivio.his.model.emr.dto;
-using com.obvivio.his.model.shared;
 using com.obvivio.his.model.emr.ext;
 
 namespace Com.Obvivio.PubSystem.Common.Handler

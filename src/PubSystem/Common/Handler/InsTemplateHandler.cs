@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Com.Obvivio.PubSystem.Common.Enum;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 

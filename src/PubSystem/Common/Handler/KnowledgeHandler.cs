@@ -16,8 +16,6 @@ using Com.Obvivio.OutpatientEMR.Entity.Resident;
 
 using Com.Obvivio.PubSystem.Common;
 
-using com.obvivio.his.model.emr.intf.knowledgebase;
-using com.obvivio.his.model.emr.intf.knowledgebase.impl;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 

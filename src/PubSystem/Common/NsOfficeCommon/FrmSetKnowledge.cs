@@ -4,16 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Common.DataAccess;
-using Com.Obvivio.OutpatientEMR.BusinessComponent.Resident;
 using Com.Obvivio.OutpatientEMR.Entity.Resident;
 using Com.Obvivio.PubSystem.Common.Exceptions;
-using Com.Obvivio.PubSystem.Common.BusinessComponent.Common;
-using Com.Obvivio.PubSystem.Entity.RegHospital;
-using Com.Obvivio.PubSystem.Entity.RegPatient;
-using Com.Obvivio.PubSystem.BusinessComponent.RegPatient;
-using Com.Obvivio.PubSystem.BusinessComponent.RegHospital;
-using Com.Obvivio.OutpatientEMR.BusinessComponent.Common;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
 using com.obvivio.his.model.emr.dto;
@@ -349,7 +341,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             // The root has no category id, so a category created under it gets an empty parent id.
             if (node.Level > 0)//非根节点
             {
-                ParentSortId = node.Name;
+                ParentSortId = node.Tag.ToString();
             }
 
             ks.Name = "新建分类";
@@ -377,10 +369,10 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             ks = th.AddKnowledgeSort(ParentSortId, ks);
             //显示新建的分类
             TreeNode tnNew = new TreeNode(ks.Name);
-            // Tag keeps the returned Id and Name keeps the Code, the pair that ChangeSortName and
-            // DeleteSort read back.
-            tnNew.Tag = ks.Id.ToString();
-            tnNew.Name = ks.Code;
+            // Name keeps the returned Id and Tag keeps the Code, as for the categories loaded in
+            // AfterExpand; ChangeSortName and DeleteSort read them back.
+            tnNew.Tag = ks.Code;
+            tnNew.Name = ks.Id.ToString();
             node.Nodes.Add(tnNew);
             trvKnowledge.SelectedNode = tnNew;
 
@@ -399,7 +391,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             TreeNode tn = trvKnowledge.SelectedNode;
             if (tn == null)
                 return;
-            int tag = Convert.ToInt32(tn.Tag);
+            int tag = Convert.ToInt32(tn.Name);
             th.ChangeKnowledgeSortName(tag, tn.Text);
         }
 
@@ -408,8 +400,8 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             TreeNode node = trvKnowledge.SelectedNode;
             if (node == null)
                 return;
-            int tag = Convert.ToInt32(node.Tag);
-            String code = node.Name;
+            int tag = Convert.ToInt32(node.Name);
+            String code = node.Tag.ToString();
             // The handler returns false when the category still has sub-categories or entries, and
             // the tree is left unchanged.
             if (th.RemoveKnowledgeSort(tag, code))//删除成功
@@ -479,7 +471,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                 // Name, so Int32.Parse would throw on them.
                 if (!e.Node.Name.ToString().Contains("模板") && e.Node.Name != "all" && !e.Node.Name.Contains("部门") && !e.Node.Name.Contains("类别"))
                 {
-                    IList<Ys_zsk000ExtDTO> klist = knowledgeHandler.GetKnowledgeList(Int32.Parse(e.Node.Name), 0);
+                    System.Collections.IList klist = knowledgeHandler.GetKnowledgeList(Int32.Parse(e.Node.Name), 0);
                     foreach (Ys_zsk000ExtDTO dto in klist)
                     {
                         TreeNode node = new TreeNode();
@@ -502,7 +494,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                     tag = "";
                     deptCode = e.Node.Tag.ToString();
                 }
-                IList<Ys_zskfl0DTO> list = knowledgeHandler.GetCategoryList(tag, mbgs00.ToString(), userId, deptCode, zsklb0, null);
+                System.Collections.IList list = knowledgeHandler.GetCategoryList(tag, mbgs00.ToString(), userId, deptCode, zsklb0, null);
                 foreach (Ys_zskfl0DTO li in list)
                 {
                     TreeNode node = new TreeNode();
@@ -519,7 +511,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                     }
                     else
                     {
-                        IList<Ys_zsk000ExtDTO> klist = knowledgeHandler.GetKnowledgeList(Convert.ToInt32(li.Lbid00), 0);
+                        System.Collections.IList klist = knowledgeHandler.GetKnowledgeList(Convert.ToInt32(li.Lbid00), 0);
                         foreach (Ys_zsk000ExtDTO dto in klist)
                         {
                             TreeNode tn = new TreeNode();

@@ -176,5 +176,28 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// 程序启动的日期（yyyyMMdd）与时间（HH:mm:ss），知识库分类记作操作日期、时间
+        /// </summary>
+        public static string BeginDate = DateTime.Now.ToString("yyyyMMdd");
+        public static string BeginTime = DateTime.Now.ToString("HH:mm:ss");
+
+        /// <summary>
+        /// 把异常写入日志
+        /// </summary>
+        public static void LogError(Exception ex, string message)
+        {
+            Logs.Log.GetLogger().Write(message, ex);
+        }
+
+        /// <summary>
+        /// 取用户参数，未设置时返回空串
+        /// </summary>
+        public static string GetSystemUserParas(int userId, string name)
+        {
+            string value;
+            return new Handler.SystemHandler().GetSystemUserPatameters(Convert.ToString(userId)).TryGetValue(name, out value) ? value : "";
+        }
     }
 }
