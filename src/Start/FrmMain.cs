@@ -78,6 +78,8 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("病历文档（存为知识库、目录）", () => OpenDialog(new FrmDocument()));
+            AddDialog("病历模板、元素、图形模板、词汇", () => OpenDialog(new FrmTemplates()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

@@ -78,6 +78,7 @@ namespace HisServer
                     IList list = entry.Value as IList;
                     if (list != null && list.Count > 0 && list[0] is CHessianMap)
                     {
+                        key = (string)entry.Key;
                         // A list of DTOs: each field stands for the list of its values (bound as comma-joined text).
                         foreach (string field in ((CHessianMap)list[0]).Keys)
                         {

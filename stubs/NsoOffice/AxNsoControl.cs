@@ -12,10 +12,11 @@ namespace AxNsoOfficeLib
         public AxHost.State OcxState { get; set; }
 
         /// <summary>
-        /// 是否显示修订、修订的显示方式
+        /// 是否显示修订、修订的显示方式、此后输入的文字的颜色
         /// </summary>
         public bool RedlineReview { get; private set; }
         public WdRecesionState Recension { get; private set; }
+        public Color NewTextColor { get; private set; }
 
         public void BeginInit()
         {
@@ -40,12 +41,9 @@ namespace AxNsoOfficeLib
             Recension = flag;
         }
 
-        /// <summary>
-        /// 此后输入的文字的颜色
-        /// </summary>
         public void SetColorTypeOfNewCtrl(uint r, uint g, uint b)
         {
-            SelectionColor = Color.FromArgb((int)r, (int)g, (int)b);
+            NewTextColor = SelectionColor = Color.FromArgb((int)r, (int)g, (int)b);
         }
     }
 }

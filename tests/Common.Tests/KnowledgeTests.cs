@@ -1,12 +1,21 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Com.Obvivio.OutpatientEMR.Entity.Resident;
 using Com.Obvivio.PubSystem.Common.Data;
+using Com.Obvivio.PubSystem.Common.Exceptions;
+using Com.Obvivio.PubSystem.Common.GraphRefer;
+using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.NsOfficeCommon;
 using Com.Obvivio.PubSystem.Start;
+using com.obvivio.his.model.emr.dto;
+using com.obvivio.his.model.emr.ext;
 using Xunit;
 
 namespace Common.Tests
@@ -107,6 +116,88 @@ namespace Common.Tests
             Assert.Null(Row("select * from ZS_ZSKFL0 where LBID00=" + created.Name));
             tree.SelectedNode = loaded;
             Assert.Equal("确定要删除该分类吗？\n该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort")));
+        }
+    
+        [Fact]
+        public void OutlineHidesAndShowsNodesAndElementsTakeTheUsersColour()
+        {
+            FrmDocument form = new FrmDocument();
+            form.Show();
+            form.ShowOutline();
+            TreeView tree = (TreeView)form.outline.Controls.Find("treeView1", true)[0];
+            TreeNode root = tree.Nodes[0];
+            Assert.Equal(new[] { "全文", "主诉", "查体", "签名区" }, new[] { root }.Concat(root.Nodes.Cast<TreeNode>()).Select(n => n.Text));
+            Assert.Equal("咽痛三天，伴低热。", root.Nodes[0].Nodes[0].Text.Replace("...", ""));
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            FieldInfo hide = typeof(CaseTreePanel).GetField("tsHide", BindingFlags.NonPublic | BindingFlags.Instance);
+            ((ToolStripMenuItem)hide.GetValue(form.outline)).PerformClick();
+            Assert.Contains("<Section Reserve2=\"查体\" Visible=\"0\">", form.editor.Text);
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            ((ToolStripMenuItem)typeof(CaseTreePanel).GetField("tsShow", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.outline)).PerformClick();
+            Assert.Contains("<Section Reserve2=\"查体\" Visible=\"1\">", form.editor.Text);
+            new NsOfficeHandler().SetElementColour(form.editor);
+            Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), form.editor.NewTextColor.ToArgb());
+        }
+
+        [Fact]
+        public void RecordAndQueueTemplatesAreListedSavedAndDeleted()
+        {
+            InsTemplateHandler handler = new InsTemplateHandler();
+            Ys_mzblmbDTO saved = handler.SaveTemplate(new Ys_mzblmbDTO { Mblbid = 2, Mbmc00 = "急性支气管炎", Mbgs00 = "0", Symbys = 1001 });
+            Assert.Equal(new[] { "急性上呼吸道感染", "急性支气管炎" }, handler.GetTemplateList(2, null, null, false, false).Cast<Ys_mzblmbExtDTO>().Select(t => t.Mbmc00));
+            handler.DeleteTemplate(new ArrayList { handler.GetTemplateDto(saved.Mbid00, false) });
+            Assert.Single(handler.GetTemplateList(2, null, null, false, false));
+            Ys_pdmb00DTO queue = handler.SaveTemplate_Pd(new Ys_pdmb00DTO { Mblbid = 1, Mbmc00 = "请复诊", Mbnr01 = "请{0}号复诊", Sfyx00 = "1", Plxh00 = 2 });
+            Assert.Equal("请{0}号复诊", handler.GetTemplateDto_Pd(queue.Mbid00, 0).Mbnr01);
+            handler.DeleteTemplate_Pd(new ArrayList { queue });
+            Assert.Equal(new[] { "请就诊" }, handler.GetTemplateList_Pd(1, null, null, 0).Cast<Ys_pdmb00ExtDTO>().Select(t => t.Mbmc00));
+            Assert.Equal("门诊叫号", ((Ys_pdlb00DTO)handler.GetPdlbList()[0]).Pdlbmc);
+        }
+
+        [Fact]
+        public void ElementsAreLookedUpByCategory()
+        {
+            ElementHandler handler = new ElementHandler();
+            Assert.Equal(new[] { "内科查体" }, handler.GetCategoryList("", "1", -1, 101).Cast<Ys_blyslbExtDTO>().Select(c => c.Mblbmc));
+            Assert.Equal(new[] { "体温", "脉搏" }, handler.GetElementList(1, null, null, 0).Cast<Ys_blys00ExtDTO>().Select(e => e.Ysmc00));
+            Assert.Equal(2, handler.GetFzSrFList_Cb(1).Count);
+        }
+
+        [Fact]
+        public void PhrasesAreAddedChangedAndDeleted()
+        {
+            VocabularyMaintenanceHandler handler = new VocabularyMaintenanceHandler();
+            Ys_znchb0ExtDTO phrase = new Ys_znchb0ExtDTO { Xsnr00 = "心肺听诊无异常" };
+            handler.AddZnch(phrase);
+            Assert.Equal(phrase.Id0000.Value.ToString("000000"), phrase.Chbh00);
+            phrase.Xsnr00 = "心肺听诊未闻及异常";
+            handler.UpdateZnch(phrase);
+            Assert.Equal("心肺听诊未闻及异常", ((Ys_znchb0ExtDTO)handler.GetZnchList(null, phrase.Id0000, null)[0]).Xsnr00);
+            handler.DeleteZnch(phrase.Id0000, phrase.Chbh00);
+            Assert.Empty(handler.GetZnchList(phrase.Chbh00, null, null));
+        }
+
+        [Fact]
+        public void GraphicTemplatesAndCategoriesAreKept()
+        {
+            MedicalGraphicsTemplateHandler graphics = new MedicalGraphicsTemplateHandler();
+            MedicalGraphicsTemplateSortEntity sort = graphics.AddMedicalGraphicsTemplateSort("", new MedicalGraphicsTemplateSortEntity { Name = "眼科", BelongTo = "0", DoctorId = 1001 });
+            graphics.ChangeMedicalGraphicsTemplateSortName(sort.Id, "眼科示意图");
+            Assert.Contains(graphics.GetMedicalGraphicsTemplateSortList(1001, 101), s => s.Code == "00001" && s.Name == "眼科示意图" && s.BelongTo == "0");
+            Assert.True(graphics.RemoveMedicalGraphicsTemplateSort(sort.Id, sort.Code, sort));
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, graphics.GetMedicalGraphicsTemplateListByHos().Single().Content.Take(4));
+
+            GraphreferHandler refer = new GraphreferHandler();
+            Ys_sltfl0ExtDTO category = new Ys_sltfl0ExtDTO { Lbbh00 = "00001", Lbmc00 = "胸部", Lbgs00 = "2" };
+            refer.AddCatory(category);
+            Assert.Equal("00001" + category.Lbid00.Value.ToString("00000"), category.Lbbh00);
+            Ys_sltmb0ExtDTO template = new Ys_sltmb0ExtDTO { Lbid00 = category.Lbid00, Mc0000 = "胸部侧面" };
+            refer.AddGraphRefer(template);
+            Assert.Equal("胸部侧面", ((Ys_sltmb0ExtDTO)refer.GetGraphReferList(category.Lbid00.Value, 0)[0]).Mc0000);
+            Assert.Throws<ServiceException>(() => refer.DeleteCatory(category.Lbid00, category.Lbbh00));
+            refer.DeleteGraphRefer(template.Id0000);
+            refer.DeleteCatory(category.Lbid00, category.Lbbh00);
+            Assert.Single(refer.GetCategoryList("00001", null, 0, 0));
         }
     }
 }
