@@ -25,6 +25,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setBm_ygbm00_zwxm00(user.UserName);
             context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
+            context.setLoginBmmc00(user.Department.DeptName);
             CommonUIUtil.GetUserService().setUserContext(context);
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
@@ -36,6 +37,7 @@ namespace Com.Obvivio.PubSystem.Start
         public static void LoadParameters()
         {
             SystemUtil.SystemParameters = new SystemHandler().GetSystemPatameters(AllSystemCode.SYS_Code);
+            SystemUtil.SystemUserParameters = new SystemHandler().GetSystemUserPatameters(Convert.ToString(SystemUtil.userId));
             Xt_xtcs00Cache.getInstance().getXtcsAll(true);
             CacheManage.getInstance().getInpatientCache();
         }

@@ -45,7 +45,7 @@ namespace Common.Tests
             Assert.Equal("全部", ((NameValueEntity)withDefault[0]).Name);
             Assert.Equal(4, withDefault.Count);
             TreeNode tree = CommonHandler.CreateTree("BM_BMBM00", "BMBH00", "BMMC00", "BH0000", "order by BH0000", "0", "全院", false, null, null);
-            Assert.Equal(new[] { "内科门诊", "外科门诊" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "内科门诊", "外科门诊", "检验科" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("心内科门诊", tree.Nodes[0].Nodes[0].Text);
             DevComponents.AdvTree.Node advTree = CommonHandler.CreateAdvTree("BM_BMBM00", "BMBH00", "BMMC00", "BH0000", "order by BH0000", "0", "全院", true, null, null);
             Assert.Equal("心内科门诊_102", advTree.Nodes[0].Nodes[0].Text);

@@ -7,19 +7,14 @@ using DevComponents.DotNetBar.Controls;
 
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.PubSystem.Common.Sql;
 using Com.Obvivio.PubSystem.Common;
-using Com.Obvivio.PubSystem.Common.Entity;
 using Com.Obvivio.PubSystem.Common.Handler;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.emr.dto;
-using com.obvivio.his.model.emr.query;
-using com.obvivio.his.model.emr.util;
 using com.obvivio.his.model.dto;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using DevComponents.DotNetBar;
 using Com.Obvivio.PubSystem.Common.sqlite;
-using com.obvivio.his.model.dto.util;
 using System.Collections;
 
 

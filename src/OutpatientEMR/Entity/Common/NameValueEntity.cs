@@ -5,6 +5,16 @@ namespace Com.Obvivio.OutpatientEMR.Entity.Common
     /// </summary>
     public class NameValueEntity
     {
+        public NameValueEntity()
+        {
+        }
+
+        public NameValueEntity(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
         public string Name { get; set; }
         public object Value { get; set; }
     }

@@ -94,6 +94,12 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static Dictionary<string, string> SystemParameters = new Dictionary<string, string>();
 
         /// <summary>
+        /// 登录用户的用户参数：参数名 -> 参数值；应急模式（不取项目的收费明细）
+        /// </summary>
+        public static Dictionary<string, string> SystemUserParameters = new Dictionary<string, string>();
+        public static bool emergency;
+
+        /// <summary>
         /// [SERVER-URL] 节按 1、2、3… 顺序配置的服务器地址
         /// </summary>
         public static ArrayList GetServerUrls()

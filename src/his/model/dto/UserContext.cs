@@ -13,6 +13,7 @@ namespace com.obvivio.his.model.dto
         private string bm_ygbm00_zwxm00;
         private string bm_ygbm00_bmbh00;
         private string loginBmbh00;
+        private string loginBmmc00;
 
         public string getSys_session_id()
         {
@@ -62,6 +63,16 @@ namespace com.obvivio.his.model.dto
         public void setLoginBmbh00(string loginBmbh00)
         {
             this.loginBmbh00 = loginBmbh00;
+        }
+
+        public string getLoginBmmc00()
+        {
+            return this.loginBmmc00;
+        }
+
+        public void setLoginBmmc00(string loginBmmc00)
+        {
+            this.loginBmmc00 = loginBmmc00;
         }
     }
 }

@@ -106,5 +106,51 @@ namespace com.obvivio.his.model.extdto
             get { return mzzybz; }
             set { mzzybz = value; }
         }
+
+        /// <summary>
+        /// 医技单据号（复制、引用历史项目的单据号串）、挂号、开单医生与科室、操作员
+        /// </summary>
+        private long? yjdjh0;
+        private string yjdjh0s;
+        private long? zyghid;
+        private int? kdys00;
+        private int? kdksbh;
+        private int? czy000;
+
+        public long? Yjdjh0
+        {
+            get { return yjdjh0; }
+            set { yjdjh0 = value; }
+        }
+
+        public string Yjdjh0s
+        {
+            get { return yjdjh0s; }
+            set { yjdjh0s = value; }
+        }
+
+        public long? Zyghid
+        {
+            get { return zyghid; }
+            set { zyghid = value; }
+        }
+
+        public int? Kdys00
+        {
+            get { return kdys00; }
+            set { kdys00 = value; }
+        }
+
+        public int? Kdksbh
+        {
+            get { return kdksbh; }
+            set { kdksbh = value; }
+        }
+
+        public int? Czy000
+        {
+            get { return czy000; }
+            set { czy000 = value; }
+        }
     }
 }

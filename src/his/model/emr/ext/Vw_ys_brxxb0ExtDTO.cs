@@ -1,4 +1,5 @@
 using System;
+using com.obvivio.his.model.emr.dto;
 
 namespace com.obvivio.his.model.emr.ext
 {
@@ -6,20 +7,13 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人信息（按病人编号、卡号或身份证号查询）
     /// </summary>
     [Serializable]
-    public class Vw_ys_brxxb0ExtDTO
+    public class Vw_ys_brxxb0ExtDTO : Vw_ys_brxxb0DTO
     {
-        private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
         private int? brnl00;
         private string brzjbh;
-
-        public long? Brid00
-        {
-            get { return brid00; }
-            set { brid00 = value; }
-        }
 
         public string Ickh00
         {

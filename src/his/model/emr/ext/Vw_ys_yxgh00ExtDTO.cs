@@ -113,5 +113,23 @@ namespace com.obvivio.his.model.emr.ext
             get { return ghlbmc; }
             set { ghlbmc = value; }
         }
+
+        /// <summary>
+        /// 特殊病种限制：是否按特殊病种（Tsbzbh）限制可开项目
+        /// </summary>
+        private bool sfxz00;
+        private string tsbzbh;
+
+        public bool Sfxz00
+        {
+            get { return sfxz00; }
+            set { sfxz00 = value; }
+        }
+
+        public string Tsbzbh
+        {
+            get { return tsbzbh; }
+            set { tsbzbh = value; }
+        }
     }
 }

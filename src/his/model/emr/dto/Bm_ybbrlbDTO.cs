@@ -1,0 +1,40 @@
+using System;
+
+namespace com.obvivio.his.model.emr.dto
+{
+    /// <summary>
+    /// 医保病人类别（按简称查自费病人对应的医保类别）
+    /// </summary>
+    [Serializable]
+    public class Bm_ybbrlbDTO
+    {
+        private string brlbjc;
+        private string ybzxlb;
+        private string ybbrlb;
+        private int? fbbh00;
+
+        public string Brlbjc
+        {
+            get { return brlbjc; }
+            set { brlbjc = value; }
+        }
+
+        public string Ybzxlb
+        {
+            get { return ybzxlb; }
+            set { ybzxlb = value; }
+        }
+
+        public string Ybbrlb
+        {
+            get { return ybbrlb; }
+            set { ybbrlb = value; }
+        }
+
+        public int? Fbbh00
+        {
+            get { return fbbh00; }
+            set { fbbh00 = value; }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace com.obvivio.his.model.emr.ext
+{
+    /// <summary>
+    /// 诊疗项目的部位
+    /// </summary>
+    [Serializable]
+    public class Bm_bbzd00ExtDTO
+    {
+        private int? zlxmid;
+
+        public int? Zlxmid
+        {
+            get { return zlxmid; }
+            set { zlxmid = value; }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+
+namespace com.obvivio.his.model.emr.ext
+{
+    /// <summary>
+    /// 诊疗项目对应的收费项目：单价、数量、自付比例
+    /// </summary>
+    [Serializable]
+    public class Bm_ybsfxmExtDTO
+    {
+        private int? zlxmid;
+        private string ybbrlb;
+        private string ybzxlb;
+        private int? fbbh00;
+        private string xmmc00;
+        private double? xmje00;
+        private double? sfcs00;
+        private double? zfbl00;
+        private string zfbl00str;
+        private string bz0000;
+
+        public int? Zlxmid
+        {
+            get { return zlxmid; }
+            set { zlxmid = value; }
+        }
+
+        public string Ybbrlb
+        {
+            get { return ybbrlb; }
+            set { ybbrlb = value; }
+        }
+
+        public string Ybzxlb
+        {
+            get { return ybzxlb; }
+            set { ybzxlb = value; }
+        }
+
+        public int? Fbbh00
+        {
+            get { return fbbh00; }
+            set { fbbh00 = value; }
+        }
+
+        public string Xmmc00
+        {
+            get { return xmmc00; }
+            set { xmmc00 = value; }
+        }
+
+        public double? Xmje00
+        {
+            get { return xmje00; }
+            set { xmje00 = value; }
+        }
+
+        public double? Sfcs00
+        {
+            get { return sfcs00; }
+            set { sfcs00 = value; }
+        }
+
+        public double? Zfbl00
+        {
+            get { return zfbl00; }
+            set { zfbl00 = value; }
+        }
+
+        public string Zfbl00str
+        {
+            get { return zfbl00str; }
+            set { zfbl00str = value; }
+        }
+
+        public string Bz0000
+        {
+            get { return bz0000; }
+            set { bz0000 = value; }
+        }
+    }
+}
