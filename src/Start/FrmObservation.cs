@@ -18,7 +18,7 @@ namespace Com.Obvivio.PubSystem.Start
         /// <summary>
         /// 检验类的诊疗项目类别
         /// </summary>
-        public const int Lbbh00 = 2;
+        public const int Lbbh00 = 4;
         public DataGridView grdOrders = new DataGridView();
         public DataGridView grdFees = new DataGridView();
         public Label lblCallback = new Label();

@@ -60,17 +60,16 @@ namespace Common.Tests
             {
                 DataGridView list = Search(selector, "x");
                 Assert.Equal(new[] { "血常规", "血脂四项" }, list.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["zlxmjc"].Value));
-                Assert.Equal("合计:24", Find<Control>(selector, "labPrice").Text);
+                Assert.Equal("合计:20", Find<Control>(selector, "labPrice").Text);
                 list.SelectAll();
                 Find<Button>(selector, "confirmBtn").PerformClick();
                 Assert.True(closed);
             }
             Assert.Equal(1, refreshed);
             ArrayList orders = Orders();
-            Assert.Equal(new[] { "血常规:24:检验科", "血脂四项:44:检验科" }, orders.Cast<Vw_ys_jysqywExtDTO>().OrderBy(o => o.Zlxmid).Select(o => o.Zlxmjc + ":" + o.Je0000 + ":" + o.Zxksmc));
-            ArrayList fees = ObservationHandler.GetJyxmmxList(((Vw_ys_jysqywExtDTO)orders[0]).Yjdjh0, null);
-            Assert.Equal(2, fees.Count);
-            Assert.Contains(fees.Cast<Vw_ys_ywmxxmExtDTO>(), f => f.Xmmc00 == "静脉采血" && f.Dj0000 == 4);
+            Assert.Equal(new[] { "血常规:20:检验科", "血脂四项:40:检验科" }, orders.Cast<Vw_ys_jysqywExtDTO>().OrderBy(o => o.Zlxmid).Select(o => o.Zlxmjc + ":" + o.Je0000 + ":" + o.Zxksmc));
+            ArrayList fees = ObservationHandler.GetJyxmmxList(orders.Cast<Vw_ys_jysqywExtDTO>().Single(o => o.Zlxmjc == "血常规").Yjdjh0, null);
+            Assert.Equal(new[] { "血常规:20" }, fees.Cast<Vw_ys_ywmxxmExtDTO>().Select(f => f.Xmmc00 + ":" + f.Dj0000));
         }
 
         [Fact]
@@ -86,11 +85,11 @@ namespace Common.Tests
             ArrayList orders = Orders();
             Assert.Equal(2, orders.Count);
             ArrayList copyFees = ObservationHandler.GetJyxmmxList(((Vw_ys_jysqywExtDTO)orders[1]).Yjdjh0, null);
-            Assert.Equal(new[] { "肝功能", "静脉采血" }, copyFees.Cast<Vw_ys_ywmxxmExtDTO>().Select(f => f.Xmmc00));
+            Assert.Equal(new[] { "肝功能" }, copyFees.Cast<Vw_ys_ywmxxmExtDTO>().Select(f => f.Xmmc00));
             Sp_ysjyjcsqwhExtDTO delete = new Sp_ysjyjcsqwhExtDTO { Pghid00 = SystemUtil.dqghxx00.Ghid00, Pzlxmid = order.Zlxmid, Popflag = 3 };
             ObservationHandler.SaveZlxm(delete);
             Assert.Equal(new[] { order.Yjdjh0 }, Orders().Cast<Vw_ys_jysqywExtDTO>().Select(o => o.Yjdjh0));
-            Assert.Equal(2, ObservationHandler.GetJyxmmxList(order.Yjdjh0, null).Count);
+            Assert.Single(ObservationHandler.GetJyxmmxList(order.Yjdjh0, null));
         }
 
         [Fact]

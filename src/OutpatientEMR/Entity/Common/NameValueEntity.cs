@@ -5,6 +5,9 @@ namespace Com.Obvivio.OutpatientEMR.Entity.Common
     /// </summary>
     public class NameValueEntity
     {
+        public string Name { get; set; }
+        public object Value { get; set; }
+
         public NameValueEntity()
         {
         }
@@ -14,8 +17,5 @@ namespace Com.Obvivio.OutpatientEMR.Entity.Common
             Name = name;
             Value = value;
         }
-
-        public string Name { get; set; }
-        public object Value { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace com.obvivio.his.model.emr.dto
 {
     /// <summary>
-    /// 医保病人类别（按简称查自费病人对应的医保类别）
+    /// 医保病人类别
     /// </summary>
     [Serializable]
     public class Bm_ybbrlbDTO

@@ -3,7 +3,7 @@ using System;
 namespace com.obvivio.his.model.emr.ext
 {
     /// <summary>
-    /// 诊疗项目的部位
+    /// 标本字典
     /// </summary>
     [Serializable]
     public class Bm_bbzd00ExtDTO
