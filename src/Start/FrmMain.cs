@@ -78,6 +78,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("诊间充值（付款码）", () => OpenDialog(new Common.Frm.FrmPay(SystemUtil.patient)));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

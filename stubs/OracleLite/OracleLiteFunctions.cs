@@ -6,7 +6,7 @@ using System.Text;
 
 namespace OracleLite
 {
-    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE(), ORA_ADD_DAYS and ENCRYPT_SFZH.</summary>
+    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE(), ORA_ADD_DAYS, ENCRYPT_SFZH and EXTRACTVALUE.</summary>
     public static class OracleLiteFunctions
     {
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
@@ -47,6 +47,7 @@ namespace OracleLite
             Def(c, "TO_DATE", -1, a => IsNull(a[0]) ? null : ParseDate(Convert.ToString(a[0], Inv), a.Length > 1 ? Convert.ToString(a[1], Inv) : null)?.ToString(DateFormat, Inv));
             Def(c, "TO_NUMBER", -1, a => ToNumber(a[0]));
             Def(c, "TRUNC", -1, Trunc);
+            Def(c, "EXTRACTVALUE", 2, a => IsNull(a[0]) ? null : Xml(Convert.ToString(a[0], Inv)).SelectSingleNode(Convert.ToString(a[1], Inv))?.InnerText);
             Def(c, "ENCRYPT_SFZH", 2, a => IsNull(a[0]) ? null : EncryptSfzh(Convert.ToString(a[0], Inv), Convert.ToString(a[1], Inv)));
         }
 
@@ -59,6 +60,14 @@ namespace OracleLite
             {
                 return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(key + ":" + number))).Replace("-", "");
             }
+        }
+
+        /// <summary>EXTRACTVALUE(XMLTYPE(text), xpath): the XMLTYPE wrapper is dropped, the text is read here.</summary>
+        private static System.Xml.XmlDocument Xml(string text)
+        {
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(text);
+            return doc;
         }
 
         /// <summary>Oracle's NULL: also the empty string.</summary>

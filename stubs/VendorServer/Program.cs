@@ -1,4 +1,4 @@
-// Stand-in for the outside services the workstation calls (integration bus ...): one HTTP listener on 127.0.0.1,
+// Stand-in for the outside services the workstation calls (integration bus, payment gateways ...): one HTTP listener on 127.0.0.1,
 // one small handler per endpoint, each answering from what was sent. Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
@@ -13,6 +13,9 @@ namespace VendorServer
         private static readonly Dictionary<string, Func<string, string>> endpoints = new Dictionary<string, Func<string, string>>
         {
             { "/esb", Esb.Answer },
+            { "/rbpay", Pay.Soap },
+            { "/yxpay", Pay.Yx },
+            { "/pay/paid", Pay.MarkPaid },
         };
 
         public static void Main(string[] args)
@@ -26,7 +29,7 @@ namespace VendorServer
                 HttpListenerContext context = listener.GetContext();
                 try
                 {
-                    string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    string request = context.Request.HttpMethod == "GET" ? context.Request.Url.Query : new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     Func<string, string> endpoint;
                     byte[] reply = Encoding.UTF8.GetBytes(endpoints.TryGetValue(context.Request.Url.AbsolutePath, out endpoint) ? endpoint(request) : "");
                     context.Response.StatusCode = endpoint == null ? 404 : 200;

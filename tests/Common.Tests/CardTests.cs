@@ -27,27 +27,6 @@ namespace Common.Tests
             File.Delete(CardFile);
         }
 
-        /// <summary>
-        /// Runs an action that shows a modal message box, closes the box and gives its text.
-        /// </summary>
-        private static string MessageOf(Action action)
-        {
-            string text = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            return text;
-        }
-
         private static DialogResult Click(string button)
         {
             using (FrmDkdk dkdk = new FrmDkdk())
@@ -102,8 +81,8 @@ namespace Common.Tests
             Assert.Equal(DialogResult.OK, Click("buttonX3"));
             Assert.Equal("A0005001", SystemUtil.sCardNo);
             File.Delete(CardFile);
-            Assert.Equal("读身份证失败！", MessageOf(() => Assert.Equal(DialogResult.None, Click("buttonX2"))));
-            Assert.Equal("读社保卡失败！", MessageOf(() => Click("buttonX3")));
+            Assert.Equal("读身份证失败！", HisFixture.MessageOf(() => Assert.Equal(DialogResult.None, Click("buttonX2"))));
+            Assert.Equal("读社保卡失败！", HisFixture.MessageOf(() => Click("buttonX3")));
         }
 
         [Fact]

@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Util;
 using Xunit;
 
@@ -83,6 +86,28 @@ namespace Common.Tests
             SystemUtil.url = urls[0];
             framservice.ServiceGetMethodInfo.methodInfo = null;
             framservice.ServiceGetMethodInfo.effectiveServerAddress = null;
+        }
+
+        /// <summary>
+        /// Runs an action that shows modal message boxes (MessageBox, MessageBoxX), closes them and gives the last one's text.
+        /// </summary>
+        public static string MessageOf(Action action)
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "FrmMessageBox").ToList())
+                {
+                    FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    text = field == null ? box.Controls.Find("lblMsg", true)[0].Text : (string)field.GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return text;
         }
 
         public void Dispose()

@@ -1,12 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.PubSystem.Common.Common;
 using System.Collections;
 using DevComponents.DotNetBar;
 using System.ServiceModel;
 using System.Web.Services;
-using Com.Obvivio.PubSystem.Common.SQLiteDb;
 
 namespace Com.Obvivio.PubSystem.Common.Frm
 {

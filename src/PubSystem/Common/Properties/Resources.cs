@@ -57,5 +57,13 @@ namespace Com.Obvivio.PubSystem.Common.Properties
         {
             get { return null; }
         }
+
+        /// <summary>
+        /// 充值页面背景图：无图
+        /// </summary>
+        internal static Bitmap 支付页面
+        {
+            get { return null; }
+        }
     }
 }

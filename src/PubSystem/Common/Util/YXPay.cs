@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
 using com.obvivio.his.model.common;
-using Com.Obvivio.PubSystem.Common.Component;
 using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.PubSystem.Common.Util

@@ -1,4 +1,5 @@
 using System;
+using com.obvivio.his.model.emr.dto;
 
 namespace com.obvivio.his.model.emr.ext
 {
@@ -6,20 +7,15 @@ namespace com.obvivio.his.model.emr.ext
     /// 病人信息（按病人编号、卡号或身份证号查询）
     /// </summary>
     [Serializable]
-    public class Vw_ys_brxxb0ExtDTO
+    public class Vw_ys_brxxb0ExtDTO : Vw_ys_brxxb0DTO
     {
-        private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
         private int? brnl00;
         private string brzjbh;
-
-        public long? Brid00
-        {
-            get { return brid00; }
-            set { brid00 = value; }
-        }
+        private string kmh000;
+        private decimal? kyje00;
 
         public string Ickh00
         {
@@ -49,6 +45,18 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return brzjbh; }
             set { brzjbh = value; }
+        }
+
+        public string Kmh000
+        {
+            get { return kmh000; }
+            set { kmh000 = value; }
+        }
+
+        public decimal? Kyje00
+        {
+            get { return kyje00; }
+            set { kyje00 = value; }
         }
     }
 }
