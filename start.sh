@@ -15,5 +15,5 @@ mkdir -p ftp
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u his -P his2026 -d ftp > ftp.log 2>&1 &
 ftp=$!
 trap 'kill $server $vendor $ftp' EXIT
-sleep 2
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null && break; sleep 0.2; done
 MONO_IOMAP=all mono Start.exe

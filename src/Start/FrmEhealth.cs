@@ -46,7 +46,10 @@ namespace Com.Obvivio.PubSystem.Start
             }
             PatientSelector.SelectByPatient(Convert.ToInt64(holder.BeanMap["brid00"]));
             lblResult.Text = PatientSelector.Describe();
-            new FrmYhxx(holder).Show(this);
+            using (FrmYhxx card = new FrmYhxx(holder))
+            {
+                card.ShowDialog(this);
+            }
         }
 
         public void Authorize()

@@ -33,18 +33,18 @@ namespace Com.Obvivio.PubSystem.Start
         {
             UserEntity user = SystemUtil.LoginUser;
             Text = "医生工作站 - " + user.UserName;
-            ClientSize = new Size(560, 420);
+            ClientSize = new Size(680, 420);
             StartPosition = FormStartPosition.CenterScreen;
-            lblUser.SetBounds(12, 12, 536, 20);
+            lblUser.SetBounds(12, 12, 656, 20);
             lblUser.Text = "用户：" + user.UserName + "（" + user.CardNumber + "）  科室：" + user.Department.DeptName
                 + "  职务：" + (user.Duty == null ? "" : user.Duty.DutyName);
-            lblServer.SetBounds(12, 36, 536, 20);
+            lblServer.SetBounds(12, 36, 656, 20);
             lblIdle.SetBounds(12, 60, 260, 20);
             lblNotices.SetBounds(288, 60, 260, 20);
-            lblNotices.Click += (s, e) => OpenDialog(new FrmNotices());
-            lblPatient.SetBounds(12, 84, 430, 20);
+            lblNotices.Click += (s, e) => Ui.Run(this, () => OpenDialog(new FrmNotices()));
+            lblPatient.SetBounds(12, 84, 550, 20);
             btnReadCard.Text = "读卡选病人";
-            btnReadCard.SetBounds(448, 80, 100, 27);
+            btnReadCard.SetBounds(568, 80, 100, 27);
             btnReadCard.Click += (s, e) => SelectPatient(() => PatientSelector.ReadCard(this));
             lstRoles.SetBounds(12, 110, 260, 256);
             foreach (RoleEntity role in user.RoleList)
@@ -59,14 +59,14 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 lstRoles.Items.Add("可登录科室：" + dept.DeptName);
             }
-            lvDialogs.SetBounds(288, 110, 260, 256);
+            lvDialogs.SetBounds(288, 110, 380, 256);
             lvDialogs.View = View.List;
             lvDialogs.ItemActivate += (s, e) => ((Action)lvDialogs.SelectedItems[0].Tag)();
             btnPassword.Text = "修改密码";
             btnPassword.SetBounds(12, 378, 100, 30);
             btnPassword.Click += (s, e) => new FrmChangePassword().ShowDialog(this);
             btnSignOut.Text = "退出登录";
-            btnSignOut.SetBounds(448, 378, 100, 30);
+            btnSignOut.SetBounds(568, 378, 100, 30);
             btnSignOut.Click += btnSignOut_Click;
             Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lblNotices, lblPatient, btnReadCard, lstRoles, lvDialogs, btnPassword, btnSignOut });
             AddDialog("角色与权限", () => OpenDialog(new FrmRoles()));
@@ -76,6 +76,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("收费项目（分页）", () => OpenDialog(new FrmPagingGrid()));
             AddDialog("本地库服务端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteServerForm()));
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
+            AddDialog("本地库生成（服务器生成、按表结构建表）", () => OpenDialog(new FrmSqliteBuilder()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
             ShowNotices();
@@ -87,11 +88,11 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 加入一个对话框入口，双击打开
+        /// 加入一个对话框入口，双击打开；打开时的出错（如服务器不通）显示在出错提示框中
         /// </summary>
         public void AddDialog(string name, Action open)
         {
-            lvDialogs.Items.Add(new ListViewItem(name) { Tag = open });
+            lvDialogs.Items.Add(new ListViewItem(name) { Tag = (Action)(() => Ui.Run(this, open)) });
         }
 
         private void OpenDialog(Form dialog)

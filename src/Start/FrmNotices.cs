@@ -25,6 +25,8 @@ namespace Com.Obvivio.PubSystem.Start
             StartPosition = FormStartPosition.CenterParent;
             lstNotices.SetBounds(12, 12, 536, 200);
             lstNotices.DisplayMember = "Xxnr00";
+            lstNotices.FormattingEnabled = true;
+            lstNotices.Format += (s, e) => e.Value = ((Vw_ht_xttsxx_dzblExtDTO)e.ListItem).Xxnr00 ?? "";
             txtContent.SetBounds(12, 222, 536, 23);
             Controls.AddRange(new Control[] { lstNotices, txtContent,
                 Ui.Button(this, "已读", 12, 258, 92, () => { string msg = ""; SystemMessageManager.getInstance().InsertMessage(Selected(), Convert.ToString(SystemUtil.deptId), Convert.ToString(SystemUtil.userId), ref msg); LoadNotices(); }),

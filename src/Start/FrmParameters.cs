@@ -47,7 +47,7 @@ namespace Com.Obvivio.PubSystem.Start
             Controls.AddRange(new Control[] { gridSystem, gridUser, txtName, txtValue,
                 Ui.Button(this, "保存系统参数", 424, 80, 120, () => { handler.updateSystemPatameters(txtName.Text, txtValue.Text); ShowParameters(); }),
                 Ui.Button(this, "重新加载", 424, 116, 120, () => { SignInLoader.LoadParameters(); ShowParameters(); }),
-                Ui.Button(this, "保存用户参数", 424, 272, 120, () => { SystemHandler.saveOtherParamers(txtName.Text, txtValue.Text, Convert.ToString(SystemUtil.userId), ""); ShowParameters(); }) });
+                Ui.Button(this, "保存用户参数", 424, 272, 120, () => { SystemHandler.saveOtherParamers(txtName.Text, txtValue.Text, Convert.ToString(SystemUtil.userId), null); ShowParameters(); }) });
             ShowParameters();
         }
 

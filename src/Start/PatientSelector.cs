@@ -68,7 +68,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             Vw_ys_brxxb0ExtDTO query = new Vw_ys_brxxb0ExtDTO();
             query.Brzjbh = sfzh;
-            Select(handler.GetBrxxByid(query), "身份证" + sfzh);
+            Select(sfzh == "" ? new ArrayList() : handler.GetBrxxByid(query), "身份证" + sfzh);
         }
 
         private static void Select(ArrayList patients, string number)

@@ -89,6 +89,8 @@ namespace framservice
             }
             catch (CHessianException chex)
             {
+                // Not left on testConnectIterface: the next call binds the configured address anew.
+                methodInfo = null;
                 throw chex;
              
             }

@@ -21,7 +21,7 @@ namespace HisServer
     /// update takes "TABLE KEY1,KEY2"); save takes "TABLE KEY SEQUENCE": an update by KEY when the request has it, else an
     /// insert with the next KEY, which comes back. list, one, merge, value, map, rows, exec, refuse run one SQL statement
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
-    /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
+    /// sends; a list's items joined by commas). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; map: the DTOs keyed by their first column; rows: the rows as plain maps;
     /// columns: each column of the first row under its own name;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
@@ -95,7 +95,7 @@ namespace HisServer
                         replyKey = rule[2].Substring(rule[2].LastIndexOf('.') + 1);
                         typeName = rule[2].Contains(".") ? rule[2] : typeName;
                     }
-                    string text = Regex.Replace(rule[1], @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
+                    string text = Regex.Replace(rule[1], @"\{(\w+)\}", m => values[m.Groups[1].Value] is ICollection list ? string.Join(",", list.Cast<object>()) : Convert.ToString(values[m.Groups[1].Value]));
                     object answer = Apply(rule[0], text, dto, typeName, values);
                     if (rule[0] == "columns")
                     {

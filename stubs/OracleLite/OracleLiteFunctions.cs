@@ -6,7 +6,7 @@ using System.Text;
 
 namespace OracleLite
 {
-    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE(), ORA_ADD_DAYS and ENCRYPT_SFZH.</summary>
+    /// <summary>NVL, NVL2, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC, ADD_MONTHS, SYSDATE(), ORA_ADD_DAYS, ENCRYPT_SFZH and SF_SST_GETICKH00_YKT.</summary>
     public static class OracleLiteFunctions
     {
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
@@ -48,6 +48,7 @@ namespace OracleLite
             Def(c, "TO_NUMBER", -1, a => ToNumber(a[0]));
             Def(c, "TRUNC", -1, Trunc);
             Def(c, "ENCRYPT_SFZH", 2, a => IsNull(a[0]) ? null : EncryptSfzh(Convert.ToString(a[0], Inv), Convert.ToString(a[1], Inv)));
+            Def(c, "SF_SST_GETICKH00_YKT", 1, a => IckhOfInsuranceCard(c, a[0]));
         }
 
         /// <summary>
@@ -58,6 +59,20 @@ namespace OracleLite
             using (var md5 = System.Security.Cryptography.MD5.Create())
             {
                 return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(key + ":" + number))).Replace("-", "");
+            }
+        }
+
+        /// <summary>
+        /// The hospital database's function that gives the in-hospital card (ICKH00) of an insurance card number: the
+        /// valid card whose YBID00 it is, or NULL.
+        /// </summary>
+        private static object IckhOfInsuranceCard(SQLiteConnection c, object ybid00)
+        {
+            using (SQLiteCommand cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "SELECT ICKH00 FROM IC_YHXX00 WHERE YBID00 = @ybid00 AND ZT0000 = '1'";
+                cmd.Parameters.AddWithValue("@ybid00", ybid00);
+                return cmd.ExecuteScalar();
             }
         }
 

@@ -10,7 +10,7 @@ namespace OracleLite
 {
     /// <summary>
     /// Text rules, not a parser: string literals are set aside, then FROM DUAL, XMLTYPE wrappers, sequences,
-    /// SYSDATE (and SYSDATE +/- n), (+) outer joins and ROWNUM conditions are rewritten for SQLite.
+    /// SYSDATE (and SYSDATE +/- n), (+) outer joins, ROWNUM conditions and ALL_TAB_COLS are rewritten for SQLite.
     /// NVL, DECODE, TO_CHAR, TO_DATE, TO_NUMBER, TRUNC... stay as written: the connection defines them.
     /// </summary>
     public static class OracleLiteSql
@@ -29,6 +29,12 @@ namespace OracleLite
         private static readonly Regex From = new Regex(@"\bFROM\b", I);
         private static readonly Regex WhereEnd = new Regex(@"\b(?:GROUP\s+BY|ORDER\s+BY|HAVING|UNION|INTERSECT|MINUS|CONNECT\s+BY|START\s+WITH)\b", I);
         private static readonly Regex AndWord = new Regex(@"\bAND\b", I);
+        private static readonly Regex AllTabCols = new Regex(@"\b(?:SYS\.)?ALL_TAB_COLS\b", I);
+        // The data dictionary's columns of every table and view, read from the SQLite schema.
+        private const string SchemaColumns = "(SELECT upper(m.name) AS TABLE_NAME, upper(p.name) AS COLUMN_NAME,"
+            + " CASE WHEN p.type = '' THEN 'VARCHAR2' WHEN instr(p.type, '(') > 0 THEN upper(substr(p.type, 1, instr(p.type, '(') - 1)) ELSE upper(p.type) END AS DATA_TYPE,"
+            + " CAST(substr(p.type, instr(p.type, '(') + 1) AS INTEGER) AS DATA_LENGTH, p.cid + 1 AS INTERNAL_COLUMN_ID"
+            + " FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view'))";
 
         /// <summary>Oracle text to SQLite text; sequences are left as written (no connection to count them).</summary>
         public static string Translate(string oracleSql) { return Translate(oracleSql, null); }
@@ -52,6 +58,7 @@ namespace OracleLite
             s = Sysdate.Replace(s, "SYSDATE()");
             s = OuterJoins(s);
             s = Rownums(s);
+            s = AllTabCols.Replace(s, SchemaColumns);
             return Placeholder.Replace(s, m => literals[int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)]);
         }
 

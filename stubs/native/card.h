@@ -3,11 +3,12 @@
  * The card file (see README-card.txt): $HIS_CARD_FILE if set, else card.txt in the current directory.
  * UTF-8 text, one key=value a line; blank lines and lines starting with '#' are skipped, a BOM is
  * skipped, spaces around the key and the value are trimmed, the last line of a key wins.
- *   type=idcard | sscard   the card lying on the reader (anything else, or no file: no card)
+ *   type=idcard | sscard | voucher   the card lying on the reader (anything else, or no file: no card);
+ *              voucher: an insurance e-voucher shown to the jallalia-certificate reader
  *   id=        ID number (ID card 身份证号码, social-security card 证件号码 / 社会保障号码)
  *   name= sex= nation= birth=YYYYMMDD address=        holder
  *   authority= valid=      ID card only: 签发机关, 有效期限 (e.g. 20200101-20400101)
- *   cardno= issued= expires=   social-security card only: 卡号, 发卡日期, 有效期
+ *   cardno= issued= expires=   social-security card only: 卡号, 发卡日期, 有效期; voucher: its insurance card number
  *   qrcode=    the text the QR scanner reads (any type; absent: nothing scanned)
  */
 #ifndef CARD_H

@@ -130,6 +130,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void AnInsuranceVoucherSelectsThePatientOfItsCardAndAnUnknownOneLeavesIt()
+        {
+            using (FrmEhealth ehealth = new FrmEhealth())
+            {
+                File.WriteAllText(CardFile, "type=voucher\nid=110101198003150016\nname=张三\ncardno=110101198003150016\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+                Assert.Equal("A0005001", SystemUtil.dzjkk);
+                File.WriteAllText(CardFile, "type=voucher\nname=王五\ncardno=YB0009999\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("未读到医保电子凭证。", ehealth.lblResult.Text);
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+            }
+        }
+
+        [Fact]
         public void TheDoctorsRegistrationLookupsAnswer()
         {
             CardreadHandler handler = new CardreadHandler();

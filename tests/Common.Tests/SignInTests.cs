@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -28,6 +30,31 @@ namespace Common.Tests
                 Assert.Contains("    权限：OE OE_XT", roles);
             }
             Assert.Equal(1002, CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00());
+        }
+
+        [Fact]
+        public void AServerErrorOpeningAnEntryEndsInTheErrorBoxAndTheServerShowsUnconnected()
+        {
+            SignInLoader.SignIn("1001", "123456");
+            using (FrmMain main = new FrmMain())
+            {
+                HisFixture.WriteIni("0", HisFixture.DeadUrl);
+                string shown = null;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (FrmMessageBox box in Application.OpenForms.OfType<FrmMessageBox>().ToList())
+                    {
+                        shown = box.Controls.Find("lblMsg", true)[0].Text;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                ((Action)main.lvDialogs.Items.Cast<ListViewItem>().Single(i => i.Text == "系统通知").Tag)();
+                timer.Stop();
+                Assert.NotNull(shown);
+                Assert.Null(framservice.ServiceGetMethodInfo.effectiveServerAddress);
+            }
         }
 
         [Fact]

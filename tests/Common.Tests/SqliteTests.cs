@@ -1,12 +1,15 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Controls.Sqlite;
 using Com.Obvivio.PubSystem.Common.Data;
+using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.sqlite;
 using Com.Obvivio.PubSystem.Common.Util;
+using Com.Obvivio.PubSystem.Start;
 using Xunit;
 
 namespace Common.Tests
@@ -96,6 +99,28 @@ namespace Common.Tests
             finally
             {
                 OracleDataAccess.ExecuteNoneQuery("update BM_YYSFXM set DJ0000=20 where SFXMID=1");
+            }
+        }
+
+        [Fact]
+        public void TheServerBuildsTheCacheOfTheInputTablesAndATableIsBuiltFromTheDatabasesStructure()
+        {
+            string before = SqliteDownLoadManage.getInstance().getMaxBbh000();
+            SqliteCreateDbManage.GetInstance().createSqlite();
+            string version = SqliteDownLoadManage.getInstance().getMaxBbh000();
+            Assert.NotEqual(before, version);
+            using (SQLiteConnection cache = new SQLiteConnection("Data Source=" + Path.Combine(HisFixture.Home, "ftp", version + "his_cache.db")))
+            {
+                cache.Open();
+                Assert.Equal(10L, new SQLiteCommand("select count(*) from sqlite_master where type='table'", cache).ExecuteScalar());
+            }
+            Assert.Equal("create table vw_bm_yysfxm(sfxmid numeric,xmmc00,pysm00,dj0000 numeric,dw0000);",
+                SqliteCreateDbManage.createSqliteTableSql("VW_BM_YYSFXM", SqliteCreateDbManage.queryTableViewByTableViewNames("VW_BM_YYSFXM")));
+            using (FrmSqliteBuilder builder = new FrmSqliteBuilder())
+            {
+                builder.BuildTable("VW_BM_YYSFXM");
+                Assert.Equal("本地库表 VW_BM_YYSFXM：5 列，45 行", builder.lblResult.Text);
+                Assert.Throws<CustomedException>(() => builder.BuildTable("NO_SUCH_TABLE"));
             }
         }
     }

@@ -72,8 +72,8 @@ namespace Com.Obvivio.PubSystem.Common.Exceptions
 
                 if (txtInfo.Visible)
                 {
-                    // Sets a fixed height rather than adding txtInfo.Height back.
-                    this.Height = 311;
+                    // The details reach the form's foot, as the designer lays them out (scaled to the font).
+                    this.ClientSize = new Size(this.ClientSize.Width, txtInfo.Bottom + txtInfo.Left);
                 }
                 else
                 {

@@ -254,6 +254,8 @@ namespace Com.Obvivio.PubSystem.Common.Framservice
         {
             //如果发送的Socket超时异常，则再次寻找其他可用的服务器地址
             int index = 0;//用于封装urlSize[内存中全局的url个数]当做reFindOtherServer循环结束的标志
+            // No effective address until a test connect below succeeds: when none does, none is left.
+            framservice.ServiceGetMethodInfo.effectiveServerAddress = null;
             // Counts how many configured slots fail before one answers; stops at the first address
             // whose test connect succeeds. With urlSize 3 and only the second address reachable,
             // it returns 1; if none answer it returns 3.
