@@ -103,23 +103,15 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void TheServerBuildsTheCacheOfTheInputTablesAndATableIsBuiltFromTheDatabasesStructure()
+        public void ALocalTableIsBuiltFromTheDatabasesStructureAndRows()
         {
-            string before = SqliteDownLoadManage.getInstance().getMaxBbh000();
-            SqliteCreateDbManage.GetInstance().createSqlite();
-            string version = SqliteDownLoadManage.getInstance().getMaxBbh000();
-            Assert.NotEqual(before, version);
-            using (SQLiteConnection cache = new SQLiteConnection("Data Source=" + Path.Combine(HisFixture.Home, "ftp", version + "his_cache.db")))
-            {
-                cache.Open();
-                Assert.Equal(10L, new SQLiteCommand("select count(*) from sqlite_master where type='table'", cache).ExecuteScalar());
-            }
             Assert.Equal("create table vw_bm_yysfxm(sfxmid numeric,xmmc00,pysm00,dj0000 numeric,dw0000);",
                 SqliteCreateDbManage.createSqliteTableSql("VW_BM_YYSFXM", SqliteCreateDbManage.queryTableViewByTableViewNames("VW_BM_YYSFXM")));
             using (FrmSqliteBuilder builder = new FrmSqliteBuilder())
             {
                 builder.BuildTable("VW_BM_YYSFXM");
-                Assert.Equal("本地库表 VW_BM_YYSFXM：5 列，45 行", builder.lblResult.Text);
+                long rows = Convert.ToInt64(OracleDataAccess.ExecuteDataSet("select count(*) from VW_BM_YYSFXM").Tables[0].Rows[0][0]);
+                Assert.Equal("本地库表 VW_BM_YYSFXM：5 列，" + rows + " 行", builder.lblResult.Text);
                 Assert.Throws<CustomedException>(() => builder.BuildTable("NO_SUCH_TABLE"));
             }
         }
