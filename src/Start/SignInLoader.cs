@@ -29,6 +29,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
             context.setBm_ygbm00_xkh000(user.CardNumber);
             CommonUIUtil.GetUserService().setUserContext(context);
+            new SystemHandler().GetHospitalInfo();
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
             LoadDrugRights(user);

@@ -13,12 +13,15 @@ namespace com.obvivio.his.model.emr.ext
         private string brxm00;
         private string brxb00;
         private string brzjbh;
+        private string brlxdh;
         private long? ghid00;
         private string ghh000;
         private string ybkh00;
         private double? brye00;
         private string wdwys0;
         private string ip0000;
+        private string kmh000;
+        private string fbxx00;
 
         public long? Brid00
         {
@@ -62,6 +65,12 @@ namespace com.obvivio.his.model.emr.ext
             set { ghh000 = value; }
         }
 
+        public string Kmh000
+        {
+            get { return kmh000; }
+            set { kmh000 = value; }
+        }
+
         public string Ybkh00
         {
             get { return ybkh00; }
@@ -84,6 +93,18 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ip0000; }
             set { ip0000 = value; }
+        }
+
+        public string Brlxdh
+        {
+            get { return brlxdh; }
+            set { brlxdh = value; }
+        }
+
+        public string Fbxx00
+        {
+            get { return fbxx00; }
+            set { fbxx00 = value; }
         }
     }
 }

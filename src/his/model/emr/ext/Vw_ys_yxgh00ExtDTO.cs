@@ -26,6 +26,7 @@ namespace com.obvivio.his.model.emr.ext
         private bool sfxz00;
         private string tsbzbh;
         private double? zcfje0;
+        private string wlzsgh;
 
         public long? Brid00
         {
@@ -133,6 +134,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return zcfje0; }
             set { zcfje0 = value; }
+        }
+
+        public string Wlzsgh
+        {
+            get { return wlzsgh; }
+            set { wlzsgh = value; }
         }
     }
 }
