@@ -27,6 +27,28 @@ namespace Common.Tests
             File.Delete(CardFile);
         }
 
+        /// <summary>
+        /// Runs an action that shows modal message boxes (MessageBox, MessageBoxX), closes them and gives the last one's text.
+        /// </summary>
+        internal static string MessageOf(Action action)
+        {
+            string text = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is FrmMessageBox).ToList())
+                {
+                    FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    text = field == null ? box.Controls.Find("lblMsg", true)[0].Text : (string)field.GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return text;
+        }
+
         private static DialogResult Click(string button)
         {
             using (FrmDkdk dkdk = new FrmDkdk())
@@ -81,8 +103,8 @@ namespace Common.Tests
             Assert.Equal(DialogResult.OK, Click("buttonX3"));
             Assert.Equal("A0005001", SystemUtil.sCardNo);
             File.Delete(CardFile);
-            Assert.Equal("读身份证失败！", HisFixture.MessageOf(() => Assert.Equal(DialogResult.None, Click("buttonX2"))));
-            Assert.Equal("读社保卡失败！", HisFixture.MessageOf(() => Click("buttonX3")));
+            Assert.Equal("读身份证失败！", MessageOf(() => Assert.Equal(DialogResult.None, Click("buttonX2"))));
+            Assert.Equal("读社保卡失败！", MessageOf(() => Click("buttonX3")));
         }
 
         [Fact]
@@ -106,6 +128,22 @@ namespace Common.Tests
             SystemUtil.sCardNo = "unchanged";
             Assert.False(new DZPZDKNEW().dzjkkSm());
             Assert.Equal("unchanged", SystemUtil.sCardNo);
+        }
+
+        [Fact]
+        public void AnInsuranceVoucherSelectsThePatientOfItsCardAndAnUnknownOneLeavesIt()
+        {
+            using (FrmEhealth ehealth = new FrmEhealth())
+            {
+                File.WriteAllText(CardFile, "type=voucher\nid=110101198003150016\nname=张三\ncardno=110101198003150016\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+                Assert.Equal("A0005001", SystemUtil.dzjkk);
+                File.WriteAllText(CardFile, "type=voucher\nname=王五\ncardno=YB0009999\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("未读到医保电子凭证。", ehealth.lblResult.Text);
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+            }
         }
 
         [Fact]

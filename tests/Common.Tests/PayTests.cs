@@ -40,7 +40,7 @@ namespace Common.Tests
                 Control code = pay.Controls.Find("txtfkm", true)[0];
                 code.Text = payCode;
                 MethodInfo enter = typeof(FrmPay).GetMethod("txtfkm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                string message = HisFixture.MessageOf(() => enter.Invoke(pay, new object[] { code, new KeyEventArgs(Keys.Return) }));
+                string message = CardTests.MessageOf(() => enter.Invoke(pay, new object[] { code, new KeyEventArgs(Keys.Return) }));
                 open = pay.Visible;
                 return message;
             }
