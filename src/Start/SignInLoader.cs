@@ -30,6 +30,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setLoginBmmc00(user.Department.DeptName);
             context.setBm_ygbm00_xkh000(user.CardNumber);
             CommonUIUtil.GetUserService().setUserContext(context);
+            new SystemHandler().GetHospitalInfo();
             CommonHandler.AddXt_xtrz00();
             LoadParameters();
             LoadDrugRights(user);

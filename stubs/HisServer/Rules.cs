@@ -22,7 +22,7 @@ namespace HisServer
     /// update takes "TABLE KEY1,KEY2"); save takes "TABLE KEY SEQUENCE": an update by KEY when the request has it, else an
     /// insert with the next KEY, which comes back. list, one, merge, value, map, rows, exec, refuse run one SQL statement
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
-    /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
+    /// sends; a list's items joined by commas). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; row: the first row as a plain map; map: the DTOs keyed by their first
     /// column; rows: the rows as plain maps; columns: each column of the first row under its own name;
     /// count: the number of rows;
@@ -149,7 +149,7 @@ namespace HisServer
 
         private static string Text(string statement, Hashtable values)
         {
-            return Regex.Replace(statement, @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
+            return Regex.Replace(statement, @"\{(\w+)\}", m => values[m.Groups[1].Value] is ICollection list ? string.Join(",", list.Cast<object>()) : Convert.ToString(values[m.Groups[1].Value]));
         }
 
         private object Apply(string kind, string text, CHessianMap dto, string typeName, Hashtable values)
