@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.Handler.jks;
+using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.PubSystem.Start
@@ -33,18 +35,18 @@ namespace Com.Obvivio.PubSystem.Start
         {
             UserEntity user = SystemUtil.LoginUser;
             Text = "医生工作站 - " + user.UserName;
-            ClientSize = new Size(560, 420);
+            ClientSize = new Size(680, 420);
             StartPosition = FormStartPosition.CenterScreen;
-            lblUser.SetBounds(12, 12, 536, 20);
+            lblUser.SetBounds(12, 12, 656, 20);
             lblUser.Text = "用户：" + user.UserName + "（" + user.CardNumber + "）  科室：" + user.Department.DeptName
                 + "  职务：" + (user.Duty == null ? "" : user.Duty.DutyName);
-            lblServer.SetBounds(12, 36, 536, 20);
+            lblServer.SetBounds(12, 36, 656, 20);
             lblIdle.SetBounds(12, 60, 260, 20);
             lblNotices.SetBounds(288, 60, 260, 20);
-            lblNotices.Click += (s, e) => OpenDialog(new FrmNotices());
-            lblPatient.SetBounds(12, 84, 430, 20);
+            lblNotices.Click += (s, e) => Ui.Run(this, () => OpenDialog(new FrmNotices()));
+            lblPatient.SetBounds(12, 84, 550, 20);
             btnReadCard.Text = "读卡选病人";
-            btnReadCard.SetBounds(448, 80, 100, 27);
+            btnReadCard.SetBounds(568, 80, 100, 27);
             btnReadCard.Click += (s, e) => SelectPatient(() => PatientSelector.ReadCard(this));
             lstRoles.SetBounds(12, 110, 260, 256);
             foreach (RoleEntity role in user.RoleList)
@@ -59,14 +61,14 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 lstRoles.Items.Add("可登录科室：" + dept.DeptName);
             }
-            lvDialogs.SetBounds(288, 110, 260, 256);
+            lvDialogs.SetBounds(288, 110, 380, 256);
             lvDialogs.View = View.List;
             lvDialogs.ItemActivate += (s, e) => ((Action)lvDialogs.SelectedItems[0].Tag)();
             btnPassword.Text = "修改密码";
             btnPassword.SetBounds(12, 378, 100, 30);
             btnPassword.Click += (s, e) => new FrmChangePassword().ShowDialog(this);
             btnSignOut.Text = "退出登录";
-            btnSignOut.SetBounds(448, 378, 100, 30);
+            btnSignOut.SetBounds(568, 378, 100, 30);
             btnSignOut.Click += btnSignOut_Click;
             Controls.AddRange(new Control[] { lblUser, lblServer, lblIdle, lblNotices, lblPatient, btnReadCard, lstRoles, lvDialogs, btnPassword, btnSignOut });
             AddDialog("角色与权限", () => OpenDialog(new FrmRoles()));
@@ -76,8 +78,38 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("收费项目（分页）", () => OpenDialog(new FrmPagingGrid()));
             AddDialog("本地库服务端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteServerForm()));
             AddDialog("本地库客户端更新", () => OpenDialog(new Common.Controls.Sqlite.SqliteClientForm()));
+            AddDialog("本地库生成（服务器生成、按表结构建表）", () => OpenDialog(new FrmSqliteBuilder()));
             AddDialog("查找病人（身份证号、社保号）", () => OpenDialog(new FrmPatientLookup()));
             AddDialog("电子健康卡", () => OpenDialog(new FrmEhealth()));
+            AddDialog("药品开单（药品输入法）", () => OpenDialog(new FrmDrugInput()));
+            AddDialog("CA证书（绑定、登录验证、签名验签）", () => OpenDialog(new FrmCertificate()));
+            AddDialog("电子签章", () => OpenDialog(new Common.Certificate.CertificateStampForm()));
+            AddDialog("云签名与医网签", () => OpenDialog(new FrmCloudSign()));
+            AddDialog("检查治疗开单（项目输入法）", () => OpenDialog(new FrmExamOrders()));
+            AddDialog("医保智能监管", () => OpenDialog(new FrmInterface("医保智能监管", Ybjgjk.Init, "处方号", "CF20261214001",
+                ("3101 明细审核", n => Ybjgjk.ZNJGJK_3101(n, "") ? "已送审处方" + n + "，有提醒时弹出提醒窗口" : ""),
+                ("3103 交易提醒", n => Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) ? "已送审病人" + SystemUtil.patient.Brid00 + "，有提醒时弹出提醒窗口" : ""))));
+            AddDialog("医保信用付与扫脸", () => OpenDialog(new FrmInterface("医保信用付与扫脸", () => SystemUtil.GetSystemParameter("YS_XYFJK") == "Y", null, null,
+                ("信用付", n => { Xyfjk.CreditPay(SystemUtil.dqghxx00, true); return "信用付已处理挂号" + SystemUtil.dqghxx00.Ghh000; }),
+                ("扫脸", n => "扫脸读到的卡号：" + Xyfjk.SweepFace()))));
+            AddDialog("医保多点结算", () => OpenDialog(new FrmInterface("医保多点结算", Ybddjs.Init, null, null,
+                ("收费结算", n => "结算" + (Ybddjs.Charge(Convert.ToString(SystemUtil.userId), Convert.ToString(SystemUtil.deptId), SystemUtil.dqghxx00.Ghh000) ? "完成" : "未完成")),
+                ("诊间建档", n => { Ybddjs.Zjjd(); return "诊间建档已处理"; }))));
+            AddDialog("食源性疾病直报", () => OpenDialog(new FrmInterface("食源性疾病直报", SyxjbsbJk.Init, null, null,
+                ("上报", n => { SyxjbsbJk.Shangbao(SystemUtil.dqghxx00.Ghid00); return "已上报挂号" + SystemUtil.dqghxx00.Ghh000; }))));
+            AddDialog("叫号与预约", () => OpenDialog(new FrmInterface("叫号与预约", Xwjk.Init, "排队序号", "1",
+                ("叫号", n => { Xwjk.Call(n == "" ? (long?)null : Convert.ToInt64(n)); return "已叫号" + n; }),
+                ("排队叫号", n => { KlyyUtil.KL_pdCeller(SystemUtil.LoginUser.CardNumber); return "已打开排队叫号"; }),
+                ("预约客户端", n => "预约客户端返回：" + KlyyUtil.KL_YYClient(SystemUtil.LoginUser.CardNumber, Handle)),
+                ("预约查询", n => { KlyyUtil.KL_YYRunQuery(SystemUtil.LoginUser.CardNumber); return "已打开预约查询"; }))));
+            AddDialog("电子病历集成平台推送", () => OpenDialog(new FrmInterface("电子病历集成平台推送", HtJk.Init, "处方号", "CF20261214001",
+                ("推送病人", n => { HtJk.SendBrxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10005"); }),
+                ("推送诊断", n => { HtJk.SendZdxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10008"); }),
+                ("推送处方", n => { HtJk.SendCfxx(n, null); return FrmInterface.ReadQueue("PS35002"); }))));
+            AddDialog("瑞博处方提醒", () => OpenDialog(new FrmInterface("瑞博处方提醒", Rbjk.Init, null, null,
+                ("推送提醒", n => { Rbjk.pushPrescribeNotify(); return "已推送挂号" + SystemUtil.dqghxx00.Ghh000 + "的处方开具提醒，结果记入日志"; }))));
+            AddDialog("诊间充值（付款码）", () => OpenDialog(new Common.Frm.FrmPay(SystemUtil.patient)));
+            AddDialog("检验申请（检验项目选择）", () => OpenDialog(new FrmObservation()));
             AddDialog("病历文档（存为知识库、目录）", () => OpenDialog(new FrmDocument()));
             AddDialog("病历模板、元素、图形模板、词汇", () => OpenDialog(new FrmTemplates()));
             ShowNotices();
@@ -89,11 +121,11 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 加入一个对话框入口，双击打开
+        /// 加入一个对话框入口，双击打开；打开时的出错（如服务器不通）显示在出错提示框中
         /// </summary>
         public void AddDialog(string name, Action open)
         {
-            lvDialogs.Items.Add(new ListViewItem(name) { Tag = open });
+            lvDialogs.Items.Add(new ListViewItem(name) { Tag = (Action)(() => Ui.Run(this, open)) });
         }
 
         private void OpenDialog(Form dialog)

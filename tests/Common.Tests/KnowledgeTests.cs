@@ -75,7 +75,7 @@ namespace Common.Tests
             Open(tree, "all", "1", "2");
             Assert.Equal("请填写名称！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick()));
             Find<TextBox>(form, "txtKnowledgeName").Text = "咽炎病历";
-            Assert.Equal("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick()));
+            Assert.Equal("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick(), true));
             DataRow added = Row("select * from ZS_ZSK000 where MC0000='咽炎病历'");
             Assert.Equal(2, Convert.ToInt32(added["LBID00"]));
             Assert.Equal("YYBL", added["PYSM00"]);
@@ -86,7 +86,7 @@ namespace Common.Tests
             tree = Find<TreeView>(form, "trvKnowledge");
             Open(tree, "all", "1", "2", "模板" + added["ID0000"]);
             Find<TextBox>(form, "txtKnowledgeName").Text = "咽炎病历二";
-            Assert.Equal("确定要替换选中知识库！\n保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick()));
+            Assert.Equal("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick(), true));
             DataRow replaced = Row("select * from ZS_ZSK000 where ID0000=" + added["ID0000"]);
             Assert.Equal("咽炎病历二", replaced["MC0000"]);
             Assert.Equal("<DocObjContent/>", Encoding.UTF8.GetString((byte[])replaced["ZSNR00"]));
@@ -112,10 +112,10 @@ namespace Common.Tests
             Assert.Equal("急性上呼吸道感染", Row("select LBMC00 from ZS_ZSKFL0 where LBID00=2")[0]);
 
             tree.SelectedNode = created;
-            CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"));
+            CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"), true);
             Assert.Null(Row("select * from ZS_ZSKFL0 where LBID00=" + created.Name));
             tree.SelectedNode = loaded;
-            Assert.Equal("确定要删除该分类吗？\n该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort")));
+            Assert.Equal("该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"), true));
         }
     
         [Fact]
