@@ -1,18 +1,41 @@
-// Stand-in for the outside services the workstation calls (integration bus ...): one HTTP listener on 127.0.0.1,
-// one small handler per endpoint, each answering from what was sent. Usage: VendorServer.exe PORT
+// Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
+// cloud signature, e-signature gateway, payment gateways): one HTTP listener on 127.0.0.1, one small handler per endpoint,
+// each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
+// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading;
 
 namespace VendorServer
 {
     public class Program
     {
+        /// <summary>
+        /// The last request each endpoint took: a GET answers it.
+        /// </summary>
+        private static readonly Dictionary<string, string> last = new Dictionary<string, string>();
+
         private static readonly Dictionary<string, Func<string, string>> endpoints = new Dictionary<string, Func<string, string>>
         {
             { "/esb", Esb.Answer },
+            { "/RequestService", Interfaces.Supervision },
+            { "/syxjb", Interfaces.Foodborne },
+            { "/xwjh", Interfaces.QueueCall },
+            { "/zjjd", Interfaces.ConsultationRoomRecord },
+            { "/ruibo", Interfaces.RuiBo },
+            { "/pkiserver/v1/getSignPicture", CloudSign.SignPicture },
+            { "/pkiserver/v1/signDataWithExtraInfo/signTimeStamp", CloudSign.SignData },
+            { "/gateway/doctor/synDoctorSearch", CloudSign.DoctorSearch },
+            { "/gateway/common/getSignDigest", CloudSign.SignDigest },
+            { "/gateway/recipe/synRecipeInfo", CloudSign.SyncRecipe },
+            { "/gateway/recipe/querySignDataByUniqueId", CloudSign.QueryRecipe },
+            { "/gateway/recipe/deleteUnsignedDataByUniqueId", CloudSign.DeleteRecipe },
+            { "/rbpay", Pay.Soap },
+            { "/yxpay", Pay.Yx },
+            { "/pay/paid", Pay.MarkPaid },
         };
 
         public static void Main(string[] args)
@@ -20,6 +43,7 @@ namespace VendorServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             listener.Start();
+            new Thread(() => SignServer.Serve(int.Parse(args[0]) + 1)) { IsBackground = true }.Start();
             Console.WriteLine("VendorServer listening on 127.0.0.1:" + args[0]);
             while (true)
             {
@@ -27,8 +51,11 @@ namespace VendorServer
                 try
                 {
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    request = request == "" ? context.Request.Url.Query : request;
+                    string path = context.Request.Url.AbsolutePath;
                     Func<string, string> endpoint;
-                    byte[] reply = Encoding.UTF8.GetBytes(endpoints.TryGetValue(context.Request.Url.AbsolutePath, out endpoint) ? endpoint(request) : "");
+                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
+                    byte[] reply = Encoding.UTF8.GetBytes(answer);
                     context.Response.StatusCode = endpoint == null ? 404 : 200;
                     context.Response.OutputStream.Write(reply, 0, reply.Length);
                 }

@@ -9,10 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using com.obvivio.his.model.common;
-using com.obvivio.his.model.common.ext;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.gh;
-using com.obvivio.his.model.interf;
 
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
@@ -96,11 +93,9 @@ namespace Com.Obvivio.PubSystem.Common.jks
                         return;
                     }
                 }
-                // jobjPatient is only set when CreditState is "1"; when it is anything else,
-                // jobjPatient is still null here, so these reads throw and the catch below reports
-                // the error instead of continuing to steps 3 and 4.
-                string isMedicalCredit = (string)jobjPatient["data"]["isMedicalCredit"];
-                string zfbUserId = (string)jobjPatient["data"]["zfbUserId"];
+                // jobjPatient is only set when CreditState is "1"; otherwise there is no zfbUserId.
+                string isMedicalCredit = jobjPatient == null ? null : (string)jobjPatient["data"]["isMedicalCredit"];
+                string zfbUserId = jobjPatient == null ? null : (string)jobjPatient["data"]["zfbUserId"];
 
                 //3、判断是否挂号登记刷脸生成，是向医院端发送生成医保挂号数据
                 if (YbghState == "1")
