@@ -22,10 +22,10 @@ namespace HisServer
     /// update takes "TABLE KEY1,KEY2"); save takes "TABLE KEY SEQUENCE": an update by KEY when the request has it, else an
     /// insert with the next KEY, which comes back. list, one, merge, value, map, rows, exec, refuse run one SQL statement
     /// whose :names are bound from the request's fields and whose {names} stand for the text of a field (SQL the client
-    /// sends). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
+    /// sends; a list's items joined by commas). list: the rows as DTOs; one: the first row; merge: the request DTO with the first row's columns put over it;
     /// value: the first column of the first row; row: the first row as a plain map; map: the DTOs keyed by their first
     /// column; rows: the rows as plain maps; columns: each column of the first row under its own name;
-    /// count: the number of rows;
+    /// count: the number of rows; table: the rows as a result set in the dataList;
     /// exec: the count of rows changed; refuse: a row found refuses the request with its first column as the message, else
     /// the request DTO comes back. sequence / sequence-text: the next value (a number / a text) of the sequence named by
     /// the field the statement names. sqlite-ftp takes "FILE TABLE1,TABLE2": the clients' cache, see BuildCache.
@@ -131,6 +131,10 @@ namespace HisServer
                             beanMap[column.Key] = column.Value;
                         }
                     }
+                    else if (rule[0] == "table")
+                    {
+                        reply["dataList"] = new ArrayList { answer };
+                    }
                     else
                     {
                         beanMap[replyKey] = answer;
@@ -149,7 +153,7 @@ namespace HisServer
 
         private static string Text(string statement, Hashtable values)
         {
-            return Regex.Replace(statement, @"\{(\w+)\}", m => Convert.ToString(values[m.Groups[1].Value]));
+            return Regex.Replace(statement, @"\{(\w+)\}", m => values[m.Groups[1].Value] is ICollection list ? string.Join(",", list.Cast<object>()) : Convert.ToString(values[m.Groups[1].Value]));
         }
 
         private object Apply(string kind, string text, CHessianMap dto, string typeName, Hashtable values)
@@ -213,6 +217,8 @@ namespace HisServer
                     return ToDtos(rows, null);
                 case "row":
                     return rows.Rows.Count == 0 ? null : ToDtos(rows, null)[0];
+                case "table":
+                    return ToRsData(rows);
                 case "columns":
                     return rows.Rows.Count == 0 ? new Hashtable() : (Hashtable)ToDtos(rows, null)[0];
                 case "count":
@@ -287,7 +293,7 @@ namespace HisServer
         }
 
         /// <summary>
-        /// Runs one statement with its :names bound from values (a list binds as comma-joined text). A statement that
+        /// Runs one statement with its :names bound from values (a list binds as comma-joined text, bytes as they are). A statement that
         /// is not a query gives one row holding the count of rows changed.
         /// </summary>
         private DataTable Run(string sql, Hashtable values, bool query)
@@ -301,7 +307,7 @@ namespace HisServer
                 foreach (string name in Regex.Matches(sql, @"(?<![:\w]):(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct())
                 {
                     object value = values[name];
-                    if (value is ICollection && !(value is string))
+                    if (value is ICollection && !(value is byte[]))
                     {
                         value = string.Join(",", ((ICollection)value).Cast<object>());
                     }

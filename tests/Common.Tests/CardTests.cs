@@ -28,18 +28,27 @@ namespace Common.Tests
         }
 
         /// <summary>
-        /// Runs an action that shows a modal message box, closes the box and gives its text.
+        /// Runs an action that shows modal message boxes (MessageBox, MessageBoxX), closes them (or answers them with their
+        /// default button, OK or Yes) and gives the last one's text.
         /// </summary>
-        internal static string MessageOf(Action action)
+        internal static string MessageOf(Action action, bool accept = false)
         {
             string text = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is FrmMessageBox).ToList())
                 {
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
+                    FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    text = field == null ? box.Controls.Find("lblMsg", true)[0].Text : (string)field.GetValue(box);
+                    if (accept && box.AcceptButton != null)
+                    {
+                        box.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        box.Close();
+                    }
                 }
             };
             timer.Start();
@@ -127,6 +136,22 @@ namespace Common.Tests
             SystemUtil.sCardNo = "unchanged";
             Assert.False(new DZPZDKNEW().dzjkkSm());
             Assert.Equal("unchanged", SystemUtil.sCardNo);
+        }
+
+        [Fact]
+        public void AnInsuranceVoucherSelectsThePatientOfItsCardAndAnUnknownOneLeavesIt()
+        {
+            using (FrmEhealth ehealth = new FrmEhealth())
+            {
+                File.WriteAllText(CardFile, "type=voucher\nid=110101198003150016\nname=张三\ncardno=110101198003150016\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+                Assert.Equal("A0005001", SystemUtil.dzjkk);
+                File.WriteAllText(CardFile, "type=voucher\nname=王五\ncardno=YB0009999\n");
+                ehealth.ReadVoucher();
+                Assert.Equal("未读到医保电子凭证。", ehealth.lblResult.Text);
+                Assert.Equal("张三", SystemUtil.patient.Brxm00);
+            }
         }
 
         [Fact]

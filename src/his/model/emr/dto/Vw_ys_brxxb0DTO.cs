@@ -8,6 +8,7 @@ namespace com.obvivio.his.model.emr.dto
     [Serializable]
     public class Vw_ys_brxxb0DTO
     {
+        private long? brid00;
         private int? fbbh00;
         private string ybbrlb;
         private string ybzxlb;
@@ -23,6 +24,12 @@ namespace com.obvivio.his.model.emr.dto
         private string brzy00;
         private string jg0000;
         private string brnl00;
+
+        public long? Brid00
+        {
+            get { return brid00; }
+            set { brid00 = value; }
+        }
 
         public int? Fbbh00
         {
