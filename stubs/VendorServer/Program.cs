@@ -1,7 +1,7 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
-// cloud signature, e-signature gateway): one HTTP listener on 127.0.0.1, one small handler per endpoint, each answering
-// from what was sent; a GET answers the last request the endpoint took; the signature server on the next port
-// (SignServer). Usage: VendorServer.exe PORT
+// cloud signature, e-signature gateway, payment gateways): one HTTP listener on 127.0.0.1, one small handler per endpoint,
+// each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
+// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,6 +33,9 @@ namespace VendorServer
             { "/gateway/recipe/synRecipeInfo", CloudSign.SyncRecipe },
             { "/gateway/recipe/querySignDataByUniqueId", CloudSign.QueryRecipe },
             { "/gateway/recipe/deleteUnsignedDataByUniqueId", CloudSign.DeleteRecipe },
+            { "/rbpay", Pay.Soap },
+            { "/yxpay", Pay.Yx },
+            { "/pay/paid", Pay.MarkPaid },
         };
 
         public static void Main(string[] args)
@@ -48,9 +51,10 @@ namespace VendorServer
                 try
                 {
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    request = request == "" ? context.Request.Url.Query : request;
                     string path = context.Request.Url.AbsolutePath;
                     Func<string, string> endpoint;
-                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
+                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
                     byte[] reply = Encoding.UTF8.GetBytes(answer);
                     context.Response.StatusCode = endpoint == null ? 404 : 200;
                     context.Response.OutputStream.Write(reply, 0, reply.Length);

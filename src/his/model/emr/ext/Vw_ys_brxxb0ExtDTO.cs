@@ -8,7 +8,6 @@ namespace com.obvivio.his.model.emr.ext
     [Serializable]
     public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
-        private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
@@ -21,13 +20,8 @@ namespace com.obvivio.his.model.emr.ext
         private string wdwys0;
         private string ip0000;
         private string kmh000;
+        private decimal? kyje00;
         private string fbxx00;
-
-        public long? Brid00
-        {
-            get { return brid00; }
-            set { brid00 = value; }
-        }
 
         public string Ickh00
         {
@@ -69,6 +63,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return kmh000; }
             set { kmh000 = value; }
+        }
+
+        public decimal? Kyje00
+        {
+            get { return kyje00; }
+            set { kyje00 = value; }
         }
 
         public string Ybkh00
