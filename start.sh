@@ -9,7 +9,7 @@ dotnet build stubs/VendorServer/VendorServer.csproj -nologo -v q
 cd src/Start/bin/Debug/net48
 mono ../../../../../stubs/HisServer/bin/Debug/net48/HisServer.exe 18080 his.db &
 server=$!
-mono ../../../../../stubs/VendorServer/bin/Debug/net48/VendorServer.exe 18090 &
+mono ../../../../../stubs/VendorServer/bin/Debug/net48/VendorServer.exe 18090 his.db &
 vendor=$!
 mkdir -p ftp
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u his -P his2026 -d ftp > ftp.log 2>&1 &

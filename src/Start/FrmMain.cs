@@ -115,6 +115,17 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("诊断录入（ICD10）", () => OpenDialog(new FrmPicker("诊断录入（ICD10）", FrmPicker.Icd10)));
             AddDialog("中医诊断录入（诊断与证候）", () => OpenDialog(new FrmPicker("中医诊断录入（诊断与证候）", FrmPicker.Zy)));
             AddDialog("手术录入（CM3）", () => OpenDialog(new FrmPicker("手术录入（CM3）", FrmPicker.Operation)));
+            AddDialog("检查预约（明天医网）", () => OpenDialog(new FrmInterface("检查预约（明天医网）", MtywJk.Init, "医技单号", "",
+                ("本次检查单", n => ExamInterfaces.Orders()),
+                ("预约本次检查", n => { MtywJk.JcyySave(); return ExamInterfaces.Orders(); }),
+                ("取消预约", n => "取消预约" + n + "：" + MtywJk.Jcyyqc(n)))));
+            AddDialog("检查检验互认", () => OpenDialog(new FrmInterface("检查检验互认", () => CommonHandler.getComboxList("to_char(BZ0000)", "to_char(BZ0000)",
+                "BM_TYZD00", "WHERE ZDMC00 ='检查检验互认' and yxbz00='1'").Count > 0, "报告单号", "JY2026121001",
+                ("近期结果", n => ExamInterfaces.RecentResults()),
+                ("结果页面", n => Common.Jcjyhrjk.JcjyhrjkHandler.GetJyJcXm("", true) ? "已打开近期检查检验页面" : "没有近期检查检验"),
+                ("互认引用", n => ExamInterfaces.Cite(n)),
+                ("互认确认", n => ExamInterfaces.Confirm()),
+                ("身份证校验", n => "身份证号校验（0 正确）：" + Common.Jcjyhrjk.JcjyhrjkHandler.CheckIDCard(SystemUtil.patient.Brzjbh)))));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

@@ -1,7 +1,7 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
 // cloud signature, e-signature gateway, payment gateways): one HTTP listener on 127.0.0.1, one small handler per endpoint,
 // each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
-// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT
+// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT [HIS-DATABASE]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,10 +36,25 @@ namespace VendorServer
             { "/rbpay", Pay.Soap },
             { "/yxpay", Pay.Yx },
             { "/pay/paid", Pay.MarkPaid },
+            { "/mtyw/Exam.svc", ExamServices.Booking },
+            { "/hr/existjqjcjy", ExamServices.Recent },
+            { "/hr/page", ExamServices.Page },
+            { "/hr/jqjyhryy", ExamServices.LabReports },
+            { "/hr/jqjymxhryy", ExamServices.LabResults },
+            { "/hr/jqjcjyhr", ExamServices.Recognition },
+            { "/hr/savehrjgyy", ExamServices.Cite },
         };
+
+        /// <summary>
+        /// This server's address, and the hospital database that the mutual-recognition platform writes (the second argument).
+        /// </summary>
+        public static string Address;
+        public static string Database;
 
         public static void Main(string[] args)
         {
+            Address = "http://127.0.0.1:" + args[0];
+            Database = args.Length > 1 ? Path.GetFullPath(args[1]) : null;
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             listener.Start();
@@ -56,6 +71,7 @@ namespace VendorServer
                     Func<string, string> endpoint;
                     string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
                     byte[] reply = Encoding.UTF8.GetBytes(answer);
+                    context.Response.ContentType = answer.StartsWith("<") ? "text/xml; charset=utf-8" : context.Response.ContentType;
                     context.Response.StatusCode = endpoint == null ? 404 : 200;
                     context.Response.OutputStream.Write(reply, 0, reply.Length);
                 }

@@ -32,7 +32,7 @@ namespace Common.Tests
         /// <summary>
         /// Opens the picker from the order form, searches by pinyin, ticks the rows named and confirms.
         /// </summary>
-        private static int Pick(FrmExamOrders orders, string lbmc, string pinyin, params string[] names)
+        internal static int Pick(FrmExamOrders orders, string lbmc, string pinyin, params string[] names)
         {
             int rows = -1;
             orders.cmbLbmc.SelectedItem = lbmc;

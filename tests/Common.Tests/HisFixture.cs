@@ -28,7 +28,7 @@ namespace Common.Tests
             File.Delete(Path.Combine(Home, "his_cache.db"));
             WriteIni("0", Url1);
             server = StartServer(18180, "his.db");
-            vendor = Start("VendorServer.exe", "18190");
+            vendor = Start("VendorServer.exe", "18190 \"" + Path.Combine(Home, "his.db") + "\"");
             Directory.CreateDirectory(Path.Combine(Home, "ftp"));
             ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2221 -w -u his -P his2026 -d \"" + Path.Combine(Home, "ftp") + "\"") { UseShellExecute = false, RedirectStandardError = true });
             new Thread(() => ftp.StandardError.ReadToEnd()) { IsBackground = true }.Start();

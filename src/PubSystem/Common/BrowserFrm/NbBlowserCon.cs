@@ -115,9 +115,9 @@ namespace Com.Obvivio.PubSystem.Common.BrowserFrm
             {
                 LogHelper.Info("内嵌浏览器请求：" + url);
 
-                // Encoding.Unicode produces UTF-16 little-endian bytes with no byte-order mark and
-                // no terminating zero. A null url throws here and ends in the message box below.
-                byte[] bytes = System.Text.Encoding.Unicode.GetBytes(url);
+                // Encoding.Unicode produces UTF-16 little-endian bytes with no byte-order mark; the
+                // browser reads the address up to its terminating zero.
+                byte[] bytes = System.Text.Encoding.Unicode.GetBytes(url + "\0");
                 // The first Bind creates the browser and later calls reuse it. The flag is set
                 // only after BrowserCreate returns, so a failed create is attempted again next
                 // time.
@@ -150,7 +150,7 @@ namespace Com.Obvivio.PubSystem.Common.BrowserFrm
                 this.Height = height;
                 LogHelper.Info("内嵌浏览器请求：" + url);
 
-                byte[] bytes = System.Text.Encoding.Unicode.GetBytes(url);
+                byte[] bytes = System.Text.Encoding.Unicode.GetBytes(url + "\0");
                 if (!isCreate)
                 {
                     JallaliaBrowserSDK.BrowserCreate(panel1.Handle, bytes);

@@ -1,6 +1,5 @@
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.BrowserFrm;
-using Com.Obvivio.PubSystem.Common.DevComponents.DotNetBar;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Logs;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -14,7 +13,6 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 
-using Com.Obvivio.OutpatientEMR.ServiceAPI;
 using System.Data;
 using com.obvivio.his.model.extdto;
 using com.obvivio.his.model.emr.ext;
@@ -418,7 +416,7 @@ namespace Com.Obvivio.PubSystem.Common.Jcjyhrjk {
                     Yj_yw0000ExtDTO jg = new Yj_yw0000ExtDTO();
                     jg.Kdrq00 = Convert.ToString(row["PERFORMER_DTIME"]);
                     jg.Zlxmjc = Convert.ToString(row["EXAM_ITEM_NAME"]);
-                    jg.jgmc00 = Convert.ToString(row["ORG_NAME"]);
+                    jg.Jgmc00 = Convert.ToString(row["ORG_NAME"]);
                     jg.Bgurl0 = Convert.ToString(row["PDF_URL"]);
                     jg.Yxsj00 = Convert.ToString(row["IMAGE_DESCR"]);
                     jg.Yxzd00 = Convert.ToString(row["CONCLUSION"]);

@@ -252,6 +252,15 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static Hashtable htTdghlbxm;
 
         /// <summary>
+        /// 检查检验互认：当前病人有无近期检查检验（检查、检验），近期检查、检验页面地址
+        /// </summary>
+        public static bool ExistsJcJy;
+        public static bool ExistsJc;
+        public static bool ExistsJy;
+        public static string JqjcUrl;
+        public static string JqjyUrl;
+
+        /// <summary>
         /// 取用户参数，未设置时返回默认值
         /// </summary>
         public static string GetSystemUserParameter(string name, string defaultValue = "")

@@ -1,4 +1,3 @@
-using MQLib.Hospital.Project.JZService;
 using System;
 using System.Collections;
 using System.Data;
@@ -10,13 +9,9 @@ using System.Web;
 using System.Xml;
 using System.Xml.Serialization;
 using Com.Obvivio.PubSystem.Common.BrowserFrm;
-using Com.Obvivio.PubSystem.Common.ESB.JYS;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.MtywService1;
-using Com.Obvivio.PubSystem.Common.MtywService1.model;
-using Com.Obvivio.PubSystem.Common.MtywService2;
-using Com.Obvivio.PubSystem.Common.Pacs;
 using Com.Obvivio.PubSystem.Common.sqlite;
 using Com.Obvivio.PubSystem.Common.Util;
 using System.Diagnostics;

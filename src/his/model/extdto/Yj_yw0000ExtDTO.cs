@@ -8,6 +8,13 @@ namespace com.obvivio.his.model.extdto
     [Serializable]
     public class Yj_yw0000ExtDTO
     {
+        private string bzxmbh;
+        private string brzjlx;
+        private string bgdh00;
+        private string orgCode;
+        private string yxzd00;
+        private string yxsj00;
+        private string jgmc00;
         private string zlxmjc;
         private string bmmc00;
         private string kdysxm;
@@ -245,6 +252,48 @@ namespace com.obvivio.his.model.extdto
         {
             get { return fjdjbz; }
             set { fjdjbz = value; }
+        }
+
+        public string Jgmc00
+        {
+            get { return jgmc00; }
+            set { jgmc00 = value; }
+        }
+
+        public string Yxsj00
+        {
+            get { return yxsj00; }
+            set { yxsj00 = value; }
+        }
+
+        public string Yxzd00
+        {
+            get { return yxzd00; }
+            set { yxzd00 = value; }
+        }
+
+        public string OrgCode
+        {
+            get { return orgCode; }
+            set { orgCode = value; }
+        }
+
+        public string Bgdh00
+        {
+            get { return bgdh00; }
+            set { bgdh00 = value; }
+        }
+
+        public string Brzjlx
+        {
+            get { return brzjlx; }
+            set { brzjlx = value; }
+        }
+
+        public string Bzxmbh
+        {
+            get { return bzxmbh; }
+            set { bzxmbh = value; }
         }
     }
 }

@@ -8,6 +8,9 @@ namespace com.obvivio.his.model.emr.dto
     [Serializable]
     public class Vw_ys_brxxb0DTO
     {
+        private string brzjbh;
+        private string brxb00;
+        private string brxm00;
         private long? brid00;
         private int? fbbh00;
         private string ybbrlb;
@@ -119,6 +122,24 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return brnl00; }
             set { brnl00 = value; }
+        }
+
+        public string Brxm00
+        {
+            get { return brxm00; }
+            set { brxm00 = value; }
+        }
+
+        public string Brxb00
+        {
+            get { return brxb00; }
+            set { brxb00 = value; }
+        }
+
+        public string Brzjbh
+        {
+            get { return brzjbh; }
+            set { brzjbh = value; }
         }
     }
 }

@@ -8,6 +8,7 @@ namespace com.obvivio.his.model.emr.dto
     [Serializable]
     public class Vw_ys_yxgh00DTO
     {
+        private string ghh000;
         private int? ghlb00;
         private bool sfxz00;
         private string tsbzbh;
@@ -63,6 +64,12 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return ywgm00; }
             set { ywgm00 = value; }
+        }
+
+        public string Ghh000
+        {
+            get { return ghh000; }
+            set { ghh000 = value; }
         }
     }
 }

@@ -8,10 +8,8 @@ namespace com.obvivio.his.model.emr.ext
     [Serializable]
     public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
+        private string brzjlx;
         private string ickh00;
-        private string brxm00;
-        private string brxb00;
-        private string brzjbh;
         private string brlxdh;
         private long? ghid00;
         private string ghh000;
@@ -27,24 +25,6 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ickh00; }
             set { ickh00 = value; }
-        }
-
-        public string Brxm00
-        {
-            get { return brxm00; }
-            set { brxm00 = value; }
-        }
-
-        public string Brxb00
-        {
-            get { return brxb00; }
-            set { brxb00 = value; }
-        }
-
-        public string Brzjbh
-        {
-            get { return brzjbh; }
-            set { brzjbh = value; }
         }
 
         public long? Ghid00
@@ -105,6 +85,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return fbxx00; }
             set { fbxx00 = value; }
+        }
+
+        public string Brzjlx
+        {
+            get { return brzjlx; }
+            set { brzjlx = value; }
         }
     }
 }

@@ -18,7 +18,6 @@ namespace com.obvivio.his.model.emr.ext
         private int? innerType;
         private string ghrqqd;
         private string ghrqzd;
-        private string ghh000;
         private long? ghid00;
         private string jzksmc;
         private string jzysxm;
@@ -86,12 +85,6 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghrqzd; }
             set { ghrqzd = value; }
-        }
-
-        public string Ghh000
-        {
-            get { return ghh000; }
-            set { ghh000 = value; }
         }
 
         public long? Ghid00
