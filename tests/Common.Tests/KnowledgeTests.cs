@@ -90,6 +90,14 @@ namespace Common.Tests
             DataRow replaced = Row("select * from ZS_ZSK000 where ID0000=" + added["ID0000"]);
             Assert.Equal("咽炎病历二", replaced["MC0000"]);
             Assert.Equal("<DocObjContent/>", Encoding.UTF8.GetString((byte[])replaced["ZSNR00"]));
+
+            form = new FrmSetKnowledge(document);
+            form.Show();
+            Find<RadioButton>(form, "radStudy2").PerformClick();
+            Open(Find<TreeView>(form, "trvKnowledge"), "all", "类别1", "部门101");
+            Find<TextBox>(form, "txtKnowledgeName").Text = "内科知识要点";
+            Assert.Equal("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick(), true));
+            Assert.Equal(4, Convert.ToInt32(Row("select LBID00 from ZS_ZSK000 where MC0000='内科知识要点'")[0]));
         }
 
         [Fact]
