@@ -89,6 +89,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
         }
 
         /// <summary>
+        /// CA：USB Key 登录验证已通过及其时间，USB Key 已由别处打开
+        /// </summary>
+        public static bool calogn;
+        public static DateTime calosj;
+        public static bool UkeyState;
+
+        /// <summary>
         /// 系统参数：参数名 -> 参数值
         /// </summary>
         public static Dictionary<string, string> SystemParameters = new Dictionary<string, string>();
@@ -236,6 +243,21 @@ namespace Com.Obvivio.PubSystem.Common.Util
         {
             string value;
             return SystemParameters.TryGetValue(name, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// 就诊场所（检查检验治疗区分院区）；各挂号类别限开的诊疗项目（挂号类别 -> 逗号分隔的诊疗项目ID）
+        /// </summary>
+        public static string JCJYZLQFYQ;
+        public static Hashtable htTdghlbxm;
+
+        /// <summary>
+        /// 取用户参数，未设置时返回默认值
+        /// </summary>
+        public static string GetSystemUserParameter(string name, string defaultValue = "")
+        {
+            string value;
+            return SystemUserParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
     }
 }
