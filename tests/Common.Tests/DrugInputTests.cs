@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Controls.DrugInput;
+using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.MessageShow;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Start;
@@ -132,6 +133,34 @@ namespace Common.Tests
             Assert.Equal("布洛芬缓释胶囊", drug["YPMC00"]);
             Assert.Equal(0.1, drug["ZFBL00"]);
             Assert.Equal("1", drug["SF_ZF00"]);
+        }
+
+        [Fact]
+        public void AnAntibioticOverTheDoctorsLevelIsAppliedForWithAReason()
+        {
+            SystemUtil.SystemParameters["YS_MZYSKSSYPXZFS"] = "1";
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    box.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick();
+                }
+                foreach (FrmKsssq application in Application.OpenForms.OfType<FrmKsssq>().ToList())
+                {
+                    application.Controls.OfType<TextBox>().First().Text = "细菌培养示对青霉素耐药";
+                    application.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                }
+            };
+            timer.Start();
+            using (DrugInputForm form = Show(0))
+            {
+                Type(form, "tbf", Keys.F);
+                Type(form, "tbf", Keys.Return);
+            }
+            timer.Stop();
+            Assert.Equal("细菌培养示对青霉素耐药", Assert.Single(entry.Drugs)["KSSQYY"]);
+            Assert.Equal("1001", Convert.ToString(OracleDataAccess.ExecuteDataSet("select YGBH00 from YS_KSSSQ0 where GHH000='GH20261214001' and KSSYJSYYY='细菌培养示对青霉素耐药'").Tables[0].Rows[0][0]));
         }
     }
 }
