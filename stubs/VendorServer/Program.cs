@@ -1,5 +1,6 @@
-// Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces): one
-// HTTP listener on 127.0.0.1, one small handler per endpoint, each answering from what was sent; a GET answers the last
+// Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
+// cloud signature, e-signature gateway, payment gateways): one HTTP listener on 127.0.0.1, one small handler per endpoint,
+// each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
 // request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,16 @@ namespace VendorServer
             { "/xwjh", Interfaces.QueueCall },
             { "/zjjd", Interfaces.ConsultationRoomRecord },
             { "/ruibo", Interfaces.RuiBo },
+            { "/pkiserver/v1/getSignPicture", CloudSign.SignPicture },
+            { "/pkiserver/v1/signDataWithExtraInfo/signTimeStamp", CloudSign.SignData },
+            { "/gateway/doctor/synDoctorSearch", CloudSign.DoctorSearch },
+            { "/gateway/common/getSignDigest", CloudSign.SignDigest },
+            { "/gateway/recipe/synRecipeInfo", CloudSign.SyncRecipe },
+            { "/gateway/recipe/querySignDataByUniqueId", CloudSign.QueryRecipe },
+            { "/gateway/recipe/deleteUnsignedDataByUniqueId", CloudSign.DeleteRecipe },
+            { "/rbpay", Pay.Soap },
+            { "/yxpay", Pay.Yx },
+            { "/pay/paid", Pay.MarkPaid },
         };
 
         public static void Main(string[] args)
@@ -40,9 +51,10 @@ namespace VendorServer
                 try
                 {
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    request = request == "" ? context.Request.Url.Query : request;
                     string path = context.Request.Url.AbsolutePath;
                     Func<string, string> endpoint;
-                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
+                    string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
                     byte[] reply = Encoding.UTF8.GetBytes(answer);
                     context.Response.StatusCode = endpoint == null ? 404 : 200;
                     context.Response.OutputStream.Write(reply, 0, reply.Length);

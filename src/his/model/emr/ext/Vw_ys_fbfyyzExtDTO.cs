@@ -3,7 +3,7 @@ using System;
 namespace com.obvivio.his.model.emr.ext
 {
     /// <summary>
-    /// 诊疗项目输入法（非医保）
+    /// 按费别计价的检验项目查询条件
     /// </summary>
     [Serializable]
     public class Vw_ys_fbfyyzExtDTO
@@ -12,6 +12,8 @@ namespace com.obvivio.his.model.emr.ext
         private string wbsm00;
         private string zlxmbh;
         private string zlxmjc;
+        private int? zyzbid;
+        private int? lbbh00;
         private string bh0000;
         private string cybh00;
         private string cybz00;
@@ -38,6 +40,18 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return zlxmjc; }
             set { zlxmjc = value; }
+        }
+
+        public int? Zyzbid
+        {
+            get { return zyzbid; }
+            set { zyzbid = value; }
+        }
+
+        public int? Lbbh00
+        {
+            get { return lbbh00; }
+            set { lbbh00 = value; }
         }
 
         public string Bh0000
