@@ -112,6 +112,9 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("检验申请（检验项目选择）", () => OpenDialog(new FrmObservation()));
             AddDialog("病历文档（存为知识库、目录）", () => OpenDialog(new FrmDocument()));
             AddDialog("病历模板、元素、图形模板、词汇", () => OpenDialog(new FrmTemplates()));
+            AddDialog("诊断录入（ICD10）", () => OpenDialog(new FrmPicker("诊断录入（ICD10）", FrmPicker.Icd10)));
+            AddDialog("中医诊断录入（诊断与证候）", () => OpenDialog(new FrmPicker("中医诊断录入（诊断与证候）", FrmPicker.Zy)));
+            AddDialog("手术录入（CM3）", () => OpenDialog(new FrmPicker("手术录入（CM3）", FrmPicker.Operation)));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

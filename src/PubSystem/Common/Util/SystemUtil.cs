@@ -282,5 +282,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return new Handler.SystemHandler().GetSystemUserPatameters(Convert.ToString(userId)).TryGetValue(name, out value) ? value : "";
         }
+
+        /// <summary>
+        /// 修改内存中的用户参数（保存到服务器用SystemHandler.saveOtherParamers）
+        /// </summary>
+        public static void SetSystemUserParameter(string name, string value)
+        {
+            SystemUserParameters[name] = value;
+        }
     }
 }
