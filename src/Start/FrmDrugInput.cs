@@ -7,18 +7,24 @@ using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Controls.DrugInput;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.PubSystem.Start
 {
     /// <summary>
     /// 药品开单：如处方界面按页（西成药、中草药……）打开药品输入法（DrugInputForm），药房为本科室该类药的领药药房；
-    /// 选中的药品（回传的 Hashtable，加上自费选择 SF_ZF00）留在 Drugs 中并列出
+    /// 选中的药品（回传的 Hashtable，加上自费选择 SF_ZF00 与每次用量 CSL000，空为一个最小单位的含量）留在 Drugs 中并列出；
+    /// 处方（流水号 Cflsh0）可送审核、看推荐剂量、撤销（PrescriptionReview）
     /// </summary>
     public class FrmDrugInput : Form
     {
         public ComboBox cmbPage = new ComboBox();
         public ListView lvDrugs = new ListView();
+        public TextBox txtDose = new TextBox();
+        public Label lblReview = new Label();
+        public string Cflsh0 = "CF" + DateTime.Now.ToString("yyyyMMddHHmmss");
+        private string yfbmbh = "", yfmc00 = "";
 
         /// <summary>
         /// 已开的药品：列名（大写）-> 值
@@ -28,7 +34,7 @@ namespace Com.Obvivio.PubSystem.Start
         public FrmDrugInput()
         {
             Text = "药品开单";
-            ClientSize = new Size(560, 300);
+            ClientSize = new Size(560, 320);
             StartPosition = FormStartPosition.CenterParent;
             cmbPage.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbPage.Items.AddRange(new object[] { "西成药", "毒麻药", "中草药", "颗粒药", "全成分", "西药", "中成药", "处方流转" });
@@ -36,11 +42,18 @@ namespace Com.Obvivio.PubSystem.Start
             cmbPage.SetBounds(12, 14, 120, 23);
             lvDrugs.SetBounds(12, 50, 536, 238);
             lvDrugs.View = View.Details;
-            foreach (string column in new[] { "药品名称", "规格", "单价", "单位", "库存", "自付比例", "自费" })
+            txtDose.SetBounds(310, 14, 60, 23);
+            lblReview.SetBounds(12, 296, 536, 20);
+            foreach (string column in new[] { "药品名称", "规格", "单价", "单位", "库存", "自付比例", "自费", "每次用量" })
             {
                 lvDrugs.Columns.Add(column, column == "药品名称" ? 140 : 64);
             }
             Controls.AddRange(new Control[] { cmbPage, lvDrugs, Ui.Button(this, "选药", 140, 10, 88, () => { using (DrugInputForm form = Open(cmbPage.SelectedIndex)) form.ShowDialog(this); }) });
+            Controls.AddRange(new Control[] { new Label { Text = "每次用量", Location = new Point(240, 18), AutoSize = true }, txtDose, lblReview,
+                Ui.Button(this, "审核", 380, 10, 52, () => lblReview.Text = PrescriptionReview.Review(Prescription(out ArrayList lines), lines) ? "处方" + Cflsh0 + "审核通过，可以保存" : "处方" + Cflsh0 + "未通过审核，返回修改"),
+                Ui.Button(this, "推荐剂量", 436, 10, 60, () => { Ystjk.Init(); Ystjk.GetDispPresForCalc(Prescription(out ArrayList lines), lines); }),
+                Ui.Button(this, "撤销", 500, 10, 48, () => lblReview.Text = YjzcJk.Init() && YjzcJk.cancelPres(Cflsh0) ? "处方" + Cflsh0 + "已撤销" : "撤销未成功") });
+
         }
 
         /// <summary>
@@ -55,10 +68,24 @@ namespace Com.Obvivio.PubSystem.Start
             ArrayList pharmacies = CommonHandler.getComboxList("YFMC00", "YFBMBH", "BM_LYYFBM", " where SLBMBH=" + SystemUtil.deptId + " and YPLBBH='" + (pageIndex >= 2 && pageIndex <= 4 ? "2" : "0") + "'");
             SystemUtil.sf_zf00 = "0";
             DrugInputForm form = new DrugInputForm(pageIndex);
-            form.yfbmbh = pharmacies.Count == 0 ? "" : Convert.ToString(((NameValueEntity)pharmacies[0]).Value);
+            form.yfbmbh = yfbmbh = pharmacies.Count == 0 ? "" : Convert.ToString(((NameValueEntity)pharmacies[0]).Value);
+            yfmc00 = pharmacies.Count == 0 ? "" : ((NameValueEntity)pharmacies[0]).Name;
             form.refleshDrug = Add;
             form.continueDrug = () => form.TxtValue.Clear();
             return form;
+        }
+
+        /// <summary>
+        /// 已开的药品作为处方；没有药品时抛出 CustomedException
+        /// </summary>
+        public com.obvivio.his.model.emr.ext.Ys_cfxxb0ExtDTO Prescription(out ArrayList lines)
+        {
+            if (Drugs.Count == 0)
+            {
+                throw new CustomedException("请先选药！");
+            }
+            lines = new ArrayList();
+            return PrescriptionReview.Prescription(Cflsh0, yfbmbh, yfmc00, Drugs, lines);
         }
 
         /// <summary>
@@ -67,9 +94,10 @@ namespace Com.Obvivio.PubSystem.Start
         public bool Add(Hashtable drug)
         {
             drug["SF_ZF00"] = SystemUtil.sf_zf00;
+            drug["CSL000"] = txtDose.Text.Trim() == "" ? drug["ZJJL2J"] : txtDose.Text.Trim();
             Drugs.Add(drug);
             lvDrugs.Items.Add(new ListViewItem(Array.ConvertAll(new[] { drug["YPMC00"], drug["YPGG00"], drug["FYDJ00"], drug["MZFYDW"], drug["YKKCSL"], drug["ZFBL00"],
-                "1".Equals(drug["SF_ZF00"]) ? "是" : "否" }, Convert.ToString)));
+                "1".Equals(drug["SF_ZF00"]) ? "是" : "否", drug["CSL000"] + Convert.ToString(drug["JLDW00"]) }, Convert.ToString)));
             return true;
         }
     }

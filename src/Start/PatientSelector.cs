@@ -80,6 +80,7 @@ namespace Com.Obvivio.PubSystem.Start
             SystemUtil.patient = (Vw_ys_brxxb0ExtDTO)patients[0];
             ArrayList registrations = handler.GetBryxghByid(0, SystemUtil.patient.Brid00.Value, SystemUtil.deptId, SystemUtil.userId, false, "N", 0);
             SystemUtil.dqghxx00 = registrations.Count == 0 ? null : (Vw_ys_yxgh00ExtDTO)registrations[0];
+            SystemUtil.dqBSLXX = new com.obvivio.his.model.emr.dto.Ys_bslxx0DTO();//本次就诊的病史（妊娠、哺乳）：未录入
             if (SystemUtil.dqghxx00 != null)
             {
                 SystemUtil.patient.Ghid00 = SystemUtil.dqghxx00.Ghid00;

@@ -1,5 +1,5 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
-// cloud signature, e-signature gateway, payment gateways): one HTTP listener on 127.0.0.1, one small handler per endpoint,
+// cloud signature, e-signature gateway, payment gateways, drug reviews): one HTTP listener on 127.0.0.1, one small handler per endpoint,
 // each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
 // request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT
 using System;
@@ -36,6 +36,11 @@ namespace VendorServer
             { "/rbpay", Pay.Soap },
             { "/yxpay", Pay.Yx },
             { "/pay/paid", Pay.MarkPaid },
+            { "/yst", DrugReview.Yst },
+            { "/yjzc/outPrescription", DrugReview.OutPrescription },
+            { "/yjzc/cancelPres", DrugReview.CancelPres },
+            { "/yjzc/yyjhzsLogout", DrugReview.Taken },
+            { "/yjzc/viewDrugInstructionPopup", DrugReview.Taken },
         };
 
         public static void Main(string[] args)

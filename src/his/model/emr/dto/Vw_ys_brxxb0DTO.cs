@@ -24,6 +24,9 @@ namespace com.obvivio.his.model.emr.dto
         private string brzy00;
         private string jg0000;
         private string brnl00;
+        private string brxb00;
+        private string brzjbh;
+        private string mrn000;
 
         public long? Brid00
         {
@@ -119,6 +122,24 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return brnl00; }
             set { brnl00 = value; }
+        }
+
+        public string Brxb00
+        {
+            get { return brxb00; }
+            set { brxb00 = value; }
+        }
+
+        public string Brzjbh
+        {
+            get { return brzjbh; }
+            set { brzjbh = value; }
+        }
+
+        public string Mrn000
+        {
+            get { return mrn000; }
+            set { mrn000 = value; }
         }
     }
 }

@@ -16,6 +16,10 @@ namespace com.obvivio.his.model.emr.dto
         private double? ghf000;
         private string tw0000;
         private string ywgm00;
+        private int? jzys00;
+        private long? ghid00;
+        private string jzysxm;
+        private string ghlbmc;
 
         public int? Ghlb00
         {
@@ -63,6 +67,30 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return ywgm00; }
             set { ywgm00 = value; }
+        }
+
+        public int? Jzys00
+        {
+            get { return jzys00; }
+            set { jzys00 = value; }
+        }
+
+        public long? Ghid00
+        {
+            get { return ghid00; }
+            set { ghid00 = value; }
+        }
+
+        public string Jzysxm
+        {
+            get { return jzysxm; }
+            set { jzysxm = value; }
+        }
+
+        public string Ghlbmc
+        {
+            get { return ghlbmc; }
+            set { ghlbmc = value; }
         }
     }
 }

@@ -28,6 +28,8 @@ namespace com.obvivio.his.model.emr.dto
         private string sfzby0;
         private string yblb00;
         private double? zfbl00;
+        private string sqly00;
+        private int? sqys00;
 
         public string Cfid00
         {
@@ -147,6 +149,18 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return zfbl00; }
             set { zfbl00 = value; }
+        }
+
+        public string Sqly00
+        {
+            get { return sqly00; }
+            set { sqly00 = value; }
+        }
+
+        public int? Sqys00
+        {
+            get { return sqys00; }
+            set { sqys00 = value; }
         }
     }
 }

@@ -18,6 +18,10 @@ namespace com.obvivio.his.model.emr.dto
         private string ypdlbh;
         private int? zymrcs;
         private int? zyts00;
+        private long? brid00;
+        private string brxm00;
+        private string ghh000;
+        private int? ghks00;
 
         public string Cflsh0
         {
@@ -77,6 +81,30 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return zyts00; }
             set { zyts00 = value; }
+        }
+
+        public long? Brid00
+        {
+            get { return brid00; }
+            set { brid00 = value; }
+        }
+
+        public string Brxm00
+        {
+            get { return brxm00; }
+            set { brxm00 = value; }
+        }
+
+        public string Ghh000
+        {
+            get { return ghh000; }
+            set { ghh000 = value; }
+        }
+
+        public int? Ghks00
+        {
+            get { return ghks00; }
+            set { ghks00 = value; }
         }
     }
 }

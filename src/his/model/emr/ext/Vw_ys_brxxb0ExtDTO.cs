@@ -10,8 +10,6 @@ namespace com.obvivio.his.model.emr.ext
     {
         private string ickh00;
         private string brxm00;
-        private string brxb00;
-        private string brzjbh;
         private string brlxdh;
         private long? ghid00;
         private string ghh000;
@@ -33,18 +31,6 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return brxm00; }
             set { brxm00 = value; }
-        }
-
-        public string Brxb00
-        {
-            get { return brxb00; }
-            set { brxb00 = value; }
-        }
-
-        public string Brzjbh
-        {
-            get { return brzjbh; }
-            set { brzjbh = value; }
         }
 
         public long? Ghid00

@@ -11,7 +11,6 @@ namespace com.obvivio.his.model.emr.ext
         private long? brid00;
         private int? type;
         private int? ghks00;
-        private int? jzys00;
         private int? jzks00;
         private bool? bqyjzhz;
         private string ys_sfyxsykyghh;
@@ -19,10 +18,7 @@ namespace com.obvivio.his.model.emr.ext
         private string ghrqqd;
         private string ghrqzd;
         private string ghh000;
-        private long? ghid00;
         private string jzksmc;
-        private string jzysxm;
-        private string ghlbmc;
         private bool sfxz00;
         private string tsbzbh;
         private double? zcfje0;
@@ -44,12 +40,6 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghks00; }
             set { ghks00 = value; }
-        }
-
-        public int? Jzys00
-        {
-            get { return jzys00; }
-            set { jzys00 = value; }
         }
 
         public int? Jzks00
@@ -94,28 +84,10 @@ namespace com.obvivio.his.model.emr.ext
             set { ghh000 = value; }
         }
 
-        public long? Ghid00
-        {
-            get { return ghid00; }
-            set { ghid00 = value; }
-        }
-
         public string Jzksmc
         {
             get { return jzksmc; }
             set { jzksmc = value; }
-        }
-
-        public string Jzysxm
-        {
-            get { return jzysxm; }
-            set { jzysxm = value; }
-        }
-
-        public string Ghlbmc
-        {
-            get { return ghlbmc; }
-            set { ghlbmc = value; }
         }
 
         public bool Sfxz00
