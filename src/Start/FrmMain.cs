@@ -109,6 +109,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("瑞博处方提醒", () => OpenDialog(new FrmInterface("瑞博处方提醒", Rbjk.Init, null, null,
                 ("推送提醒", n => { Rbjk.pushPrescribeNotify(); return "已推送挂号" + SystemUtil.dqghxx00.Ghh000 + "的处方开具提醒，结果记入日志"; }))));
             AddDialog("诊间充值（付款码）", () => OpenDialog(new Common.Frm.FrmPay(SystemUtil.patient)));
+            AddDialog("Excel导出（医嘱、疼痛测评）", () => OpenDialog(new FrmExcelExport()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

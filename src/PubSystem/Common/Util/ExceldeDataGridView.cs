@@ -3,9 +3,7 @@ using System.Reflection;
 using System.IO;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 using System.Drawing;
-using Com.Obvivio.PubSystem.Entity;
 using System.Data;
 
 namespace Com.Obvivio.PubSystem.Common.Util {
@@ -409,7 +407,7 @@ namespace Com.Obvivio.PubSystem.Common.Util {
                     //LCZZTZ 症状体征 只取结果
                     sheet.Cells[startRow + i, 42] = row["LCZZTZ"].ToString().Split(',')[1];
                     //SHBZW0    生化标志物  只取结果
-                    sheet.Cells[startRow + i, 43] = row["SHBZW0"].ToString().Split(',')[2];
+                    sheet.Cells[startRow + i, 43] = row["SHBZW0"].ToString().Split(',')[1];
                     //XDT000    心电图  只取结果
                     sheet.Cells[startRow + i, 44] = row["XDT000"].ToString().Split(',')[1];
                     //XGZY00    血管造影    只取结果
@@ -522,7 +520,7 @@ namespace Com.Obvivio.PubSystem.Common.Util {
                 // An empty string signals cancellation to the caller.
                 if (excelFile.ShowDialog() == DialogResult.Cancel) return "";
                 string result = excelFile.FileName;
-                string path = result.Substring(0, result.LastIndexOf("\\"));//文件夹路径(不含文件名)
+                string path = result.Substring(0, result.LastIndexOf(Path.DirectorySeparatorChar));//文件夹路径(不含文件名)
 
                 return result;
             }

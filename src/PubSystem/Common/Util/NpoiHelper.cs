@@ -11,6 +11,8 @@ using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 
 namespace Com.Obvivio.PubSystem.Common.Util
 {

@@ -259,5 +259,21 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string value;
             return SystemUserParameters.TryGetValue(name, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// 当前时间
+        /// </summary>
+        public static DateTime Now
+        {
+            get { return DateTime.Now; }
+        }
+
+        /// <summary>
+        /// 异常写入错误日志
+        /// </summary>
+        public static void LogError(Exception ex, string message)
+        {
+            Logs.Log.GetLogger().Write(message, ex);
+        }
     }
 }
