@@ -52,6 +52,7 @@ namespace Common.Tests
         private static List<string> Windows(Action action, int wait = 0)
         {
             List<string> texts = new List<string>();
+            SynchronizationContext context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -76,6 +77,7 @@ namespace Common.Tests
                 Application.DoEvents();
             }
             timer.Stop();
+            SynchronizationContext.SetSynchronizationContext(context);
             return texts;
         }
 
