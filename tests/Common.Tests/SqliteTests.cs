@@ -103,8 +103,17 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void ALocalTableIsBuiltFromTheDatabasesStructureAndRows()
+        public void TheServerBuildsTheCacheOfTheInputTablesAndATableIsBuiltFromTheDatabasesStructure()
         {
+            string before = SqliteDownLoadManage.getInstance().getMaxBbh000();
+            SqliteCreateDbManage.GetInstance().createSqlite();
+            string version = SqliteDownLoadManage.getInstance().getMaxBbh000();
+            Assert.NotEqual(before, version);
+            using (SQLiteConnection cache = new SQLiteConnection("Data Source=" + Path.Combine(HisFixture.Home, "ftp", version + "his_cache.db")))
+            {
+                cache.Open();
+                Assert.Equal(10L, new SQLiteCommand("select count(*) from sqlite_master where type='table'", cache).ExecuteScalar());
+            }
             Assert.Equal("create table vw_bm_yysfxm(sfxmid numeric,xmmc00,pysm00,dj0000 numeric,dw0000);",
                 SqliteCreateDbManage.createSqliteTableSql("VW_BM_YYSFXM", SqliteCreateDbManage.queryTableViewByTableViewNames("VW_BM_YYSFXM")));
             using (FrmSqliteBuilder builder = new FrmSqliteBuilder())
