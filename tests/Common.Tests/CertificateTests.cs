@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Certificate;
@@ -73,14 +76,17 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void UsbKeySignInPassesWithTheRightPinAndRefusesAWrongOne()
+        public void UsbKeySignInPassesWithTheRightPinAndRefusesAWrongOneOrAnotherKey()
         {
+            CertificateUserHandler handler = new CertificateUserHandler();
+            OracleDataAccess.ExecuteNoneQuery("insert into BM_SZZSXX(YGBH00, XLH000, ZSZT00) values(1001, 'OTHER', '1')");
+            Assert.Equal("证书和用户不匹配", CardTests.MessageOf(() => Assert.False(WithPin("123456", handler.ChkCaAuth))));
+            OracleDataAccess.ExecuteNoneQuery("delete from BM_SZZSXX where XLH000='OTHER'");
             using (FrmCertificate form = new FrmCertificate())
             {
                 form.txtPin.Text = "123456";
                 form.Bind();
             }
-            CertificateUserHandler handler = new CertificateUserHandler();
             Assert.Equal("您输入的密码错误", CardTests.MessageOf(() => Assert.False(WithPin("654321", handler.ChkCaAuth))));
             Assert.Equal(SoftKey.MaxRetries - 1, SoftKey.Retries);
             Assert.True(WithPin("123456", handler.ChkCaAuth));
@@ -104,6 +110,25 @@ namespace Common.Tests
                 form.txtDocument.Text = form.txtDocument.Text.Replace("3天", "4天");
                 form.Verify();
                 Assert.Equal("验证未通过：文书已被改动或签名无效", form.lblResult.Text);
+            }
+        }
+
+        [Fact]
+        public void TheStampFormStampsAPictureAndSavesIt()
+        {
+            string document = Path.Combine(HisFixture.Home, "document.png");
+            new Bitmap(300, 200).Save(document, ImageFormat.Png);
+            File.Delete(document + ".SSP");
+            using (CertificateStampForm form = new CertificateStampForm())
+            {
+                form.Show();
+                form.openFile(document);
+                ((Button)form.Controls.Find("BtnStamp", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            using (Bitmap stamped = new Bitmap(document + ".SSP"))
+            {
+                Assert.Equal(Color.Red.ToArgb(), stamped.GetPixel(120, 95).ToArgb());
             }
         }
     }

@@ -13,6 +13,7 @@ namespace com.obvivio.his.model.dto
         private string bm_ygbm00_zwxm00;
         private string bm_ygbm00_bmbh00;
         private string loginBmbh00;
+        private string loginBmmc00;
         private string bm_ygbm00_yszjhm;
 
         public string getSys_session_id()
@@ -88,6 +89,16 @@ namespace com.obvivio.his.model.dto
         public void setBm_ygbm00_xkh000(string bm_ygbm00_xkh000)
         {
             this.bm_ygbm00_xkh000 = bm_ygbm00_xkh000;
+        }
+
+        public string getLoginBmmc00()
+        {
+            return this.loginBmmc00;
+        }
+
+        public void setLoginBmmc00(string loginBmmc00)
+        {
+            this.loginBmmc00 = loginBmmc00;
         }
     }
 }

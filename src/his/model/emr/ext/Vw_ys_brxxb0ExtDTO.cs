@@ -8,11 +8,11 @@ namespace com.obvivio.his.model.emr.ext
     [Serializable]
     public class Vw_ys_brxxb0ExtDTO : com.obvivio.his.model.emr.dto.Vw_ys_brxxb0DTO
     {
-        private long? brid00;
         private string ickh00;
         private string brxm00;
         private string brxb00;
         private string brzjbh;
+        private string brlxdh;
         private long? ghid00;
         private string ghh000;
         private string ybkh00;
@@ -20,13 +20,8 @@ namespace com.obvivio.his.model.emr.ext
         private string wdwys0;
         private string ip0000;
         private string kmh000;
+        private decimal? kyje00;
         private string fbxx00;
-
-        public long? Brid00
-        {
-            get { return brid00; }
-            set { brid00 = value; }
-        }
 
         public string Ickh00
         {
@@ -70,6 +65,12 @@ namespace com.obvivio.his.model.emr.ext
             set { kmh000 = value; }
         }
 
+        public decimal? Kyje00
+        {
+            get { return kyje00; }
+            set { kyje00 = value; }
+        }
+
         public string Ybkh00
         {
             get { return ybkh00; }
@@ -92,6 +93,12 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ip0000; }
             set { ip0000 = value; }
+        }
+
+        public string Brlxdh
+        {
+            get { return brlxdh; }
+            set { brlxdh = value; }
         }
 
         public string Fbxx00
