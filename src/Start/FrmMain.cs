@@ -110,6 +110,7 @@ namespace Com.Obvivio.PubSystem.Start
                 ("推送提醒", n => { Rbjk.pushPrescribeNotify(); return "已推送挂号" + SystemUtil.dqghxx00.Ghh000 + "的处方开具提醒，结果记入日志"; }))));
             AddDialog("诊间充值（付款码）", () => OpenDialog(new Common.Frm.FrmPay(SystemUtil.patient)));
             AddDialog("检验申请（检验项目选择）", () => OpenDialog(new FrmObservation()));
+            AddDialog("病历文件保存与提取（FTP）", () => OpenDialog(new FrmMedicalRecord()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

@@ -22,6 +22,7 @@ namespace Com.Obvivio.PubSystem.Start
             {
                 return;
             }
+            System.IO.Directory.CreateDirectory(Application.StartupPath + SystemUtil.secondPath + "\\Templet\\Writ");
             Common.Certificate.CertificateSignHandler.ServerIP = SystemUtil.ini.IniReadValue("CA", "SERVERIP");
             Common.Certificate.CertificateSignHandler.ServerPort = Convert.ToInt32(SystemUtil.ini.IniReadValue("CA", "SERVERPORT"));
             while (true)

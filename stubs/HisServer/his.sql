@@ -460,3 +460,6 @@ CREATE TRIGGER SF_ZFDD00_CZ AFTER UPDATE OF ZT0000 ON SF_ZFDD00 WHEN OLD.ZT0000 
 INSERT INTO BM_TYZD00 VALUES ('门诊电子病例支付厂家维护', 'RBPAY', '睿博支付', 'RBHOSP0001KEY', 'http://127.0.0.1:18090/rbpay', '1', 1);
 INSERT INTO BM_TYZD00 VALUES ('门诊电子病例支付厂家维护', 'YXPAY', '医信支付', NULL, 'http://127.0.0.1:18090/yxpay', '1', 2);
 INSERT INTO XT_XTCS00 VALUES ('YS_CZZFCJ', 'RB', '1', '门诊', '诊间充值支付厂家：RB 睿博，YX 医信，YH 银联终端', NULL);
+-- Inpatient medical-record FTP server (the same FTP server as the outpatient one, records under the root folder emr).
+CREATE TABLE ZS_EMRFTP (FTPDZ0 VARCHAR2(40), FTPDKH NUMBER(6), FTPGML VARCHAR2(40), ZDYHM0 VARCHAR2(20), ZDMM00 VARCHAR2(20), DXYHM0 VARCHAR2(20), DXMM00 VARCHAR2(20));
+INSERT INTO ZS_EMRFTP VALUES ('127.0.0.1', 2121, 'emr', 'his', 'his2026', 'his', 'his2026');

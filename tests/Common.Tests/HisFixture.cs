@@ -33,6 +33,7 @@ namespace Common.Tests
             ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2221 -w -u his -P his2026 -d \"" + Path.Combine(Home, "ftp") + "\"") { UseShellExecute = false, RedirectStandardError = true });
             new Thread(() => ftp.StandardError.ReadToEnd()) { IsBackground = true }.Start();
             Com.Obvivio.PubSystem.Common.Data.OracleDataAccess.ExecuteNoneQuery("update YS_MZFTP0 set FTPDKH=2221");
+            Com.Obvivio.PubSystem.Common.Data.OracleDataAccess.ExecuteNoneQuery("update ZS_EMRFTP set FTPDKH=2221");
         }
 
         public static Process StartServer(int port, string db)

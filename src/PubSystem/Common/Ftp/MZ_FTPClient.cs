@@ -6,14 +6,14 @@ using Com.Obvivio.PubSystem.Common.Util;
 namespace Com.Obvivio.PubSystem.Common.Ftp
 {
     /// <summary>
-    /// 门诊 FTP 客户端（服务器信息取自 SystemUtil.ftpInfo）
+    /// 门诊 FTP 客户端（服务器信息取自 SystemUtil.ftpInfo）：连接测试、建目录、下载、上传同住院病历的客户端，另有本地库下载
     /// </summary>
-    public class MZ_FTPClient
+    public class MZ_FTPClient : ZS_EMRFTPClient
     {
         private string ftpServerIP = string.Empty;
         private string ftpPort = string.Empty;
 
-        public MZ_FTPClient()
+        public MZ_FTPClient() : base(SystemUtil.ftpInfo)
         {
             ftpServerIP = SystemUtil.ftpInfo.Ftpdz0;
             ftpPort = SystemUtil.ftpInfo.Ftpdkh.ToString();

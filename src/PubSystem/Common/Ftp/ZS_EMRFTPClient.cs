@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.IO;
 using Com.Obvivio.PubSystem.Common.Util;
+using com.obvivio.his.model.emr.dto;
 
 namespace Com.Obvivio.PubSystem.Common.Ftp
 {
@@ -15,12 +16,21 @@ namespace Com.Obvivio.PubSystem.Common.Ftp
         private string ftpPort = string.Empty;
         private string ftpUser = string.Empty;
         private string ftpPassword = string.Empty;
-        public ZS_EMRFTPClient()
+        private Ys_mzftp0DTO ftpInfo;
+        public ZS_EMRFTPClient() : this(SystemUtil.emrFtpInfo)
         {
+        }
+
+        /// <summary>
+        /// 按给定的 FTP 服务器信息（住院病历 emrFtpInfo，或门诊 ftpInfo）连接
+        /// </summary>
+        protected ZS_EMRFTPClient(Ys_mzftp0DTO ftpInfo)
+        {
+            this.ftpInfo = ftpInfo;
             // Host and port are read once at construction; the user and password are chosen per
             // operation, with one account for reads and another for writes.
-            ftpServerIP = SystemUtil.emrFtpInfo.Ftpdz0;
-            ftpPort = SystemUtil.emrFtpInfo.Ftpdkh.ToString();
+            ftpServerIP = ftpInfo.Ftpdz0;
+            ftpPort = ftpInfo.Ftpdkh.ToString();
         }
         /// <summary>
         /// 连接FTP
@@ -41,8 +51,8 @@ namespace Com.Obvivio.PubSystem.Common.Ftp
         public void ConnectTest()
         {
             string path = "ftp://" + ftpServerIP + ":" + ftpPort + "/";
-            ftpUser = SystemUtil.emrFtpInfo.Zdyhm0;
-            ftpPassword = SystemUtil.emrFtpInfo.Zdmm00;
+            ftpUser = ftpInfo.Zdyhm0;
+            ftpPassword = ftpInfo.Zdmm00;
             try
             {
                 Connect(path);
@@ -79,8 +89,8 @@ namespace Com.Obvivio.PubSystem.Common.Ftp
         /// <param name="dirName">文件夹完整路径</param>
         public void MakeDir(string dirName)
         {
-            ftpUser = SystemUtil.emrFtpInfo.Dxyhm0;
-            ftpPassword = SystemUtil.emrFtpInfo.Dxmm00;
+            ftpUser = ftpInfo.Dxyhm0;
+            ftpPassword = ftpInfo.Dxmm00;
             try
             {
                 Connect(dirName);
@@ -116,8 +126,8 @@ namespace Com.Obvivio.PubSystem.Common.Ftp
         /// <returns></returns>
         public bool FtpDownload(string ftpFilePath, string newFileName)
         {
-            ftpUser = SystemUtil.emrFtpInfo.Zdyhm0;
-            ftpPassword = SystemUtil.emrFtpInfo.Zdmm00;
+            ftpUser = ftpInfo.Zdyhm0;
+            ftpPassword = ftpInfo.Zdmm00;
             FtpWebResponse response = null;
             FileStream outputStream = null;
             Stream ftpStream = null;
@@ -176,8 +186,8 @@ namespace Com.Obvivio.PubSystem.Common.Ftp
         public bool FtpUpload(string localFile, string ftpFilePath, string ftpFileName)
         {
             // Set before MakeDir, which sets the same write account again.
-            ftpUser = SystemUtil.emrFtpInfo.Dxyhm0;
-            ftpPassword = SystemUtil.emrFtpInfo.Dxmm00;
+            ftpUser = ftpInfo.Dxyhm0;
+            ftpPassword = ftpInfo.Dxmm00;
             FileStream inputStream = null;
             Stream outputStream = null;
             try

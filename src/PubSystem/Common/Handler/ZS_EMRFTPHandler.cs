@@ -1,5 +1,4 @@
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
-using com.obvivio.his.client.common;
 using com.obvivio.his.model.extdto;
 using System;
 using System.Windows.Forms;

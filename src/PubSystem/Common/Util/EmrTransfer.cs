@@ -4,13 +4,11 @@ using System.Collections.Generic;
 
 using Com.Obvivio.PubSystem.Common.Ftp;
 
-using com.obvivio.sysadmin.model.dto;
 
 using com.obvivio.his.model.dto;
 using com.obvivio.his.model.extdto;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.OutpatientEMR.Manager.Impl;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 
 namespace Com.Obvivio.PubSystem.Common.Util

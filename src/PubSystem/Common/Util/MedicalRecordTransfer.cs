@@ -1,8 +1,5 @@
-using Lib.Util;
 using System.Collections.Generic;
- using Com.Obvivio.PubSystem.Framework.Login;
  using Com.Obvivio.OutpatientEMR.Entity.Common;
-using com.obvivio.his.common.userservice;
 using System.Windows.Forms;
 using com.obvivio.his.model.emr.ext;
 using Com.Obvivio.PubSystem.Common.Ftp;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 
 namespace Com.Obvivio.PubSystem.Common.Util
@@ -86,6 +88,56 @@ namespace Com.Obvivio.PubSystem.Common.Util
         public static com.obvivio.his.model.emr.dto.Ys_mzftp0DTO ftpInfo
         {
             get { return Catch.FtpCatch.getFtpInfo(); }
+        }
+
+        /// <summary>
+        /// 住院病历 FTP 服务器信息（含病历根目录），首次使用时从服务器取得
+        /// </summary>
+        public static com.obvivio.his.model.extdto.Zs_emrftpExtDTO emrFtpInfo
+        {
+            get { return emrFtp ?? (emrFtp = Handler.ZS_EMRFTPHandler.GetEmrFtp()); }
+        }
+        private static com.obvivio.his.model.extdto.Zs_emrftpExtDTO emrFtp;
+
+        /// <summary>
+        /// 日期 yyyyMMdd 显示为 yyyy-MM-dd，其他原样
+        /// </summary>
+        public static string Format_Date(string date)
+        {
+            DateTime value;
+            return DateTime.TryParseExact(date, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out value) ? value.ToString("yyyy-MM-dd") : date;
+        }
+
+        /// <summary>
+        /// 加载提示：threadPub.Start() 在自己的线程里显示“正在加载”窗口，CloseLoadingHandle 关闭它并备好下一次的线程
+        /// </summary>
+        public static Thread threadPub = NewLoadingThread();
+        private static Form loadingForm;
+
+        public static void CloseLoadingHandle()
+        {
+            while (threadPub.IsAlive && (loadingForm == null || !loadingForm.IsHandleCreated))
+            {
+                Thread.Sleep(10);
+            }
+            if (threadPub.IsAlive)
+            {
+                loadingForm.BeginInvoke((Action)loadingForm.Close);
+                threadPub.Join();
+            }
+            threadPub = NewLoadingThread();
+        }
+
+        private static Thread NewLoadingThread()
+        {
+            return new Thread(() =>
+            {
+                Form form = new Form { Text = "提示", ClientSize = new System.Drawing.Size(240, 60), ControlBox = false, TopMost = true, StartPosition = FormStartPosition.CenterScreen };
+                form.Controls.Add(new Label { Text = "正在加载，请稍候……", Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+                form.HandleCreated += (s, e) => loadingForm = form;
+                Application.Run(form);
+                loadingForm = null;
+            }) { IsBackground = true };
         }
 
         /// <summary>
