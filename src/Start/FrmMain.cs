@@ -115,6 +115,7 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("诊断录入（ICD10）", () => OpenDialog(new FrmPicker("诊断录入（ICD10）", FrmPicker.Icd10)));
             AddDialog("中医诊断录入（诊断与证候）", () => OpenDialog(new FrmPicker("中医诊断录入（诊断与证候）", FrmPicker.Zy)));
             AddDialog("手术录入（CM3）", () => OpenDialog(new FrmPicker("手术录入（CM3）", FrmPicker.Operation)));
+            AddDialog("病历文件保存与提取（FTP）", () => OpenDialog(new FrmMedicalRecord()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;
