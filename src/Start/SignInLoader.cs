@@ -27,6 +27,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setBm_ygbm00_zwxm00(user.UserName);
             context.setBm_ygbm00_bmbh00(Convert.ToString(user.Department.DeptId));
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
+            context.setLoginBmmc00(user.Department.DeptName);
             context.setBm_ygbm00_xkh000(user.CardNumber);
             CommonUIUtil.GetUserService().setUserContext(context);
             new SystemHandler().GetHospitalInfo();

@@ -28,9 +28,10 @@ namespace Common.Tests
         }
 
         /// <summary>
-        /// Runs an action that shows modal message boxes (MessageBox, MessageBoxX), closes them and gives the last one's text.
+        /// Runs an action that shows modal message boxes (MessageBox, MessageBoxX), closes them (or answers them with their
+        /// default button, OK or Yes) and gives the last one's text.
         /// </summary>
-        internal static string MessageOf(Action action)
+        internal static string MessageOf(Action action, bool accept = false)
         {
             string text = null;
             Timer timer = new Timer { Interval = 100 };
@@ -40,7 +41,14 @@ namespace Common.Tests
                 {
                     FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     text = field == null ? box.Controls.Find("lblMsg", true)[0].Text : (string)field.GetValue(box);
-                    box.Close();
+                    if (accept && box.AcceptButton != null)
+                    {
+                        box.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        box.Close();
+                    }
                 }
             };
             timer.Start();
