@@ -46,7 +46,7 @@ namespace Com.Obvivio.PubSystem.Start
             lblReview.SetBounds(12, 296, 536, 20);
             foreach (string column in new[] { "药品名称", "规格", "单价", "单位", "库存", "自付比例", "自费", "每次用量" })
             {
-                lvDrugs.Columns.Add(column, column == "药品名称" ? 140 : 64);
+                lvDrugs.Columns.Add(column, column == "药品名称" ? 140 : 56);
             }
             Controls.AddRange(new Control[] { cmbPage, lvDrugs, Ui.Button(this, "选药", 140, 10, 88, () => { using (DrugInputForm form = Open(cmbPage.SelectedIndex)) form.ShowDialog(this); }) });
             Controls.AddRange(new Control[] { new Label { Text = "每次用量", Location = new Point(240, 18), AutoSize = true }, txtDose, lblReview,
