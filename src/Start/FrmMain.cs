@@ -126,6 +126,8 @@ namespace Com.Obvivio.PubSystem.Start
                 ("互认引用", n => ExamInterfaces.Cite(n)),
                 ("互认确认", n => ExamInterfaces.Confirm()),
                 ("身份证校验", n => "身份证号校验（0 正确）：" + Common.Jcjyhrjk.JcjyhrjkHandler.CheckIDCard(SystemUtil.patient.Brzjbh)))));
+            AddDialog("病历文件保存与提取（FTP）", () => OpenDialog(new FrmMedicalRecord()));
+            AddDialog("Excel导出（医嘱、疼痛测评）", () => OpenDialog(new FrmExcelExport()));
             ShowNotices();
             lblPatient.Text = PatientSelector.Describe();
             timer.Interval = 1000;

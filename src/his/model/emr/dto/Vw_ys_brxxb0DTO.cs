@@ -8,8 +8,6 @@ namespace com.obvivio.his.model.emr.dto
     [Serializable]
     public class Vw_ys_brxxb0DTO
     {
-        private string brzjbh;
-        private string brxb00;
         private string brxm00;
         private long? brid00;
         private int? fbbh00;
@@ -27,6 +25,9 @@ namespace com.obvivio.his.model.emr.dto
         private string brzy00;
         private string jg0000;
         private string brnl00;
+        private string brxb00;
+        private string brzjbh;
+        private string mrn000;
 
         public long? Brid00
         {
@@ -140,6 +141,12 @@ namespace com.obvivio.his.model.emr.dto
         {
             get { return brzjbh; }
             set { brzjbh = value; }
+        }
+
+        public string Mrn000
+        {
+            get { return mrn000; }
+            set { mrn000 = value; }
         }
     }
 }

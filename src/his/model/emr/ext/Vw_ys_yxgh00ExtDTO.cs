@@ -11,17 +11,13 @@ namespace com.obvivio.his.model.emr.ext
         private long? brid00;
         private int? type;
         private int? ghks00;
-        private int? jzys00;
         private int? jzks00;
         private bool? bqyjzhz;
         private string ys_sfyxsykyghh;
         private int? innerType;
         private string ghrqqd;
         private string ghrqzd;
-        private long? ghid00;
         private string jzksmc;
-        private string jzysxm;
-        private string ghlbmc;
         private bool sfxz00;
         private string tsbzbh;
         private double? zcfje0;
@@ -43,12 +39,6 @@ namespace com.obvivio.his.model.emr.ext
         {
             get { return ghks00; }
             set { ghks00 = value; }
-        }
-
-        public int? Jzys00
-        {
-            get { return jzys00; }
-            set { jzys00 = value; }
         }
 
         public int? Jzks00
@@ -87,28 +77,10 @@ namespace com.obvivio.his.model.emr.ext
             set { ghrqzd = value; }
         }
 
-        public long? Ghid00
-        {
-            get { return ghid00; }
-            set { ghid00 = value; }
-        }
-
         public string Jzksmc
         {
             get { return jzksmc; }
             set { jzksmc = value; }
-        }
-
-        public string Jzysxm
-        {
-            get { return jzysxm; }
-            set { jzysxm = value; }
-        }
-
-        public string Ghlbmc
-        {
-            get { return ghlbmc; }
-            set { ghlbmc = value; }
         }
 
         public bool Sfxz00
