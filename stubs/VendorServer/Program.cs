@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 
 namespace VendorServer
 {
@@ -43,7 +42,7 @@ namespace VendorServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             listener.Start();
-            new Thread(() => SignServer.Serve(int.Parse(args[0]) + 1)) { IsBackground = true }.Start();
+            SignServer.Start(int.Parse(args[0]) + 1);
             Console.WriteLine("VendorServer listening on 127.0.0.1:" + args[0]);
             while (true)
             {

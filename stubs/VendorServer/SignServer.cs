@@ -5,16 +5,25 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using TZXT_SafeSign;
 
 namespace VendorServer
 {
     public static class SignServer
     {
-        public static void Serve(int port)
+        /// <summary>
+        /// Listens at once (the caller says it is listening next) and answers on a background thread.
+        /// </summary>
+        public static void Start(int port)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            new Thread(() => Serve(listener)) { IsBackground = true }.Start();
+        }
+
+        private static void Serve(TcpListener listener)
+        {
             while (true)
             {
                 using (TcpClient client = listener.AcceptTcpClient())

@@ -75,7 +75,7 @@ namespace Common.Tests
             Timer save = new Timer { Interval = 200 };
             save.Tick += (s, e) =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.DialogResult == DialogResult.None).ToList())
                 {
                     dialog.Controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
                 }
@@ -92,7 +92,7 @@ namespace Common.Tests
             Assert.Equal(new[] { "单号", "项目", "数量", "金额", "状态" }, rows[0]);
             Assert.Equal(new[] { "8001", "血常规1", "1", "20", "0" }, rows[1]);
             Assert.Equal(4, rows.Length);
-            PatientSelector.SelectByPatient(5001);
+            SystemUtil.patient = null;
             using (FrmExcelExport form = new FrmExcelExport())
             {
                 form.ExportExcel();

@@ -756,7 +756,7 @@ namespace Medical.Common.Util
         {
             InitializeComponent();
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-            this.backgroundWorker1.RunWorkerAsync();
+            this.Load += (s, e) => Init(); // on the form's thread: Mono's X11 driver hangs when a worker thread draws
             if (Com.Obvivio.PubSystem.Common.Util.SystemUtil.GetSystemParameter("YS_SFXSGJBZBM", "N") == "Y")
             {
                 colGJBZMC.Visible = true;
@@ -1150,7 +1150,7 @@ namespace Medical.Common.Util
         {
             InitializeComponent();
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-            this.backgroundWorker1.RunWorkerAsync();
+            this.Load += (s, e) => Init(); // on the form's thread: Mono's X11 driver hangs when a worker thread draws
             this.OkContinueVisible = OkContinueVisible;
             if (OkContinueVisible)
             { 

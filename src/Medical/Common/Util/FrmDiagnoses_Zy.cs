@@ -73,10 +73,10 @@ namespace Medical.Common.Util
             InitializeComponent();
 
             CheckForIllegalCrossThreadCalls = false;
-            // Init runs on the worker thread and sets combo text there. The line above turns off
-            // the cross-thread check so this does not throw. Shown sets the same values again on
-            // the UI thread, so the result does not depend on when the worker finishes.
-            backgroundWorker1.RunWorkerAsync();
+            // Init sets combo text; it runs at Load, on the form's thread (Mono's X11 driver hangs
+            // when a worker thread draws). Shown sets the same values again, so the result does
+            // not depend on the order.
+            this.Load += (s, e) => Init();
             binggjbm();//添加判断是否国家标准版没有的代码
         }
 
@@ -1131,7 +1131,7 @@ namespace Medical.Common.Util
         {
             InitializeComponent();
             CheckForIllegalCrossThreadCalls = false;
-            backgroundWorker1.RunWorkerAsync();
+            this.Load += (s, e) => Init(); // on the form's thread: Mono's X11 driver hangs when a worker thread draws
 
             this.OkContinueVisible = OkContinueVisible;
 
