@@ -92,6 +92,7 @@ namespace Common.Tests
             Assert.Equal(new[] { "单号", "项目", "数量", "金额", "状态" }, rows[0]);
             Assert.Equal(new[] { "8001", "血常规1", "1", "20", "0" }, rows[1]);
             Assert.Equal(4, rows.Length);
+            Array.ForEach(Directory.GetFiles(Export), File.Delete);
             SystemUtil.patient = null;
             using (FrmExcelExport form = new FrmExcelExport())
             {
