@@ -20,7 +20,8 @@ namespace Com.Obvivio.PubSystem.Start
         /// </summary>
         public static string Orders()
         {
-            return string.Join(Environment.NewLine, MtywJk.GetJcxm(null, SystemUtil.dqghxx00.Ghid00).Rows.Cast<System.Data.DataRow>()
+            System.Data.DataTable orders = MtywJk.GetJcxm(null, SystemUtil.dqghxx00.Ghid00);
+            return orders == null ? "接口未开启" : string.Join(Environment.NewLine, orders.Rows.Cast<System.Data.DataRow>()
                 .Select(row => row["yjdjh0"] + " " + row["zlxmjc"]));
         }
 
@@ -74,7 +75,7 @@ namespace Com.Obvivio.PubSystem.Start
         public static string Confirm()
         {
             string bchrid;
-            string yjdjh0s = string.Join(",", ExamHandler.GetZlxmList("0", SystemUtil.dqghxx00.Ghh000, null, "3", null).Cast<Yj_yw0000ExtDTO>().Select(o => o.Yjdjh0));
+            string yjdjh0s = string.Join(",", ExamHandler.GetZlxmList("0", SystemUtil.dqghxx00.Ghh000, null, "3", null).Cast<Vw_ys_bmbm_zlzd_mzdzblExtDTO>().Select(o => o.Yjdjh0));
             JcjyhrjkHandler.GetJyJcHrXm(yjdjh0s, "1", out bchrid);
             return bchrid == "" ? "检查单" + yjdjh0s + "没有可互认的结果" : "检查单" + yjdjh0s + "已互认（" + bchrid + "）";
         }

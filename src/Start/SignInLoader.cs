@@ -3,6 +3,7 @@ using System.Data;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.MedicalSystemCode;
 using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.dto;
@@ -64,6 +65,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             try
             {
+                YjzcJk.yyjhzsLogout();
                 CommonHandler.UpdateXt_xtrz00();
             }
             finally

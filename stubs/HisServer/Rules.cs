@@ -323,7 +323,8 @@ namespace HisServer
                     {
                         for (int i = 0; i < reader.FieldCount; i++)
                         {
-                            table.Columns.Add(reader.GetName(i), typeof(object));
+                            // select * over a join names a column twice (ZLXMID); the first keeps the name
+                            table.Columns.Add(table.Columns.Contains(reader.GetName(i)) ? reader.GetName(i) + ":" + i : reader.GetName(i), typeof(object));
                         }
                         while (reader.Read())
                         {

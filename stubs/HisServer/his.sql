@@ -632,6 +632,8 @@ INSERT INTO BM_TYZD00 VALUES ('屹嘉智创合理用药接口', 'appKey', 'H001Y
 INSERT INTO BM_TYZD00 VALUES ('屹嘉智创合理用药接口', 'accessToken', 'yjzc-token', NULL, NULL, '1', 4);
 INSERT INTO BM_TYZD00 VALUES ('屹嘉智创合理用药接口', 'hospitalCode', 'H001', NULL, NULL, '1', 5);
 INSERT INTO BM_TYZD00 VALUES ('屹嘉智创合理用药接口', 'zoneCode', '1', NULL, NULL, '1', 6);
+-- the vendor's desktop helper (VendorServer.exe as DrugHelper), from the start's folder
+INSERT INTO BM_TYZD00 VALUES ('屹嘉智创合理用药接口', 'clientPath', '../../../../../stubs/VendorServer/bin/Debug/net48\VendorServer.exe', NULL, NULL, '1', 7);
 INSERT INTO XT_XTCS00 VALUES ('YS_YSTHLYYSFCRHIS', 'Y', '1', '门诊', '医视通合理用药审核结果是否写入HIS', NULL);
 CREATE TABLE YS_CFSHRZ (CFLSH0 VARCHAR2(20), CZRQ00 VARCHAR2(8), CZSJ00 VARCHAR2(8), SHZT00 VARCHAR2(1));
 CREATE TABLE YS_HLYYCF (CFLSH0 VARCHAR2(20));

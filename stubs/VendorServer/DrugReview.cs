@@ -4,6 +4,7 @@
 // rational drug-use review (屹嘉智创), HTTP JSON (outPrescription, cancelPres, yyjhzsLogout, viewDrugInstructionPopup).
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -122,12 +123,58 @@ namespace VendorServer
         }
 
         /// <summary>
-        /// The helper's sign-out and the leaflet popup shown in the helper of the session: taken.
+        /// The desktop helpers (DrugHelper): the newest session of each user, the sessions seen and signed out, the leaflets waiting for each user.
         /// </summary>
-        public static string Taken(string json)
+        private static readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
+        private static readonly HashSet<string> seen = new HashSet<string>(), signedOut = new HashSet<string>();
+        private static readonly Dictionary<string, Queue<string>> leaflets = new Dictionary<string, Queue<string>>();
+
+        /// <summary>
+        /// The leaflet popup: the drug's name and instructions in the hospital database, for the helper of the user to show.
+        /// </summary>
+        public static string Leaflet(string json)
         {
-            JObject.Parse(json);
+            JObject request = JObject.Parse(json);
+            object leaflet;
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.Database + ";Default Timeout=10"))
+            {
+                conn.Open();
+                SQLiteCommand cmd = new SQLiteCommand("select YPMC00||char(13,10)||coalesce(YPSYSM, '') from BM_YD0000 where YPNM00=@ypnm00", conn);
+                cmd.Parameters.AddWithValue("@ypnm00", (string)request["drugCode"]);
+                leaflet = cmd.ExecuteScalar();
+            }
+            string user = (string)request["userNo"];
+            if (leaflet == null || !sessions.ContainsKey(user))
+            {
+                return new JObject { ["success"] = true, ["code"] = 1, ["message"] = leaflet == null ? "没有该药品的说明书" : "医药交互助手未登录" }.ToString();
+            }
+            (leaflets.ContainsKey(user) ? leaflets[user] : leaflets[user] = new Queue<string>()).Enqueue((string)leaflet);
             return "{\"success\":true,\"code\":0}";
+        }
+
+        public static string Logout(string json)
+        {
+            signedOut.Add((string)JObject.Parse(json)["sessionId"]);
+            return "{\"success\":true,\"code\":0}";
+        }
+
+        /// <summary>
+        /// A helper's poll: a new session signs its user in (replacing the user's older one); the answer is "logout" for a session
+        /// signed out or replaced, else the next leaflet for the user, or nothing.
+        /// </summary>
+        public static string Helper(string request)
+        {
+            Dictionary<string, string> query = ExamServices.Query(request);
+            string user = query["userNo"], session = query["sessionId"];
+            if (seen.Add(session))
+            {
+                sessions[user] = session;
+            }
+            if (signedOut.Contains(session) || sessions[user] != session)
+            {
+                return "logout";
+            }
+            return leaflets.ContainsKey(user) && leaflets[user].Count > 0 ? leaflets[user].Dequeue() : "";
         }
     }
 }

@@ -84,7 +84,7 @@ namespace VendorServer
                 .Where(l => l.StartsWith(type + "|")).Select(l => l.Split('|')).ToArray();
         }
 
-        private static Dictionary<string, string> Query(string query)
+        internal static Dictionary<string, string> Query(string query)
         {
             return query.TrimStart('?').Split('&').Select(p => p.Split('=')).Where(p => p.Length == 2)
                 .ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));

@@ -1,7 +1,8 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
 // cloud signature, e-signature gateway, payment gateways, drug reviews): one HTTP listener on 127.0.0.1, one small handler per endpoint,
 // each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
-// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT [HIS-DATABASE]
+// request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT [HIS-DATABASE];
+// started with the desktop helper's arguments it is that helper (DrugHelper).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,8 +46,9 @@ namespace VendorServer
             { "/yst", DrugReview.Yst },
             { "/yjzc/outPrescription", DrugReview.OutPrescription },
             { "/yjzc/cancelPres", DrugReview.CancelPres },
-            { "/yjzc/yyjhzsLogout", DrugReview.Taken },
-            { "/yjzc/viewDrugInstructionPopup", DrugReview.Taken },
+            { "/yjzc/yyjhzsLogout", DrugReview.Logout },
+            { "/yjzc/viewDrugInstructionPopup", DrugReview.Leaflet },
+            { "/yjzc/helper", DrugReview.Helper },
         };
 
         /// <summary>
@@ -57,11 +59,17 @@ namespace VendorServer
 
         public static void Main(string[] args)
         {
+            if (args[0].StartsWith("hospitalCode="))
+            {
+                DrugHelper.Run(args);
+                return;
+            }
             Address = "http://127.0.0.1:" + args[0];
             Database = args.Length > 1 ? Path.GetFullPath(args[1]) : null;
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
             listener.Start();
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "helper.url"), Address);
             SignServer.Start(int.Parse(args[0]) + 1);
             Console.WriteLine("VendorServer listening on 127.0.0.1:" + args[0]);
             while (true)

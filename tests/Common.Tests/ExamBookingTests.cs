@@ -75,6 +75,9 @@ namespace Common.Tests
         {
             long[] orders = OrderTwoExams();
             Assert.True(MtywJk.Init());
+            string listed = ExamInterfaces.Orders();
+            Assert.Contains(orders[0] + " 胸部CT平扫", listed);
+            Assert.Contains(orders[1] + " 腹部彩超", listed);
             List<string> rows = new List<string>();
             string receipt = null;
             WhileOpen(MtywJk.JcyySave,
@@ -109,6 +112,7 @@ namespace Common.Tests
                 string before = Sent("mtyw/Exam.svc");
                 Assert.False(MtywJk.Init());
                 MtywJk.JcyySave();
+                Assert.Equal("接口未开启", ExamInterfaces.Orders());
                 Assert.Equal(before, Sent("mtyw/Exam.svc"));
             }
             finally
@@ -140,8 +144,10 @@ namespace Common.Tests
         {
             long[] orders = OrderTwoExams();
             Assert.Equal("已引用CT2026120801为本次挂号的互认结果", ExamInterfaces.Cite("CT2026120801"));
-            string bchrid = null;
-            WhileOpen(() => JcjyhrjkHandler.GetJyJcHrXm(string.Join(",", orders), "1", out bchrid));
+            string confirmed = null;
+            WhileOpen(() => confirmed = ExamInterfaces.Confirm());
+            string bchrid = confirmed.Substring(confirmed.IndexOf('（') + 1).TrimEnd('）');
+            Assert.Equal("检查单" + orders[0] + "," + orders[1] + "已互认（" + bchrid + "）", confirmed);
             Assert.StartsWith("HR9001-", bchrid);
             Assert.Equal(orders[0] + "," + orders[1] + " CT2026120801", OracleDataAccess.ExecuteDataSet("select XMID00||' '||BGDH00 from WLPT_HRJG00 where BCHRID='" + bchrid + "'").Tables[0].Rows[0][0]);
         }

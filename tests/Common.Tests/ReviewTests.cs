@@ -31,14 +31,16 @@ namespace Common.Tests
         {
             HisFixture.WriteIni("0", HisFixture.Url1);
             OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000=replace(MC0000, ':18090/', ':18190/')");
+            OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000='" + HisFixture.Home.TrimEnd('/') + "\\VendorServer.exe' where BH0000='clientPath'");
             SignInLoader.SignIn("1001", "123456");
             PatientSelector.SelectByPatient(5001);
         }
 
         /// <summary>
-        /// Picks the drug of a pinyin code in the picker, at a dose per time (empty: one capsule's content).
+        /// Picks the drug of a pinyin code in the picker, at a dose per time (empty: one capsule's content); or, with act, narrows
+        /// the picker to it and acts on the picker instead.
         /// </summary>
-        private void Pick(string code, string dose)
+        private void Pick(string code, string dose, Action<DrugInputForm> act = null)
         {
             entry.txtDose.Text = dose;
             using (DrugInputForm form = entry.Open(0))
@@ -46,11 +48,12 @@ namespace Common.Tests
                 form.Show();
                 Application.DoEvents();
                 form.TxtValue.Text = code;
-                foreach (Keys key in new[] { (Keys)char.ToUpper(code.Last()), Keys.Return })
+                foreach (Keys key in act == null ? new[] { (Keys)char.ToUpper(code.Last()), Keys.Return } : new[] { (Keys)char.ToUpper(code.Last()) })
                 {
                     typeof(DrugInputForm).GetMethod("TxtValue_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.TxtValue, new KeyEventArgs(key) });
                     Application.DoEvents();
                 }
+                act?.Invoke(form);
             }
         }
 
@@ -87,6 +90,15 @@ namespace Common.Tests
         private static string Sent(string endpoint)
         {
             return new WebClient { Encoding = Encoding.UTF8 }.DownloadString("http://127.0.0.1:18190/" + endpoint);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(done());
         }
 
         private static Control Find(Form form, string name)
@@ -191,6 +203,19 @@ namespace Common.Tests
             Assert.True(Review(new List<string>(), f => f.Close(), out ArrayList lines));
             Assert.True(YjzcJk.cancelPres(entry.Cflsh0));
             Assert.False(YjzcJk.cancelPres(entry.Cflsh0));
+        }
+
+        [Fact]
+        public void TheLeafletOfADrugOpensInTheDesktopHelperOfTheDrugUseReview()
+        {
+            Pick("amx", "");
+            Assert.True(Review(new List<string>(), f => f.Close(), out ArrayList lines));
+            string helper = "sessionId=" + YjzcJk.sessionId + "&shown=";
+            WaitFor(() => Sent("yjzc/helper").Contains(helper + "0"));
+            Pick("amx", "", form => typeof(DrugInputForm).GetMethod("btnYpsysm_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            WaitFor(() => Sent("yjzc/helper").Contains(helper + "1"));
+            SignInLoader.SignOut();
+            Assert.Contains(YjzcJk.sessionId, Sent("yjzc/yyjhzsLogout"));
         }
 
         [Fact]
