@@ -53,6 +53,14 @@ namespace Com.Obvivio.PubSystem.Start
                 Ui.Button(this, "审核", 380, 10, 52, () => lblReview.Text = PrescriptionReview.Review(Prescription(out ArrayList lines), lines) ? "处方" + Cflsh0 + "审核通过，可以保存" : "处方" + Cflsh0 + "未通过审核，返回修改"),
                 Ui.Button(this, "推荐剂量", 436, 10, 60, () => { Ystjk.Init(); Ystjk.GetDispPresForCalc(Prescription(out ArrayList lines), lines); }),
                 Ui.Button(this, "撤销", 500, 10, 48, () => lblReview.Text = YjzcJk.Init() && YjzcJk.cancelPres(Cflsh0) ? "处方" + Cflsh0 + "已撤销" : "撤销未成功") });
+            txtDose.Validating += (s, e) =>
+            {
+                if (txtDose.Text.Trim() != "" && !double.TryParse(txtDose.Text.Trim(), out double dose))
+                {
+                    MessageBox.Show("每次用量须为数字！", Text);
+                    e.Cancel = true;
+                }
+            };
 
         }
 

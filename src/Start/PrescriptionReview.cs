@@ -20,7 +20,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             Ys_cfxxb0ExtDTO cfxx = new Ys_cfxxb0ExtDTO { Cflsh0 = cflsh0, Cfzje0 = 0, Srrq00 = DateTime.Now.ToString("yyyyMMdd"), Srsj00 = DateTime.Now.ToString("HH:mm:ss"),
                 Yfbmbh = yfbmbh == "" ? (int?)null : int.Parse(yfbmbh), Yfbmmc = yfmc00, Ypdlbh = Convert.ToString(drugs[0]["LBBH00"]), Ypczfl = Convert.ToString(drugs[0]["YPCZFL"]),
-                Zymrcs = 1, Zyts00 = 1, Brid00 = SystemUtil.patient.Brid00, Brxm00 = SystemUtil.patient.Brxm00, Ghh000 = SystemUtil.dqghxx00.Ghh000, Ghks00 = SystemUtil.dqghxx00.Ghks00 };
+                Zymrcs = 1, Zyts00 = 1, Brid00 = SystemUtil.patient.Brid00, Brxm00 = SystemUtil.patient.Brxm00, Ghh000 = SystemUtil.dqghxx00.Ghh000, Ghks00 = SystemUtil.dqghxx00.Jzks00 };
             foreach (Hashtable drug in drugs)
             {
                 Ys_cfmx00ExtDTO line = new Ys_cfmx00ExtDTO { Cfid00 = (lines.Count + 1).ToString(), Cflsh0 = cflsh0, Ypnm00 = Convert.ToInt64(drug["YPNM00"]),

@@ -449,6 +449,7 @@ INSERT INTO SF_GHXX00 (GHID00, GHH000, BRID00, JZKS00, JZYS00, GHLB00, GHLBMC, J
   VALUES (9003, 'GH20261214003', 5003, 101, 1001, 1, '普通门诊', strftime('%Y%m%d', 'now', 'localtime'), '10:00:00', '1', '0');
 INSERT INTO XT_XTCS00 VALUES ('YS_SFGJYSYPQXXZKKCF', 'Y', '1', '门诊医生', '是否按医生药品权限限制开处方', NULL);
 INSERT INTO XT_XTCS00 VALUES ('YS_KJYPSFNXZZF', 'Y', '1', '门诊医生', '医保病人开限制用药时是否选择自费', NULL);
+INSERT INTO XT_XTCS00 VALUES ('YS_MZYSKSSYPXZFS', '1', '1', '门诊医生', '门诊医生抗生素药品限制方式：0 禁止开具，1 自动弹出抗生素申请', NULL);
 -- Lab tests (BM_ZLZD00 LBBH00 4): their specialties, insurance class (YBLB00 1 甲类, 2 乙类) and self-pay ratio, more lab
 -- items with their fee items, insurance patient categories, the doctors' habitual items; the fee items of the orders
 -- (YJ_YWMX00). VW_YS_FBFYYZ / VW_YS_YBFYYZ: the items priced by fee category / by insurance category.

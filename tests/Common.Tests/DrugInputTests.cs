@@ -89,6 +89,19 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void ADoseThatIsNotANumberIsRefusedWhenTyped()
+        {
+            using (entry)
+            {
+                entry.Show();
+                entry.txtDose.Focus();
+                entry.txtDose.Text = "abc";
+                Assert.Equal("每次用量须为数字！", CardTests.MessageOf(() => entry.lvDrugs.Focus()));
+                Assert.Same(entry.txtDose, entry.ActiveControl);
+            }
+        }
+
+        [Fact]
         public void NoStockNoRightAndNoMatchGiveTheCodesMessagesAndNothingBack()
         {
             using (DrugInputForm form = Show(0))
@@ -96,7 +109,7 @@ namespace Common.Tests
                 Type(form, "asp", Keys.P);
                 Assert.Equal("没有库存", CardTests.MessageOf(() => Type(form, "asp", Keys.Return)));
                 Type(form, "tbf", Keys.F);
-                Assert.Equal("抗生素级别不足，不能开！", CardTests.MessageOf(() => Type(form, "tbf", Keys.Return)));
+                Assert.Equal("头孢呋辛酯片抗生素级别不足，是否越级使用？", CardTests.MessageOf(() => Type(form, "tbf", Keys.Return)));
                 Type(form, "xyz", Keys.Z);
                 Assert.Empty(Names(form));
                 Assert.True(form.Visible);
@@ -138,7 +151,6 @@ namespace Common.Tests
         [Fact]
         public void AnAntibioticOverTheDoctorsLevelIsAppliedForWithAReason()
         {
-            SystemUtil.SystemParameters["YS_MZYSKSSYPXZFS"] = "1";
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {

@@ -114,6 +114,7 @@ namespace Common.Tests
             Assert.True(Review(dialogs, f => f.Close(), out ArrayList lines));
             Assert.Empty(dialogs);
             Assert.Contains("<prescribeNo>" + entry.Cflsh0 + "</prescribeNo>", WebUtility.HtmlDecode(Sent("yst")));
+            Assert.Contains("<applyDept>101</applyDept>", WebUtility.HtmlDecode(Sent("yst")));
             Assert.Contains("\"recipeNo\":\"" + entry.Cflsh0 + "\"", Sent("yjzc/outPrescription"));
             Assert.Equal("0", OracleDataAccess.ExecuteDataSet("select SHZT00 from YS_CFSHRZ where CFLSH0='" + entry.Cflsh0 + "'").Tables[0].Rows[0][0]);
         }
