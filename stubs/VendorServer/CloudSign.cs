@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -80,7 +81,7 @@ namespace VendorServer
 
         public static string SignDigest(string request)
         {
-            byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(request.Substring(request.IndexOf('=') + 1)));
+            byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(WebUtility.UrlDecode(request.Substring(request.IndexOf('=') + 1))));
             return Gateway(new JObject { { "hashValue", Convert.ToBase64String(hash) }, { "hashType", "SHA256" } });
         }
 

@@ -47,12 +47,15 @@ namespace Common.Tests
         {
             using (FrmCloudSign form = new FrmCloudSign())
             {
-                form.txtData.Text = "Rx 9001";
-                form.GatewaySign();
-                Assert.Equal(240, form.picSign.Image.Width);
-                string digest = Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("Rx 9001")));
-                Assert.Contains("签名指纹（SHA256）：" + digest, form.lblResult.Text);
-                Assert.EndsWith("状态：1", form.lblResult.Text);
+                foreach (string text in new[] { "Rx 9001 张三", "Rx 9001 李四" })
+                {
+                    form.txtData.Text = text;
+                    form.GatewaySign();
+                    Assert.Equal(240, form.picSign.Image.Width);
+                    string digest = Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(text)));
+                    Assert.Contains("签名指纹（SHA256）：" + digest, form.lblResult.Text);
+                    Assert.EndsWith("状态：1", form.lblResult.Text);
+                }
             }
         }
     }

@@ -705,18 +705,17 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                         // For example, keys a and b with values 1 and 2 give "a=1&b=2".
                         if (i > 0)
                         {
-                            paramBuilder.AppendFormat("&{0}={1}", key, headerDic[key]);
+                            paramBuilder.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(headerDic[key]));
                         }
                         else
                         {
-                            paramBuilder.AppendFormat("{0}={1}", key, headerDic[key]);
+                            paramBuilder.AppendFormat("{0}={1}", key, Uri.EscapeDataString(headerDic[key]));
                             i++;
                         }
                     }
-                    // The pairs are encoded as ASCII and the values are not URL-escaped. Non-ASCII
-                    // characters become '?', and any '&' or '=' inside a value changes how the
-                    // server splits the pairs.
-                    byte[] requestBodyBytes = Encoding.ASCII.GetBytes(paramBuilder.ToString());
+                    // The values are URL-escaped as UTF-8, so Chinese text and any '&' or '='
+                    // inside a value reach the server as sent.
+                    byte[] requestBodyBytes = Encoding.UTF8.GetBytes(paramBuilder.ToString());
                     using (Stream reqStream = req.GetRequestStream())
                     {
                         reqStream.Write(requestBodyBytes, 0, requestBodyBytes.Length);
