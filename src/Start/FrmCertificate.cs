@@ -48,7 +48,7 @@ namespace Com.Obvivio.PubSystem.Start
                     txtDocument.Text = dt.Rows[0]["WSNR00"].ToString();
                 }
             }
-            lblResult.Text = "绑定的证书：" + userHandler.GetXlh(SystemUtil.userId, 0) + "\n当前文书：" + (wsid00 == null ? "无（请先读卡选病人）" : wsid00 + (signHandler.IsSigned(wsid00) ? "（已签名）" : "（未签名）"));
+            lblResult.Text = "绑定的证书：" + userHandler.GetXlh(SystemUtil.userId, 0) + "\n当前文书：" + (wsid00 == null ? "无（" + (SystemUtil.patient == null ? "请先读卡选病人" : SystemUtil.dqghxx00 == null ? "当前病人没有本医生的挂号" : "当前挂号没有门诊病历文书") + "）" : wsid00 + (signHandler.IsSigned(wsid00) ? "（已签名）" : "（未签名）"));
         }
 
         /// <summary>

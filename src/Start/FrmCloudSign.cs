@@ -47,7 +47,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             if (SystemUtil.dqghxx00 == null)
             {
-                throw new Common.Exceptions.CustomedException("请先读卡选病人！");
+                throw new Common.Exceptions.CustomedException(SystemUtil.patient == null ? "请先读卡选病人！" : "当前病人没有本医生的挂号！");
             }
             if (!yqfwjk.Init())
             {
