@@ -75,7 +75,7 @@ namespace Common.Tests
             SystemHandler.saveOtherParamers("YS_JMZTDX", "14", "1001", "界面字体");
             Dictionary<string, string> user = new SystemHandler().GetSystemUserPatameters("1001");
             Assert.Equal("14", user["YS_JMZTDX"]);
-            Assert.Equal("P", user["FZSRF0"]);
+            Assert.Equal("拼音码", user["FZSRF0"]);
         }
 
         [Fact]
