@@ -3,7 +3,7 @@ using System.Collections;
 using System.Linq;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.extdto;
-using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Jcjyhrjk;
 using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -16,13 +16,17 @@ namespace Com.Obvivio.PubSystem.Start
     public static class ExamInterfaces
     {
         /// <summary>
-        /// 本次挂号可预约的检查单
+        /// 本次挂号可预约的检查单（退费的不列）
         /// </summary>
         public static string Orders()
         {
             System.Data.DataTable orders = MtywJk.GetJcxm(null, SystemUtil.dqghxx00.Ghid00);
-            return orders == null ? "接口未开启" : string.Join(Environment.NewLine, orders.Rows.Cast<System.Data.DataRow>()
-                .Select(row => row["yjdjh0"] + " " + row["zlxmjc"]));
+            if (orders == null)
+            {
+                return "接口未开启";
+            }
+            System.Data.DataRow[] rows = orders.Select("cxdjh0 is null and cxsl00=0");
+            return rows.Length == 0 ? "本次挂号没有检查单" : string.Join(Environment.NewLine, rows.Select(row => row["yjdjh0"] + " " + row["zlxmjc"]));
         }
 
         /// <summary>
@@ -70,12 +74,17 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 本次挂号的检查单送互认：有可互认结果时打开互认窗口，平台记下互认结果后才能关闭
+        /// 本次挂号未退费的检查单（按明天医网接口读法）送互认：有可互认结果时打开互认窗口，平台记下互认结果后才能关闭
         /// </summary>
         public static string Confirm()
         {
             string bchrid;
-            string yjdjh0s = string.Join(",", ExamHandler.GetZlxmList("0", SystemUtil.dqghxx00.Ghh000, null, "3", null).Cast<Vw_ys_bmbm_zlzd_mzdzblExtDTO>().Select(o => o.Yjdjh0));
+            string yjdjh0s = string.Join(",", OracleDataAccess.ExecuteDataSet("select a.yjdjh0 from yj_yw0000 a, bm_zlzd00 b where a.zlxmid=b.zlxmid and b.lbbh00=3 and a.zyghid=:zyghid and a.cxdjh0 is null and a.cxsl00=0 order by a.yjdjh0",
+                new System.Data.OracleClient.OracleParameter(":zyghid", SystemUtil.dqghxx00.Ghid00)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(row => row[0]));
+            if (yjdjh0s == "")
+            {
+                return "本次挂号没有检查单";
+            }
             JcjyhrjkHandler.GetJyJcHrXm(yjdjh0s, "1", out bchrid);
             return bchrid == "" ? "检查单" + yjdjh0s + "没有可互认的结果" : "检查单" + yjdjh0s + "已互认（" + bchrid + "）";
         }

@@ -81,7 +81,7 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 选中的项目保存为当前挂号的医技单（新增）
+        /// 选中的项目保存为当前挂号的医技单（新增）；保存后（成功或被拒）清空待保存列表
         /// </summary>
         public void Save()
         {
@@ -100,9 +100,15 @@ namespace Com.Obvivio.PubSystem.Start
                 list.Add(dto);
             }
             string xmxzxx = null;
-            ExamHandler.AddUpdDelZlxm(list, ref xmxzxx);
-            picked.Clear();
-            lvPicked.Items.Clear();
+            try
+            {
+                ExamHandler.AddUpdDelZlxm(list, ref xmxzxx);
+            }
+            finally
+            {
+                picked.Clear();
+                lvPicked.Items.Clear();
+            }
         }
 
         public void Delete()

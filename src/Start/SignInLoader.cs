@@ -30,6 +30,7 @@ namespace Com.Obvivio.PubSystem.Start
             context.setLoginBmbh00(Convert.ToString(user.Department.DeptId));
             context.setLoginBmmc00(user.Department.DeptName);
             context.setBm_ygbm00_xkh000(user.CardNumber);
+            context.setBm_ygbm00_yszjhm(Convert.ToString(OracleDataAccess.ExecuteDataSet("select SFZBH0 from BM_YGBM00 where YGBH00=:YGBH00", new System.Data.OracleClient.OracleParameter(":YGBH00", user.UserId)).Tables[0].Rows[0][0]));
             CommonUIUtil.GetUserService().setUserContext(context);
             new SystemHandler().GetHospitalInfo();
             CommonHandler.AddXt_xtrz00();

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.extdto;
 using Com.Obvivio.PubSystem.Common.Data;
+using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Jcjyhrjk;
 using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -142,14 +143,23 @@ namespace Common.Tests
         [Fact]
         public void ACitedResultRecordsTheRecognitionOfTheOrdersSoItsWindowCloses()
         {
-            long[] orders = OrderTwoExams();
             Assert.Equal("已引用CT2026120801为本次挂号的互认结果", ExamInterfaces.Cite("CT2026120801"));
+            Assert.Equal("本次挂号没有检查单", ExamInterfaces.Confirm());
+            long[] orders = OrderTwoExams();
+            ExamHandler.Execute(new ArrayList { new Yj_yw0000ExtDTO { Yjdjh0 = orders[1] } });
+            using (FrmExamOrders form = new FrmExamOrders())
+            {
+                form.Show();
+                form.LoadOrders();
+                form.lvOrders.Items[1].Selected = true;
+                form.Refund();
+            }
             string confirmed = null;
             WhileOpen(() => confirmed = ExamInterfaces.Confirm());
             string bchrid = confirmed.Substring(confirmed.IndexOf('（') + 1).TrimEnd('）');
-            Assert.Equal("检查单" + orders[0] + "," + orders[1] + "已互认（" + bchrid + "）", confirmed);
+            Assert.Equal("检查单" + orders[0] + "已互认（" + bchrid + "）", confirmed);
             Assert.StartsWith("HR9001-", bchrid);
-            Assert.Equal(orders[0] + "," + orders[1] + " CT2026120801", OracleDataAccess.ExecuteDataSet("select XMID00||' '||BGDH00 from WLPT_HRJG00 where BCHRID='" + bchrid + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(orders[0] + " CT2026120801", OracleDataAccess.ExecuteDataSet("select XMID00||' '||BGDH00 from WLPT_HRJG00 where BCHRID='" + bchrid + "'").Tables[0].Rows[0][0]);
         }
 
         [Fact]

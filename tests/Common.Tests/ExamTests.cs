@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
+using Com.Obvivio.PubSystem.Common.jks;
 using Com.Obvivio.PubSystem.Common.WinForms;
 using Com.Obvivio.PubSystem.ObservationInput;
 using Com.Obvivio.PubSystem.Start;
@@ -125,7 +126,7 @@ namespace Common.Tests
                 Assert.Equal("腹部彩超 新开", orders.lvOrders.Items[0].SubItems[1].Text + " " + orders.lvOrders.Items[0].SubItems[4].Text);
                 Pick(orders, "检查", "FBCC", "腹部彩超");
                 Assert.Equal("“腹部彩超”本次就诊已开立，不能重复开立！", Assert.Throws<ServiceException>(() => orders.Save()).ErrMsg);
-                orders.picked.Clear();
+                Assert.Equal(0, orders.picked.Count + orders.lvPicked.Items.Count);
                 Select(orders, "腹部彩超");
                 Assert.Throws<ServiceException>(() => orders.Refund());
                 ExamHandler.Execute(new ArrayList(orders.lvOrders.SelectedItems.Cast<ListViewItem>().Select(i => new com.obvivio.his.model.extdto.Yj_yw0000ExtDTO { Yjdjh0 = ((com.obvivio.his.model.emr.ext.Vw_ys_bmbm_zlzd_mzdzblExtDTO)i.Tag).Yjdjh0 }).ToList()));
@@ -134,6 +135,8 @@ namespace Common.Tests
                 orders.Refund();
                 Assert.Equal("腹部彩超*1=160/9", Orders());
                 Assert.Equal(1, ExamHandler.GetZlxmList("0", "GH20261214001", true, "3", null).Count);
+                Assert.True(MtywJk.Init());
+                Assert.Equal("本次挂号没有检查单", ExamInterfaces.Orders());
             }
         }
 
@@ -166,7 +169,7 @@ namespace Common.Tests
                 timer.Stop();
             }
             DataRow feedback = OracleDataAccess.ExecuteDataSet("select * from YS_YLPAFK").Tables[0].Rows[0];
-            Assert.Equal("GH20261214001 02 李明", feedback["VISIT_NO"] + " " + feedback["REASON_NO"] + " " + feedback["DOCTOR_NAME"]);
+            Assert.Equal("GH20261214001 02 110101197506011001 李明", feedback["VISIT_NO"] + " " + feedback["REASON_NO"] + " " + feedback["DOCTOR_CODE"] + " " + feedback["DOCTOR_NAME"]);
             Assert.StartsWith("YLPA", (string)feedback["TRAN_SERIAL_NO"]);
             Assert.Equal(OracleDataAccess.ExecuteDataSet("select YJDJH0 from YJ_YW0000").Tables[0].Rows[0][0].ToString(), feedback["DOCTOR_ADVICE_NO"]);
         }
