@@ -1,6 +1,12 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using com.obvivio.his.model.emr.ext;
+using Com.Obvivio.PubSystem.Common.Exceptions;
+using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.PubSystem.Start
 {
@@ -40,6 +46,26 @@ namespace Com.Obvivio.PubSystem.Start
             txtResult.SetBounds(12, 110, 536, 178);
             Controls.Add(txtResult);
             Ui.Run(this, () => lblOpen.Text = init() ? "接口已开启" : "接口未开启：不发送");
+        }
+
+        /// <summary>
+        /// 当前病人的本次挂号；没有挂号时提示
+        /// </summary>
+        public static Vw_ys_yxgh00ExtDTO Registration()
+        {
+            if (SystemUtil.dqghxx00 == null)
+            {
+                throw new CustomedException("请先读卡选择有挂号的病人！");
+            }
+            return SystemUtil.dqghxx00;
+        }
+
+        /// <summary>
+        /// 客户端日志中接口（name）最后记下的一行：返回或报错
+        /// </summary>
+        public static string ReadLog(string name)
+        {
+            return File.ReadAllLines(Application.StartupPath + SystemUtil.secondPath + "\\successlog.txt", Encoding.GetEncoding("gb2312")).LastOrDefault(l => l.Contains(name));
         }
 
         /// <summary>

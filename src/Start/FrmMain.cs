@@ -87,27 +87,27 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("云签名与医网签", () => OpenDialog(new FrmCloudSign()));
             AddDialog("检查治疗开单（项目输入法）", () => OpenDialog(new FrmExamOrders()));
             AddDialog("医保智能监管", () => OpenDialog(new FrmInterface("医保智能监管", Ybjgjk.Init, "处方号", "CF20261214001",
-                ("3101 明细审核", n => Ybjgjk.ZNJGJK_3101(n, "") ? "已送审处方" + n + "，有提醒时弹出提醒窗口" : ""),
-                ("3103 交易提醒", n => Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) ? "已送审病人" + SystemUtil.patient.Brid00 + "，有提醒时弹出提醒窗口" : ""))));
+                ("3101 明细审核", n => "3101 明细审核处方" + n + "返回：" + Ybjgjk.ZNJGJK_3101(n, "") + "，有提醒时弹出提醒窗口"),
+                ("3103 交易提醒", n => "3103 交易提醒病人" + SystemUtil.patient.Brid00 + "返回：" + Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) + "，有提醒时弹出提醒窗口"))));
             AddDialog("医保信用付与扫脸", () => OpenDialog(new FrmInterface("医保信用付与扫脸", () => SystemUtil.GetSystemParameter("YS_XYFJK") == "Y", null, null,
-                ("信用付", n => { Xyfjk.CreditPay(SystemUtil.dqghxx00, true); return "信用付已处理挂号" + SystemUtil.dqghxx00.Ghh000; }),
+                ("信用付", n => { Xyfjk.CreditPay(FrmInterface.Registration(), true); return ""; }),
                 ("扫脸", n => "扫脸读到的卡号：" + Xyfjk.SweepFace()))));
             AddDialog("医保多点结算", () => OpenDialog(new FrmInterface("医保多点结算", Ybddjs.Init, null, null,
-                ("收费结算", n => "结算" + (Ybddjs.Charge(Convert.ToString(SystemUtil.userId), Convert.ToString(SystemUtil.deptId), SystemUtil.dqghxx00.Ghh000) ? "完成" : "未完成")),
-                ("诊间建档", n => { Ybddjs.Zjjd(); return "诊间建档已处理"; }))));
+                ("收费结算", n => "结算" + (Ybddjs.Charge(Convert.ToString(SystemUtil.userId), Convert.ToString(SystemUtil.deptId), FrmInterface.Registration().Ghh000) ? "完成" : "未完成")),
+                ("诊间建档", n => { Ybddjs.Zjjd(); return ""; }))));
             AddDialog("食源性疾病直报", () => OpenDialog(new FrmInterface("食源性疾病直报", SyxjbsbJk.Init, null, null,
-                ("上报", n => { SyxjbsbJk.Shangbao(SystemUtil.dqghxx00.Ghid00); return "已上报挂号" + SystemUtil.dqghxx00.Ghh000; }))));
+                ("上报", n => { if (SyxjbsbJk.open != "Y") return "接口未开启"; SyxjbsbJk.Shangbao(FrmInterface.Registration().Ghid00); return ""; }))));
             AddDialog("叫号与预约", () => OpenDialog(new FrmInterface("叫号与预约", Xwjk.Init, "排队序号", "1",
-                ("叫号", n => { Xwjk.Call(n == "" ? (long?)null : Convert.ToInt64(n)); return "已叫号" + n; }),
-                ("排队叫号", n => { KlyyUtil.KL_pdCeller(SystemUtil.LoginUser.CardNumber); return "已打开排队叫号"; }),
+                ("叫号", n => { long id = 0; if (n != "" && !long.TryParse(n, out id)) throw new Common.Exceptions.CustomedException("请输入正确的排队序号！"); Xwjk.Call(n == "" ? (long?)null : id); return ""; }),
+                ("排队叫号", n => { KlyyUtil.KL_pdCeller(SystemUtil.LoginUser.CardNumber); return ""; }),
                 ("预约客户端", n => "预约客户端返回：" + KlyyUtil.KL_YYClient(SystemUtil.LoginUser.CardNumber, Handle)),
-                ("预约查询", n => { KlyyUtil.KL_YYRunQuery(SystemUtil.LoginUser.CardNumber); return "已打开预约查询"; }))));
+                ("预约查询", n => { KlyyUtil.KL_YYRunQuery(SystemUtil.LoginUser.CardNumber); return ""; }))));
             AddDialog("电子病历集成平台推送", () => OpenDialog(new FrmInterface("电子病历集成平台推送", HtJk.Init, "处方号", "CF20261214001",
-                ("推送病人", n => { HtJk.SendBrxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10005"); }),
-                ("推送诊断", n => { HtJk.SendZdxx(SystemUtil.dqghxx00.Ghh000); return FrmInterface.ReadQueue("PS10008"); }),
+                ("推送病人", n => { HtJk.SendBrxx(FrmInterface.Registration().Ghh000); return FrmInterface.ReadQueue("PS10005"); }),
+                ("推送诊断", n => { HtJk.SendZdxx(FrmInterface.Registration().Ghh000); return FrmInterface.ReadQueue("PS10008"); }),
                 ("推送处方", n => { HtJk.SendCfxx(n, null); return FrmInterface.ReadQueue("PS35002"); }))));
             AddDialog("瑞博处方提醒", () => OpenDialog(new FrmInterface("瑞博处方提醒", Rbjk.Init, null, null,
-                ("推送提醒", n => { Rbjk.pushPrescribeNotify(); return "已推送挂号" + SystemUtil.dqghxx00.Ghh000 + "的处方开具提醒，结果记入日志"; }))));
+                ("推送提醒", n => { if (Rbjk.open != "Y") return "接口未开启"; FrmInterface.Registration(); Rbjk.pushPrescribeNotify(); return FrmInterface.ReadLog("瑞博[推送处方开具提醒]"); }))));
             AddDialog("诊间充值（付款码）", () => OpenDialog(new Common.Frm.FrmPay(SystemUtil.patient)));
             AddDialog("检验申请（检验项目选择）", () => OpenDialog(new FrmObservation()));
             AddDialog("病历文档（存为知识库、目录）", () => OpenDialog(new FrmDocument()));
@@ -116,15 +116,15 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("中医诊断录入（诊断与证候）", () => OpenDialog(new FrmPicker("中医诊断录入（诊断与证候）", FrmPicker.Zy)));
             AddDialog("手术录入（CM3）", () => OpenDialog(new FrmPicker("手术录入（CM3）", FrmPicker.Operation)));
             AddDialog("检查预约（明天医网）", () => OpenDialog(new FrmInterface("检查预约（明天医网）", MtywJk.Init, "医技单号", "",
-                ("本次检查单", n => ExamInterfaces.Orders()),
-                ("预约本次检查", n => { MtywJk.JcyySave(); return ExamInterfaces.Orders(); }),
-                ("取消预约", n => "取消预约" + n + "：" + MtywJk.Jcyyqc(n)))));
+                ("本次检查单", n => { FrmInterface.Registration(); return ExamInterfaces.Orders(); }),
+                ("预约本次检查", n => { FrmInterface.Registration(); MtywJk.JcyySave(); return ExamInterfaces.Orders(); }),
+                ("取消预约", n => MtywJk.open != "Y" ? "接口未开启" : "取消预约" + n + "：" + MtywJk.Jcyyqc(n)))));
             AddDialog("检查检验互认", () => OpenDialog(new FrmInterface("检查检验互认", () => CommonHandler.getComboxList("to_char(BZ0000)", "to_char(BZ0000)",
                 "BM_TYZD00", "WHERE ZDMC00 ='检查检验互认' and yxbz00='1'").Count > 0, "报告单号", "JY2026121001",
                 ("近期结果", n => ExamInterfaces.RecentResults()),
                 ("结果页面", n => Common.Jcjyhrjk.JcjyhrjkHandler.GetJyJcXm("", true) ? "已打开近期检查检验页面" : "没有近期检查检验"),
-                ("互认引用", n => ExamInterfaces.Cite(n)),
-                ("互认确认", n => ExamInterfaces.Confirm()),
+                ("互认引用", n => { FrmInterface.Registration(); return ExamInterfaces.Cite(n); }),
+                ("互认确认", n => { FrmInterface.Registration(); return ExamInterfaces.Confirm(); }),
                 ("身份证校验", n => "身份证号校验（0 正确）：" + Common.Jcjyhrjk.JcjyhrjkHandler.CheckIDCard(SystemUtil.patient.Brzjbh)))));
             AddDialog("病历文件保存与提取（FTP）", () => OpenDialog(new FrmMedicalRecord()));
             AddDialog("Excel导出（医嘱、疼痛测评）", () => OpenDialog(new FrmExcelExport()));

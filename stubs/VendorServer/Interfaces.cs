@@ -1,7 +1,8 @@
 // Stand-ins for the outside services of the insurance and outside-system interfaces, each answering from what it is sent:
 // the insurance supervision (3101 prescriptions, 3103 patients, flagged by the rules of jgjk.txt), the foodborne-disease
-// report, the queue-call display, the consultation-room registration of the settlement service and RuiBo's notifications.
+// report and its page, the queue-call display, the consultation-room registration of the settlement service and RuiBo's notifications.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -27,12 +28,27 @@ namespace VendorServer
         }
 
         /// <summary>
+        /// The reports issued: key, patient name.
+        /// </summary>
+        private static readonly Dictionary<string, string> reports = new Dictionary<string, string>();
+
+        /// <summary>
         /// The patient of a foodborne-disease report; its key is made from the patient number.
         /// </summary>
         public static string Foodborne(string json)
         {
-            return Field(json, "patientName") == "" ? "{\"Status\":false,\"Message\":\"患者姓名不能为空\",\"Data\":null}"
-                : "{\"Status\":true,\"Message\":\"保存成功\",\"Data\":\"SYX" + Field(json, "patientNo") + "\"}";
+            if (Field(json, "patientName") == "")
+                return "{\"Status\":false,\"Message\":\"患者姓名不能为空\",\"Data\":null}";
+            reports["SYX" + Field(json, "patientNo")] = Field(json, "patientName");
+            return "{\"Status\":true,\"Message\":\"保存成功\",\"Data\":\"SYX" + Field(json, "patientNo") + "\"}";
+        }
+
+        /// <summary>
+        /// The report page of a key issued (/syxjb/report/KEY), plain text.
+        /// </summary>
+        public static string FoodborneReport(string key)
+        {
+            return reports.ContainsKey(key) ? "食源性疾病直报 " + key + "：" + reports[key] : "没有报告" + key;
         }
 
         /// <summary>
@@ -59,7 +75,7 @@ namespace VendorServer
         public static string RuiBo(string soap)
         {
             XElement call = XElement.Parse(soap).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
-            XElement request = XElement.Parse((string)call.Element("request"));
+            XElement request = XElement.Parse((string)call.Element(call.Name.Namespace + "request"));
             string answer = "<response><resultCode>0</resultCode><resultDesc>已通知" + request.Element("realName").Value + "待缴费" + request.Element("totalAmount").Value + "元</resultDesc></response>";
             return new XElement(XName.Get("Envelope", "http://schemas.xmlsoap.org/soap/envelope/"), new XElement(XName.Get("Body", "http://schemas.xmlsoap.org/soap/envelope/"),
                 new XElement(call.Name.Namespace + (call.Name.LocalName + "Response"), new XElement("return", answer)))).ToString();

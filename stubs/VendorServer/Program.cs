@@ -23,6 +23,7 @@ namespace VendorServer
             { "/esb", Esb.Answer },
             { "/RequestService", Interfaces.Supervision },
             { "/syxjb", Interfaces.Foodborne },
+            { "/syxjb/report", Interfaces.FoodborneReport },
             { "/xwjh", Interfaces.QueueCall },
             { "/zjjd", Interfaces.ConsultationRoomRecord },
             { "/ruibo", Interfaces.RuiBo },
@@ -80,6 +81,12 @@ namespace VendorServer
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     request = request == "" ? context.Request.Url.Query : request;
                     string path = context.Request.Url.AbsolutePath;
+                    if (!endpoints.ContainsKey(path) && path.LastIndexOf('/') > 0 && endpoints.ContainsKey(path.Substring(0, path.LastIndexOf('/'))))
+                    {
+                        // a page under an endpoint (/syxjb/report/KEY): the rest of the path is its request
+                        request = path.Substring(path.LastIndexOf('/') + 1);
+                        path = path.Substring(0, path.LastIndexOf('/'));
+                    }
                     Func<string, string> endpoint;
                     string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
                     byte[] reply = Encoding.UTF8.GetBytes(answer);
