@@ -105,7 +105,8 @@ namespace Common.Tests
         [Fact]
         public void BookingWithTheInterfaceSwitchedOffSendsNothing()
         {
-            OrderTwoExams();
+            long[] orders = OrderTwoExams();
+            Assert.True(MtywJk.Init());
             OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000='N' where ZDMC00='明天医网接口' and BH0000='open'");
             try
             {
@@ -113,6 +114,7 @@ namespace Common.Tests
                 Assert.False(MtywJk.Init());
                 MtywJk.JcyySave();
                 Assert.Equal("接口未开启", ExamInterfaces.Orders());
+                Assert.Equal("接口未开启", InterfaceTests.Entry("检查预约（明天医网）", "取消预约", orders[0].ToString()));
                 Assert.Equal(before, Sent("mtyw/Exam.svc"));
             }
             finally

@@ -81,6 +81,32 @@ namespace Common.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Opens an interface entry of the start window, types its number, clicks one of its buttons and gives what it shows.
+        /// </summary>
+        internal static string Entry(string entry, string button, string number)
+        {
+            string result = null;
+            using (FrmMain main = new FrmMain())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    FrmInterface form = Application.OpenForms.OfType<FrmInterface>().FirstOrDefault();
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    form.txtNumber.Text = number;
+                    form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                    result = form.txtResult.Text;
+                    form.Close();
+                };
+                timer.Start();
+                ((Action)main.lvDialogs.Items.Cast<ListViewItem>().Single(i => i.Text == entry).Tag)();
+            }
+            return result;
+        }
+
         [Fact]
         public void SupervisionWarnsOfAFlaggedPrescriptionOnly()
         {
@@ -91,19 +117,26 @@ namespace Common.Tests
             Assert.Contains("\"cflsh0\":\"CF20261214001\",\"yjdjh0\":\"YB1\"", WebUtility.UrlDecode(Sent("RequestService")));
             Assert.Empty(Windows(() => Ybjgjk.ZNJGJK_3103(5001), 2000));
             Assert.Contains("\"brid00\":\"5001\"", WebUtility.UrlDecode(Sent("RequestService")));
+            PatientSelector.SelectByPatient(5002);
+            string sent = Sent("RequestService");
+            Assert.Equal("3101 明细审核处方CF20261214001返回：True，有提醒时弹出提醒窗口", Entry("医保智能监管", "3101 明细审核", "CF20261214001"));
+            Assert.Equal(sent, Sent("RequestService"));
         }
 
         [Fact]
         public void CreditPayAndFaceScanEndInTheirMessagesWithNothingPaid()
         {
             SystemUtil.SystemParameters["YS_XYFJK"] = "Y";
-            Assert.Equal(new[] { "医保信用付终端未连接" }, Windows(() => Xyfjk.CreditPay(SystemUtil.dqghxx00, true)));
+            string shown = null;
+            Assert.Equal(new[] { "医保信用付终端未连接" }, Windows(() => shown = Entry("医保信用付与扫脸", "信用付", null)));
+            Assert.Equal("", shown);
             Assert.Equal(0L, Convert.ToInt64(OracleDataAccess.ExecuteDataSet("select count(*) from SF_XYFRZ0").Tables[0].Rows[0][0]));
             string ickh00 = null;
             Assert.Equal(new[] { "医保接口_用户授权authorization失败,返回-2,errmsg=医保扫脸接口未授权" }, Windows(() => ickh00 = Xyfjk.SweepFace()));
             Assert.Equal("", ickh00);
             Assert.False(Xyfjk.isAuthorization);
             PatientSelector.SelectByPatient(5002);
+            Assert.Equal(new[] { "请先读卡选择有挂号的病人！" }, Windows(() => Entry("医保信用付与扫脸", "信用付", null)));
             SystemUtil.dqghxx00 = new com.obvivio.his.model.emr.ext.Vw_ys_yxgh00ExtDTO { Brid00 = 5002 };
             Assert.Equal(new[] { "非信用付病人！" }, Windows(() => Xyfjk.CreditPay(SystemUtil.dqghxx00, true)));
         }
@@ -128,6 +161,7 @@ namespace Common.Tests
             Windows(() => SyxjbsbJk.Shangbao(9001));
             Assert.Equal("SYX9001", OracleDataAccess.ExecuteDataSet("select DATA00 from YS_SYZBJK where GHID00=9001").Tables[0].Rows[0][0]);
             Assert.Contains("\"patientName\":\"张三\",\"guardian\":\"张小三\"", Sent("syxjb"));
+            Assert.Equal("食源性疾病直报 SYX9001：张三", Sent("syxjb/report/SYX9001"));
         }
 
         [Fact]
@@ -139,6 +173,7 @@ namespace Common.Tests
             Assert.Contains("\"doingpatient\": {\"ticketno\": \"1号\",\"name\": \"张三\",\"cardno\": \"A0005001\"", display);
             Assert.Contains("\"waitpatientlist\": [{\"ticketno\": \"2号\",\"name\": \"李四\"", display);
             Assert.Contains("\"waitcount\": \"1\",\"remaincount\": \"28\"", display);
+            Assert.Equal(new[] { "请输入正确的排队序号！" }, Windows(() => Entry("叫号与预约", "叫号", "1a")));
             OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000='N' where ZDMC00='星网叫号接口' and BH0000='open'");
             Assert.False(Xwjk.Init());
             Xwjk.Call(2);
@@ -159,13 +194,33 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void ThePrescriptionNotificationCarriesTheAmountToPay()
+        public void ThePrescriptionNotificationCarriesTheAmountToPayAndIsAnswered()
         {
-            Assert.True(Rbjk.Init());
-            Rbjk.pushPrescribeNotify();
+            Assert.Contains("<resultDesc>已通知张三待缴费56.8元</resultDesc>", Entry("瑞博处方提醒", "推送提醒", null));
             string request = WebUtility.HtmlDecode(Sent("ruibo"));
             Assert.Contains("<hisRegisterId>9001</hisRegisterId><realName>张三</realName><idCard>110101198003150016</idCard><patientCard>A0005001</patientCard>", request);
             Assert.Contains("<totalAmount>56.8</totalAmount>", request);
+        }
+
+        [Fact]
+        public void SwitchedOffTheRuiBoAndFoodborneEntriesSendNothing()
+        {
+            Assert.True(Rbjk.Init() && SyxjbsbJk.Init());
+            OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000='N' where BH0000='open' and ZDMC00 in ('瑞博接口','食源性疾病直报接口')");
+            try
+            {
+                string ruibo = Sent("ruibo"), syxjb = Sent("syxjb");
+                OracleDataAccess.ExecuteNoneQuery("delete from YS_SYZBJK");
+                string pushed = null, reported = null;
+                Assert.Empty(Windows(() => { pushed = Entry("瑞博处方提醒", "推送提醒", null); reported = Entry("食源性疾病直报", "上报", null); }));
+                Assert.Equal(new[] { "接口未开启", "接口未开启" }, new[] { pushed, reported });
+                Assert.Equal(ruibo, Sent("ruibo"));
+                Assert.Equal(syxjb, Sent("syxjb"));
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000='Y' where BH0000='open' and ZDMC00 in ('瑞博接口','食源性疾病直报接口')");
+            }
         }
     }
 }
