@@ -1,6 +1,6 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
 // cloud signature, e-signature gateway, payment gateways, drug reviews): one HTTP listener on 127.0.0.1, one small handler per endpoint,
-// each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
+// each answering from what was sent (or from the query of a request without a body, or the rest of a path under the endpoint); a GET with neither answers the last
 // request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT [HIS-DATABASE];
 // started with the desktop helper's arguments it is that helper (DrugHelper).
 using System;
