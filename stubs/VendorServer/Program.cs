@@ -1,6 +1,6 @@
 // Stand-in for the outside services the workstation calls (integration bus, insurance and outside-system interfaces,
 // cloud signature, e-signature gateway, payment gateways, drug reviews): one HTTP listener on 127.0.0.1, one small handler per endpoint,
-// each answering from what was sent (or from the query of a request without a body); a GET with neither answers the last
+// each answering from what was sent (or from the query of a request without a body, or the rest of a path under the endpoint); a GET with neither answers the last
 // request the endpoint took; the signature server on the next port (SignServer). Usage: VendorServer.exe PORT [HIS-DATABASE];
 // started with the desktop helper's arguments it is that helper (DrugHelper).
 using System;
@@ -23,6 +23,7 @@ namespace VendorServer
             { "/esb", Esb.Answer },
             { "/RequestService", Interfaces.Supervision },
             { "/syxjb", Interfaces.Foodborne },
+            { "/syxjb/report", Interfaces.FoodborneReport },
             { "/xwjh", Interfaces.QueueCall },
             { "/zjjd", Interfaces.ConsultationRoomRecord },
             { "/ruibo", Interfaces.RuiBo },
@@ -80,6 +81,12 @@ namespace VendorServer
                     string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     request = request == "" ? context.Request.Url.Query : request;
                     string path = context.Request.Url.AbsolutePath;
+                    if (!endpoints.ContainsKey(path) && path.LastIndexOf('/') > 0 && endpoints.ContainsKey(path.Substring(0, path.LastIndexOf('/'))))
+                    {
+                        // a page under an endpoint (/syxjb/report/KEY): the rest of the path is its request
+                        request = path.Substring(path.LastIndexOf('/') + 1);
+                        path = path.Substring(0, path.LastIndexOf('/'));
+                    }
                     Func<string, string> endpoint;
                     string answer = !endpoints.TryGetValue(path, out endpoint) ? "" : context.Request.HttpMethod == "GET" && request == "" ? (last.ContainsKey(path) ? last[path] : "") : endpoint(last[path] = request);
                     byte[] reply = Encoding.UTF8.GetBytes(answer);
