@@ -42,9 +42,9 @@ namespace Com.Obvivio.PubSystem.Start
             Controls.AddRange(boxes);
             Controls.AddRange(new Control[] { lblResult, lstPending,
                 Ui.Button(this, "选择...", 468, 10, 80, ChooseFile),
-                Ui.Button(this, "门诊保存", 12, 132, 84, () => Show("已保存", new MedicalRecordTransfer().SaveMedicalRecordToFtp(OutpatientRecord(WorkingCopy())))),
+                Ui.Button(this, "门诊保存", 12, 132, 84, () => Save(() => { Ys_mzblwsExtDTO record = OutpatientRecord(null); record.WritePath = WorkingCopy(); return new MedicalRecordTransfer().SaveMedicalRecordToFtp(record); })),
                 Ui.Button(this, "门诊提取", 100, 132, 84, () => ShowDownload(Loading(() => new MedicalRecordTransfer().DownLoadMedicalRecord(OutpatientRecord(null))))),
-                Ui.Button(this, "住院保存", 188, 132, 84, () => Show("已保存", new EmrTransfer().SaveMedicalRecordToFtp(InpatientRecord(WorkingCopy()), Admission()))),
+                Ui.Button(this, "住院保存", 188, 132, 84, () => Save(() => { Vw_bq_zybrlb_ydhlDTO inpatient = Admission(); Zs_blws00ExtDTO record = InpatientRecord(null); record.WritePath = WorkingCopy(); return new EmrTransfer().SaveMedicalRecordToFtp(record, inpatient); })),
                 Ui.Button(this, "住院提取", 276, 132, 84, () => ShowDownload(Loading(() => new EmrTransfer().DownLoadMedicalRecord(InpatientRecord(null), Admission())))),
                 Ui.Button(this, "待保存病历", 364, 132, 100, ShowPending) });
             Load += (s, e) => Ui.Run(this, () => { ShowPending(); new MedicalRecordTransfer().CreateFtpRootDir(); new EmrTransfer().CreateFtpRootDir(); });
@@ -92,6 +92,10 @@ namespace Com.Obvivio.PubSystem.Start
             Vw_bq_zybrlb_ydhlDTO inpatient = new Vw_bq_zybrlb_ydhlDTO();
             inpatient.Zyid00 = Convert.ToInt64(txtZyid.Text.Trim());
             inpatient.Ryrq00 = txtRyrq.Text.Trim();
+            if (inpatient.Ryrq00.Length != 8)
+            {
+                throw new CustomedException("病人入院日期格式不正确!");
+            }
             return inpatient;
         }
 
@@ -131,10 +135,21 @@ namespace Com.Obvivio.PubSystem.Start
             }
         }
 
-        private void Show(string done, bool ok)
+        /// <summary>
+        /// 保存：检查通过后才放工作副本；未保存成功（含出错）时结果行写“保存未完成”
+        /// </summary>
+        private void Save(Func<bool> save)
         {
-            lblResult.Text = ok ? done : "保存未完成";
-            ShowPending();
+            bool ok = false;
+            try
+            {
+                ok = save();
+            }
+            finally
+            {
+                lblResult.Text = ok ? "已保存" : "保存未完成";
+                ShowPending();
+            }
         }
 
         private void ShowDownload(string path)

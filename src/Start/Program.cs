@@ -18,6 +18,7 @@ namespace Com.Obvivio.PubSystem.Start
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (s, e) => MessageBoxX.Show(e.Exception.Message, e.Exception.ToString(), "医生工作站", MessageBoxIconX.Error);
             if (!ConnectServer())
             {
                 return;

@@ -66,38 +66,39 @@ namespace Common.Tests
             Assert.Equal(File.ReadAllBytes(form.txtFile.Text), File.ReadAllBytes(back));
         }
 
-        [Fact]
-        public void ASaveWithTheServerStoppedIsKeptOfferedAtTheNextDownloadAndGoesThroughLater()
+        private void Click(string button)
         {
-            string working = form.WorkingCopy();
+            form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
+        [Fact]
+        public void ASaveWithTheServerStoppedIsKeptOfferedAtTheNextFetchAndGoesThroughLater()
+        {
+            string writ = Application.StartupPath + SystemUtil.secondPath + "/Templet/Writ";
+            int copies = Directory.GetFiles(writ).Length;
+            form.Show();
+            form.txtRyrq.Text = "2026121";
+            Assert.Equal("病人入院日期格式不正确!", CardTests.MessageOf(() => Click("住院保存")));
+            Assert.Equal(copies, Directory.GetFiles(writ).Length);
             int port = SystemUtil.ftpInfo.Ftpdkh.Value;
             SystemUtil.ftpInfo.Ftpdkh = 2299;
             try
             {
-                Assert.ThrowsAny<Exception>(() => new MedicalRecordTransfer().SaveMedicalRecordToFtp(form.OutpatientRecord(working)));
+                Assert.NotNull(CardTests.MessageOf(() => Click("门诊保存")));
             }
             finally
             {
                 SystemUtil.ftpInfo.Ftpdkh = port;
             }
-            Assert.Equal(Path.GetFileName(working), new MedicalRecordSaveError().GetSaveErrorFileList().Single(e => e.Wsid00 == "7001").LocalFileName);
-            string question = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    question = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            string offered = Outpatient().DownLoadMedicalRecord(form.OutpatientRecord(null));
-            timer.Stop();
-            Assert.StartsWith("该病历在最后一次时间“" + DateTime.Now.ToString("yyyy-MM-dd"), question);
-            Assert.Equal(File.ReadAllBytes(working), File.ReadAllBytes(offered));
-            Assert.True(Outpatient().SaveMedicalRecordToFtp(form.OutpatientRecord(working)));
+            Assert.Equal("保存未完成", form.lblResult.Text);
+            string working = new MedicalRecordSaveError().GetSaveErrorFileList().Single(e => e.Wsid00 == "7001").LocalFileName;
+            Assert.StartsWith("该病历在最后一次时间“" + DateTime.Now.ToString("yyyy-MM-dd"), CardTests.MessageOf(() => Click("门诊提取"), true));
+            Assert.EndsWith(working + "（" + new FileInfo(form.txtFile.Text).Length + " 字节，与所选文件相同）", form.lblResult.Text);
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Text == "提示"));
+            Click("门诊保存");
+            Assert.Equal("已保存", form.lblResult.Text);
             Assert.Empty(new MedicalRecordSaveError().GetSaveErrorFileList());
+            form.Close();
         }
     }
 }

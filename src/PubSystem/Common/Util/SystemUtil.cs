@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 
@@ -109,35 +108,35 @@ namespace Com.Obvivio.PubSystem.Common.Util
         }
 
         /// <summary>
-        /// 加载提示：threadPub.Start() 在自己的线程里显示“正在加载”窗口，CloseLoadingHandle 关闭它并备好下一次的线程
+        /// 加载提示：threadPub.Start() 在界面线程上显示“正在加载”窗口（不另开消息循环），CloseLoadingHandle 关闭它
         /// </summary>
-        public static Thread threadPub = NewLoadingThread();
-        private static Form loadingForm;
+        public static LoadingPrompt threadPub = new LoadingPrompt();
 
         public static void CloseLoadingHandle()
         {
-            while (threadPub.IsAlive && (loadingForm == null || !loadingForm.IsHandleCreated))
-            {
-                Thread.Sleep(10);
-            }
-            if (threadPub.IsAlive)
-            {
-                loadingForm.BeginInvoke((Action)loadingForm.Close);
-                threadPub.Join();
-            }
-            threadPub = NewLoadingThread();
+            threadPub.Close();
         }
 
-        private static Thread NewLoadingThread()
+        public class LoadingPrompt
         {
-            return new Thread(() =>
+            private Form form;
+
+            public void Start()
             {
-                Form form = new Form { Text = "提示", ClientSize = new System.Drawing.Size(240, 60), ControlBox = false, TopMost = true, StartPosition = FormStartPosition.CenterScreen };
+                form = new Form { Text = "提示", ClientSize = new System.Drawing.Size(240, 60), ControlBox = false, TopMost = true, StartPosition = FormStartPosition.CenterScreen };
                 form.Controls.Add(new Label { Text = "正在加载，请稍候……", Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
-                form.HandleCreated += (s, e) => loadingForm = form;
-                Application.Run(form);
-                loadingForm = null;
-            }) { IsBackground = true };
+                form.Show();
+                Application.DoEvents();
+            }
+
+            public void Close()
+            {
+                if (form != null)
+                {
+                    form.Close();
+                    form = null;
+                }
+            }
         }
 
         /// <summary>
