@@ -63,12 +63,19 @@ namespace Com.Obvivio.PubSystem.Start
         {
             Add("病历模板", () => templates.GetTemplateList(null, null, null, false, false),
                 (row, name) => templates.SaveTemplate(new Ys_mzblmbDTO { Mblbid = ((Ys_mzblmbDTO)row).Mblbid, Mbmc00 = name, Syjbmc = name, Mbgs00 = "0", Symbys = SystemUtil.userId, Sfcz00 = "0" }),
-                null, row => templates.DeleteTemplate(new ArrayList { row }));
+                (row, name) =>
+                {
+                    Ys_mzblmbDTO template = (Ys_mzblmbDTO)row;
+                    templates.SaveTemplate(new Ys_mzblmbDTO { Mbid00 = template.Mbid00, Mblbid = template.Mblbid, Mbmc00 = name, Syjbmc = name, Mbgs00 = template.Mbgs00, Symbys = template.Symbys,
+                        Symbks = template.Symbks, Dzblbh = template.Dzblbh, Xmbh00 = template.Xmbh00, Sfcz00 = template.Sfcz00, Mrbz00 = template.Mrbz00 });
+                },
+                row => templates.DeleteTemplate(new ArrayList { row }));
             Add("病历模板分类", () => templates.GetCategoryList(null, null, null, null, null, null), null, null, null);
             Add("排队模板", () => templates.GetTemplateList_Pd(null, null, null, 0),
                 (row, name) => templates.SaveTemplate_Pd(new Ys_pdmb00DTO { Mblbid = ((Ys_pdmb00DTO)row).Mblbid, Mbmc00 = name, Mbnr01 = name, Pysm00 = Chinese.GetPYSM(name), Sfyx00 = "1",
                     Cjrq00 = DateTime.Now.ToString("yyyyMMdd"), Cjsj00 = DateTime.Now.ToString("HH:mm:ss"), Czybh0 = SystemUtil.userId, Czyxm0 = SystemUtil.userName }),
-                null, row => templates.DeleteTemplate_Pd(new ArrayList { row }));
+                (row, name) => { ((Ys_pdmb00DTO)row).Mbmc00 = name; ((Ys_pdmb00DTO)row).Pysm00 = Chinese.GetPYSM(name); templates.SaveTemplate_Pd((Ys_pdmb00DTO)row); },
+                row => templates.DeleteTemplate_Pd(new ArrayList { row }));
             Add("排队模板分类", () => templates.GetCategoryList_Pd(null, null, null, null, null, null), null, null, null);
             Add("排队类别", () => templates.GetPdlbList(), null, null, null);
             Add("病历元素分类", () => elements.GetCategoryList("", "", -1, -1), null, null, null);

@@ -100,30 +100,48 @@ namespace Common.Tests
             Assert.Equal(4, Convert.ToInt32(Row("select LBID00 from ZS_ZSK000 where MC0000='内科知识要点'")[0]));
         }
 
+        /// <summary>
+        /// Edits the label of a node as the user does (the tree's edit box, then Enter).
+        /// </summary>
+        private static void Rename(TreeNode node, string label)
+        {
+            node.TreeView.SelectedNode = node;
+            node.BeginEdit();
+            node.TreeView.Controls[0].Text = label;
+            node.EndEdit(false);
+        }
+
         [Fact]
         public void CategoriesAreCreatedRenamedAndDeleted()
         {
             FrmSetKnowledge form = new FrmSetKnowledge(new byte[0]);
             form.Show();
             TreeView tree = Find<TreeView>(form, "trvKnowledge");
+            TreeNode root = Open(tree, "all");
+            Choose(root.ContextMenuStrip, "menuSort1_NewSort");
+            TreeNode first = tree.SelectedNode;
+            Assert.Equal("005", Row("select LBBH00 from ZS_ZSKFL0 where LBID00=" + first.Name)[0]);
             TreeNode parent = Open(tree, "all", "1");
-            ContextMenuStrip menu = (ContextMenuStrip)form.GetType().GetField("menuSort4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            Choose(menu, "menuSort4_NewSort");
+            Choose(parent.ContextMenuStrip, "menuSort2_NewSort");
             TreeNode created = tree.SelectedNode;
             DataRow row = Row("select * from ZS_ZSKFL0 where LBID00=" + created.Name);
             Assert.Equal("001002", row["LBBH00"]);
             Assert.Equal(1001, Convert.ToInt32(row["YSBH00"]));
 
-            TreeNode loaded = parent.Nodes["2"];
-            tree.SelectedNode = loaded;
-            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new NodeLabelEditEventArgs(loaded, "急性上呼吸道感染") });
+            Rename(parent.Nodes["2"], "急性上呼吸道感染");
             Assert.Equal("急性上呼吸道感染", Row("select LBMC00 from ZS_ZSKFL0 where LBID00=2")[0]);
+            TreeNode entry = Open(tree, "all", "1", "2", "模板1");
+            Assert.Null(CardTests.MessageOf(() => Rename(entry, "上感病历")));
+            Assert.Equal("上感门诊病历", entry.Text);
 
-            tree.SelectedNode = created;
-            CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"), true);
-            Assert.Null(Row("select * from ZS_ZSKFL0 where LBID00=" + created.Name));
-            tree.SelectedNode = loaded;
-            Assert.Equal("该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"), true));
+            root.Collapse();
+            Open(tree, "all", first.Name);
+            CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true);
+            Open(tree, "all", "1", created.Name);
+            CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true);
+            Assert.Null(Row("select * from ZS_ZSKFL0 where LBID00 in (" + first.Name + "," + created.Name + ")"));
+            Open(tree, "all", "1", "2");
+            Assert.Equal("该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true));
         }
     
         [Fact]
@@ -148,15 +166,25 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void RecordAndQueueTemplatesAreListedSavedAndDeleted()
+        public void RecordAndQueueTemplatesAreListedSavedChangedAndDeleted()
         {
             InsTemplateHandler handler = new InsTemplateHandler();
             Ys_mzblmbDTO saved = handler.SaveTemplate(new Ys_mzblmbDTO { Mblbid = 2, Mbmc00 = "急性支气管炎", Mbgs00 = "0", Symbys = 1001 });
-            Assert.Equal(new[] { "急性上呼吸道感染", "急性支气管炎" }, handler.GetTemplateList(2, null, null, false, false).Cast<Ys_mzblmbExtDTO>().Select(t => t.Mbmc00));
+            Ys_pdmb00DTO queue = handler.SaveTemplate_Pd(new Ys_pdmb00DTO { Mblbid = 1, Mbmc00 = "请复诊", Mbnr01 = "请{0}号复诊", Sfyx00 = "1", Plxh00 = 2 });
+            FrmTemplates form = new FrmTemplates();
+            form.Show();
+            foreach (int kind in new[] { 0, 2 })
+            {
+                // 病历模板, 排队模板: 修改 renames the template saved above, the list's second row
+                form.cmbKind.SelectedIndex = kind;
+                form.grid.CurrentCell = form.grid.Rows[1].Cells[0];
+                form.txtName.Text = kind == 0 ? "慢性支气管炎" : "请再次复诊";
+                Assert.Null(CardTests.MessageOf(form.Controls.OfType<Button>().Single(b => b.Text == "修改").PerformClick));
+            }
+            Assert.Equal(new[] { "急性上呼吸道感染", "慢性支气管炎" }, handler.GetTemplateList(2, null, null, false, false).Cast<Ys_mzblmbExtDTO>().Select(t => t.Mbmc00));
             handler.DeleteTemplate(new ArrayList { handler.GetTemplateDto(saved.Mbid00, false) });
             Assert.Single(handler.GetTemplateList(2, null, null, false, false));
-            Ys_pdmb00DTO queue = handler.SaveTemplate_Pd(new Ys_pdmb00DTO { Mblbid = 1, Mbmc00 = "请复诊", Mbnr01 = "请{0}号复诊", Sfyx00 = "1", Plxh00 = 2 });
-            Assert.Equal("请{0}号复诊", handler.GetTemplateDto_Pd(queue.Mbid00, 0).Mbnr01);
+            Assert.Equal(new[] { "请再次复诊", "请{0}号复诊" }, new[] { handler.GetTemplateDto_Pd(queue.Mbid00, 0).Mbmc00, handler.GetTemplateDto_Pd(queue.Mbid00, 0).Mbnr01 });
             handler.DeleteTemplate_Pd(new ArrayList { queue });
             Assert.Equal(new[] { "请就诊" }, handler.GetTemplateList_Pd(1, null, null, 0).Cast<Ys_pdmb00ExtDTO>().Select(t => t.Mbmc00));
             Assert.Equal("门诊叫号", ((Ys_pdlb00DTO)handler.GetPdlbList()[0]).Pdlbmc);

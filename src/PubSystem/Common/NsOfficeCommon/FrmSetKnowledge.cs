@@ -146,6 +146,8 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             node.Tag = "";
             node.Name = "all";
             node.Text = "知识库";
+            // The root only takes new categories.
+            node.ContextMenuStrip = this.menuSort1;
             // Empty child so the root shows an expand arrow before anything is loaded.
             node.Nodes.Add(new TreeNode());
             trvKnowledge.Nodes.Add(node);
@@ -506,6 +508,9 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                     // entries are listed directly under the expanded node.
                     if (li.Sfgml0 == "0")//包含下级
                     {
+                        // As in NewSort and DeleteSort: menuSort2 (no delete) while it has sub-categories,
+                        // menuSort4 (with delete) when it has none.
+                        node.ContextMenuStrip = knowledgeHandler.GetCategoryList(li.Lbbh00, mbgs00.ToString(), userId, null, zsklb0, null).Count > 0 ? this.menuSort2 : this.menuSort4;
                         node.Nodes.Add(new TreeNode());
                         e.Node.Nodes.Add(node);
                     }
@@ -564,9 +569,11 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             try
             {
                 // A null label means the edit ended without a change, so nothing is saved. An
-                // empty label is rejected, and the node keeps its old text.
+                // empty label is rejected, and so is the label of a node that is no category (an
+                // entry "模板"+id, the root, a knowledge type or a department, whose Name is no
+                // category id for ChangeSortName): the node keeps its old text.
                 if(e.Label ==null){return ;}
-                if (e.Label == "")
+                if (e.Label == "" || e.Node.Name == "all" || e.Node.Name.Contains("模板") || e.Node.Name.Contains("部门") || e.Node.Name.Contains("类别"))
                 {
                     e.CancelEdit = true;
                     return;
