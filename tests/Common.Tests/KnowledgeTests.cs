@@ -138,7 +138,9 @@ namespace Common.Tests
             Open(tree, "all", first.Name);
             CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true);
             Open(tree, "all", "1", created.Name);
-            CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true);
+            ContextMenuStrip menu = tree.SelectedNode.ContextMenuStrip;
+            CardTests.MessageOf(() => Choose(menu, "menuSort4_DelSort"), true);
+            Assert.False(menu.Visible);
             Assert.Null(Row("select * from ZS_ZSKFL0 where LBID00 in (" + first.Name + "," + created.Name + ")"));
             Open(tree, "all", "1", "2");
             Assert.Equal("该分类下有知识库信息，不能进行删除操作！", CardTests.MessageOf(() => Choose(tree.SelectedNode.ContextMenuStrip, "menuSort4_DelSort"), true));

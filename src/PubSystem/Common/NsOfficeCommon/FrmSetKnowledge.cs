@@ -146,8 +146,13 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             node.Tag = "";
             node.Name = "all";
             node.Text = "知识库";
-            // The root only takes new categories.
-            node.ContextMenuStrip = this.menuSort1;
+            // The root only takes new categories, in the personal scope: in the department and
+            // hospital scopes it holds the knowledge types, and a category made there would
+            // belong to no department.
+            if (mbgs00 == 0)
+            {
+                node.ContextMenuStrip = this.menuSort1;
+            }
             // Empty child so the root shows an expand arrow before anything is loaded.
             node.Nodes.Add(new TreeNode());
             trvKnowledge.Nodes.Add(node);
@@ -227,14 +232,12 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                 }
                 else if (e.ClickedItem.Name == "menuSort4_DelSort")
                 {
-                    // The context menu is hidden while the confirmation box is open and shown
-                    // again after it.
+                    // The context menu is hidden while the confirmation box is open.
                     this.menuSort4.Visible = false;
                     if (MessageBox.Show("确定要删除该分类吗？", "住院病人", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
                         DeleteSort();
                     }
-                    this.menuSort4.Visible = true;
                 }
             }
             catch (Exception ex)
