@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Controls.DrugInput;
@@ -55,9 +56,9 @@ namespace Com.Obvivio.PubSystem.Start
                 Ui.Button(this, "撤销", 500, 10, 48, () => lblReview.Text = YjzcJk.Init() && YjzcJk.cancelPres(Cflsh0) ? "处方" + Cflsh0 + "已撤销" : "撤销未成功") });
             txtDose.Validating += (s, e) =>
             {
-                if (txtDose.Text.Trim() != "" && !double.TryParse(txtDose.Text.Trim(), out double dose))
+                if (txtDose.Text.Trim() != "" && !ReadDose(out decimal dose))
                 {
-                    MessageBox.Show("每次用量须为数字！", Text);
+                    MessageBox.Show("每次用量须为大于零的数字！", Text);
                     e.Cancel = true;
                 }
             };
@@ -97,12 +98,20 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
+        /// 每次用量：大于零的数，只认数字与小数点（不认千位分隔、正负号与指数）；列出与送审的都是这样读到的数
+        /// </summary>
+        private bool ReadDose(out decimal dose)
+        {
+            return decimal.TryParse(txtDose.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out dose) && dose > 0;
+        }
+
+        /// <summary>
         /// 选中的药品加入处方
         /// </summary>
         public bool Add(Hashtable drug)
         {
             drug["SF_ZF00"] = SystemUtil.sf_zf00;
-            drug["CSL000"] = txtDose.Text.Trim() == "" ? drug["ZJJL2J"] : txtDose.Text.Trim();
+            drug["CSL000"] = ReadDose(out decimal dose) ? (object)dose : drug["ZJJL2J"];
             Drugs.Add(drug);
             lvDrugs.Items.Add(new ListViewItem(Array.ConvertAll(new[] { drug["YPMC00"], drug["YPGG00"], drug["FYDJ00"], drug["MZFYDW"], drug["YKKCSL"], drug["ZFBL00"],
                 "1".Equals(drug["SF_ZF00"]) ? "是" : "否", drug["CSL000"] + Convert.ToString(drug["JLDW00"]) }, Convert.ToString)));

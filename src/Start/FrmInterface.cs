@@ -49,6 +49,18 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
+        /// 当前病人；没有读卡时提示
+        /// </summary>
+        public static Vw_ys_brxxb0ExtDTO Patient()
+        {
+            if (SystemUtil.patient == null)
+            {
+                throw new CustomedException("请先读卡选择病人！");
+            }
+            return SystemUtil.patient;
+        }
+
+        /// <summary>
         /// 当前病人的本次挂号；没有挂号时提示
         /// </summary>
         public static Vw_ys_yxgh00ExtDTO Registration()

@@ -63,7 +63,7 @@ namespace Com.Obvivio.PubSystem.Start
             }
             lvDialogs.SetBounds(288, 110, 380, 256);
             lvDialogs.View = View.List;
-            lvDialogs.ItemActivate += (s, e) => ((Action)lvDialogs.SelectedItems[0].Tag)();
+            lvDialogs.ItemActivate += (s, e) => { if (lvDialogs.SelectedItems.Count > 0) ((Action)lvDialogs.SelectedItems[0].Tag)(); };
             btnPassword.Text = "修改密码";
             btnPassword.SetBounds(12, 378, 100, 30);
             btnPassword.Click += (s, e) => new FrmChangePassword().ShowDialog(this);
@@ -87,8 +87,8 @@ namespace Com.Obvivio.PubSystem.Start
             AddDialog("云签名与医网签", () => OpenDialog(new FrmCloudSign()));
             AddDialog("检查治疗开单（项目输入法）", () => OpenDialog(new FrmExamOrders()));
             AddDialog("医保智能监管", () => OpenDialog(new FrmInterface("医保智能监管", Ybjgjk.Init, "处方号", "CF20261214001",
-                ("3101 明细审核", n => "3101 明细审核处方" + n + "返回：" + Ybjgjk.ZNJGJK_3101(n, "") + "，有提醒时弹出提醒窗口"),
-                ("3103 交易提醒", n => "3103 交易提醒病人" + SystemUtil.patient.Brid00 + "返回：" + Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) + "，有提醒时弹出提醒窗口"))));
+                ("3101 明细审核", n => { FrmInterface.Patient(); return "3101 明细审核处方" + n + "返回：" + Ybjgjk.ZNJGJK_3101(n, "") + "，有提醒时弹出提醒窗口"; }),
+                ("3103 交易提醒", n => "3103 交易提醒病人" + FrmInterface.Patient().Brid00 + "返回：" + Ybjgjk.ZNJGJK_3103(SystemUtil.patient.Brid00) + "，有提醒时弹出提醒窗口"))));
             AddDialog("医保信用付与扫脸", () => OpenDialog(new FrmInterface("医保信用付与扫脸", () => SystemUtil.GetSystemParameter("YS_XYFJK") == "Y", null, null,
                 ("信用付", n => { Xyfjk.CreditPay(FrmInterface.Registration(), true); return ""; }),
                 ("扫脸", n => "扫脸读到的卡号：" + Xyfjk.SweepFace()))));
@@ -121,11 +121,11 @@ namespace Com.Obvivio.PubSystem.Start
                 ("取消预约", n => MtywJk.open != "Y" ? "接口未开启" : "取消预约" + n + "：" + MtywJk.Jcyyqc(n)))));
             AddDialog("检查检验互认", () => OpenDialog(new FrmInterface("检查检验互认", () => CommonHandler.getComboxList("to_char(BZ0000)", "to_char(BZ0000)",
                 "BM_TYZD00", "WHERE ZDMC00 ='检查检验互认' and yxbz00='1'").Count > 0, "报告单号", "JY2026121001",
-                ("近期结果", n => ExamInterfaces.RecentResults()),
-                ("结果页面", n => Common.Jcjyhrjk.JcjyhrjkHandler.GetJyJcXm("", true) ? "已打开近期检查检验页面" : "没有近期检查检验"),
+                ("近期结果", n => { FrmInterface.Patient(); return ExamInterfaces.RecentResults(); }),
+                ("结果页面", n => { FrmInterface.Patient(); return Common.Jcjyhrjk.JcjyhrjkHandler.GetJyJcXm("", true) ? "已打开近期检查检验页面" : "没有近期检查检验"; }),
                 ("互认引用", n => { FrmInterface.Registration(); return ExamInterfaces.Cite(n); }),
                 ("互认确认", n => { FrmInterface.Registration(); return ExamInterfaces.Confirm(); }),
-                ("身份证校验", n => "身份证号校验（0 正确）：" + Common.Jcjyhrjk.JcjyhrjkHandler.CheckIDCard(SystemUtil.patient.Brzjbh)))));
+                ("身份证校验", n => "身份证号校验（0 正确）：" + Common.Jcjyhrjk.JcjyhrjkHandler.CheckIDCard(FrmInterface.Patient().Brzjbh)))));
             AddDialog("病历文件保存与提取（FTP）", () => OpenDialog(new FrmMedicalRecord()));
             AddDialog("Excel导出（医嘱、疼痛测评）", () => OpenDialog(new FrmExcelExport()));
             ShowNotices();

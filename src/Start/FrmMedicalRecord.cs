@@ -43,9 +43,9 @@ namespace Com.Obvivio.PubSystem.Start
             Controls.AddRange(new Control[] { lblResult, lstPending,
                 Ui.Button(this, "选择...", 468, 10, 80, ChooseFile),
                 Ui.Button(this, "门诊保存", 12, 132, 84, () => Save(() => { Ys_mzblwsExtDTO record = OutpatientRecord(null); record.WritePath = WorkingCopy(); return new MedicalRecordTransfer().SaveMedicalRecordToFtp(record); })),
-                Ui.Button(this, "门诊提取", 100, 132, 84, () => ShowDownload(Loading(() => new MedicalRecordTransfer().DownLoadMedicalRecord(OutpatientRecord(null))))),
+                Ui.Button(this, "门诊提取", 100, 132, 84, () => ShowDownload(() => new MedicalRecordTransfer().DownLoadMedicalRecord(OutpatientRecord(null)))),
                 Ui.Button(this, "住院保存", 188, 132, 84, () => Save(() => { Vw_bq_zybrlb_ydhlDTO inpatient = Admission(); Zs_blws00ExtDTO record = InpatientRecord(null); record.WritePath = WorkingCopy(); return new EmrTransfer().SaveMedicalRecordToFtp(record, inpatient); })),
-                Ui.Button(this, "住院提取", 276, 132, 84, () => ShowDownload(Loading(() => new EmrTransfer().DownLoadMedicalRecord(InpatientRecord(null), Admission())))),
+                Ui.Button(this, "住院提取", 276, 132, 84, () => ShowDownload(() => new EmrTransfer().DownLoadMedicalRecord(InpatientRecord(null), Admission()))),
                 Ui.Button(this, "待保存病历", 364, 132, 100, ShowPending) });
             Load += (s, e) => Ui.Run(this, () => { ShowPending(); new MedicalRecordTransfer().CreateFtpRootDir(); new EmrTransfer().CreateFtpRootDir(); });
         }
@@ -71,7 +71,7 @@ namespace Com.Obvivio.PubSystem.Start
                 throw new CustomedException("请先读卡选择病人！");
             }
             Ys_mzblwsExtDTO record = new Ys_mzblwsExtDTO();
-            record.Wsid00 = Convert.ToInt64(txtWsid.Text.Trim());
+            record.Wsid00 = Number(txtWsid, "文书号");
             record.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
             record.Bcwjmc = SystemUtil.patient.Ghid00 + "_" + record.Wsid00 + "_" + record.Cjrq00 + "080000_" + SystemUtil.userId + "_门诊病历.odt";
             record.WritePath = writePath;
@@ -81,7 +81,7 @@ namespace Com.Obvivio.PubSystem.Start
         public Zs_blws00ExtDTO InpatientRecord(string writePath)
         {
             Zs_blws00ExtDTO record = new Zs_blws00ExtDTO();
-            record.Wsid00 = Convert.ToInt64(txtWsid.Text.Trim());
+            record.Wsid00 = Number(txtWsid, "文书号");
             record.Wjmc00 = txtZyid.Text.Trim() + "_" + record.Wsid00 + ".odt";
             record.WritePath = writePath;
             return record;
@@ -90,7 +90,7 @@ namespace Com.Obvivio.PubSystem.Start
         private Vw_bq_zybrlb_ydhlDTO Admission()
         {
             Vw_bq_zybrlb_ydhlDTO inpatient = new Vw_bq_zybrlb_ydhlDTO();
-            inpatient.Zyid00 = Convert.ToInt64(txtZyid.Text.Trim());
+            inpatient.Zyid00 = Number(txtZyid, "住院号");
             inpatient.Ryrq00 = txtRyrq.Text.Trim();
             if (inpatient.Ryrq00.Length != 8)
             {
@@ -120,19 +120,16 @@ namespace Com.Obvivio.PubSystem.Start
         }
 
         /// <summary>
-        /// 提取时显示加载提示，如工作站
+        /// 号码框的数字；不是数字时提示
         /// </summary>
-        private static string Loading(Func<string> download)
+        private static long Number(TextBox box, string name)
         {
-            SystemUtil.threadPub.Start();
-            try
+            long value;
+            if (!long.TryParse(box.Text.Trim(), out value))
             {
-                return download();
+                throw new CustomedException("请输入正确的" + name + "！");
             }
-            finally
-            {
-                SystemUtil.CloseLoadingHandle();
-            }
+            return value;
         }
 
         /// <summary>
@@ -152,11 +149,24 @@ namespace Com.Obvivio.PubSystem.Start
             }
         }
 
-        private void ShowDownload(string path)
+        /// <summary>
+        /// 提取：如工作站显示加载提示；未提取到（含出错）时结果行写“提取失败”
+        /// </summary>
+        private void ShowDownload(Func<string> download)
         {
-            lblResult.Text = path == "" ? "提取失败" : "已提取到 " + path + "（" + new FileInfo(path).Length + " 字节"
-                + (File.Exists(txtFile.Text) && File.ReadAllBytes(txtFile.Text).SequenceEqual(File.ReadAllBytes(path)) ? "，与所选文件相同）" : "）");
-            ShowPending();
+            string path = "";
+            SystemUtil.threadPub.Start();
+            try
+            {
+                path = download();
+            }
+            finally
+            {
+                SystemUtil.CloseLoadingHandle();
+                lblResult.Text = path == "" ? "提取失败" : "已提取到 " + path + "（" + new FileInfo(path).Length + " 字节"
+                    + (File.Exists(txtFile.Text) && File.ReadAllBytes(txtFile.Text).SequenceEqual(File.ReadAllBytes(path)) ? "，与所选文件相同）" : "）");
+                ShowPending();
+            }
         }
 
         public void ShowPending()

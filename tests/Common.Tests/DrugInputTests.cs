@@ -89,15 +89,28 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void ADoseThatIsNotANumberIsRefusedWhenTyped()
+        public void ADoseThatIsNotAPlainNumberAboveZeroIsRefusedWhenTypedAndATypedOneIsListedAndSentAsTyped()
         {
             using (entry)
             {
                 entry.Show();
-                entry.txtDose.Focus();
-                entry.txtDose.Text = "abc";
-                Assert.Equal("每次用量须为数字！", CardTests.MessageOf(() => entry.lvDrugs.Focus()));
-                Assert.Same(entry.txtDose, entry.ActiveControl);
+                foreach (string dose in new[] { "abc", "1,5", "NaN", "-1", "0" })
+                {
+                    entry.txtDose.Focus();
+                    entry.txtDose.Text = dose;
+                    Assert.Equal("每次用量须为大于零的数字！", CardTests.MessageOf(() => entry.lvDrugs.Focus()));
+                    Assert.Same(entry.txtDose, entry.ActiveControl);
+                }
+                entry.txtDose.Text = "1.5";
+                Assert.Null(CardTests.MessageOf(() => entry.lvDrugs.Focus()));
+                using (DrugInputForm form = Show(0))
+                {
+                    Type(form, "amx", Keys.X);
+                    Type(form, "amx", Keys.Return);
+                }
+                Assert.Equal("1.5g", entry.lvDrugs.Items[0].SubItems[7].Text);
+                entry.Prescription(out ArrayList lines);
+                Assert.Equal(1.5, ((com.obvivio.his.model.emr.ext.Ys_cfmx00ExtDTO)lines[0]).Csl000);
             }
         }
 

@@ -132,8 +132,11 @@ namespace Common.Tests
                 ExamHandler.Execute(new ArrayList(orders.lvOrders.SelectedItems.Cast<ListViewItem>().Select(i => new com.obvivio.his.model.extdto.Yj_yw0000ExtDTO { Yjdjh0 = ((com.obvivio.his.model.emr.ext.Vw_ys_bmbm_zlzd_mzdzblExtDTO)i.Tag).Yjdjh0 }).ToList()));
                 Select(orders, "腹部彩超");
                 Assert.Equal("“腹部彩超”已发送，不能修改或删除！", Assert.Throws<ServiceException>(() => orders.Delete()).ErrMsg);
+                OracleDataAccess.ExecuteNoneQuery("update BM_TYZD00 set MC0000=replace(MC0000, ':18090/', ':18190/')");
+                Assert.Contains("待缴费216.8元", InterfaceTests.Entry("瑞博处方提醒", "推送提醒", null));
                 orders.Refund();
                 Assert.Equal("腹部彩超*1=160/9", Orders());
+                Assert.Contains("待缴费56.8元", InterfaceTests.Entry("瑞博处方提醒", "推送提醒", null));
                 Assert.Equal(1, ExamHandler.GetZlxmList("0", "GH20261214001", true, "3", null).Count);
                 Assert.True(MtywJk.Init());
                 Assert.Equal("本次挂号没有检查单", ExamInterfaces.Orders());

@@ -203,6 +203,19 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void WithNoPatientReadTheEntriesAskForACardAndAnEmptySpotOfTheListOpensNothing()
+        {
+            SystemUtil.patient = null;
+            SystemUtil.dqghxx00 = null;
+            Assert.Equal(new[] { "请先读卡选择病人！", "请先读卡选择病人！" }, Windows(() => { Entry("医保智能监管", "3101 明细审核", "CF20261214001"); Entry("医保智能监管", "3103 交易提醒", null); }));
+            Assert.Equal(Enumerable.Repeat("请先读卡选择病人！", 3), Windows(() => { foreach (string button in new[] { "近期结果", "结果页面", "身份证校验" }) Entry("检查检验互认", button, null); }));
+            using (FrmMain main = new FrmMain())
+            {
+                Assert.Empty(Windows(() => typeof(ListView).GetMethod("OnItemActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.lvDialogs, new object[] { EventArgs.Empty })));
+            }
+        }
+
+        [Fact]
         public void SwitchedOffTheRuiBoAndFoodborneEntriesSendNothing()
         {
             Assert.True(Rbjk.Init() && SyxjbsbJk.Init());

@@ -121,9 +121,13 @@ namespace Common.Tests
             Choose(root.ContextMenuStrip, "menuSort1_NewSort");
             TreeNode first = tree.SelectedNode;
             Assert.Equal("005", Row("select LBBH00 from ZS_ZSKFL0 where LBID00=" + first.Name)[0]);
-            TreeNode parent = Open(tree, "all", "1");
-            Choose(parent.ContextMenuStrip, "menuSort2_NewSort");
+            TreeNode parent = root.Nodes["1"];
+            Assert.False(parent.IsExpanded);
+            tree.SelectedNode = parent;
+            Assert.Null(CardTests.MessageOf(() => Choose(parent.ContextMenuStrip, "menuSort2_NewSort")));
             TreeNode created = tree.SelectedNode;
+            Assert.Same(parent, created.Parent);
+            Assert.True(created.IsEditing);
             DataRow row = Row("select * from ZS_ZSKFL0 where LBID00=" + created.Name);
             Assert.Equal("001002", row["LBBH00"]);
             Assert.Equal(1001, Convert.ToInt32(row["YSBH00"]));

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Start;
@@ -66,9 +67,82 @@ namespace Common.Tests
             Assert.Equal(File.ReadAllBytes(form.txtFile.Text), File.ReadAllBytes(back));
         }
 
-        private void Click(string button)
+        private static void Click(Form form, string button)
         {
             form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")]
+        private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int elements);
+        [DllImport("libX11.so.6")]
+        private static extern int XDeleteProperty(IntPtr display, IntPtr window, IntPtr property);
+        [DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Clicks a button of the entry while the entry is the active window (the root's _NET_ACTIVE_WINDOW), as on a desktop
+        /// whose window manager keeps the dialog active while the loading prompt comes and goes.
+        /// </summary>
+        private static void ClickActive(Form entry, string button)
+        {
+            IntPtr display = XOpenDisplay(null), root = XDefaultRootWindow(display), atom = XInternAtom(display, "_NET_ACTIVE_WINDOW", false), window = entry.Handle;
+            XChangeProperty(display, root, atom, (IntPtr)33, 32, 0, ref window, 1);
+            XFlush(display);
+            try
+            {
+                Click(entry, button);
+            }
+            finally
+            {
+                XDeleteProperty(display, root, atom);
+                XCloseDisplay(display);
+            }
+        }
+
+        /// <summary>
+        /// Opens the start's entry as the start does (modal) and acts on its window with the test's record file.
+        /// </summary>
+        private void Entry(Action<FrmMedicalRecord> act)
+        {
+            Exception failure = null;
+            using (FrmMain main = new FrmMain())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    FrmMedicalRecord entry = Application.OpenForms.OfType<FrmMedicalRecord>().FirstOrDefault();
+                    if (entry == null)
+                        return;
+                    timer.Stop();
+                    entry.txtFile.Text = form.txtFile.Text;
+                    try
+                    {
+                        act(entry);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    entry.Close();
+                };
+                timer.Start();
+                ((Action)main.lvDialogs.Items.Cast<ListViewItem>().Single(i => i.Text == "病历文件保存与提取（FTP）").Tag)();
+            }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private static void NoPromptLeft()
+        {
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Text == "提示"));
         }
 
         [Fact]
@@ -76,29 +150,51 @@ namespace Common.Tests
         {
             string writ = Application.StartupPath + SystemUtil.secondPath + "/Templet/Writ";
             int copies = Directory.GetFiles(writ).Length;
-            form.Show();
-            form.txtRyrq.Text = "2026121";
-            Assert.Equal("病人入院日期格式不正确!", CardTests.MessageOf(() => Click("住院保存")));
-            Assert.Equal(copies, Directory.GetFiles(writ).Length);
-            int port = SystemUtil.ftpInfo.Ftpdkh.Value;
-            SystemUtil.ftpInfo.Ftpdkh = 2299;
-            try
+            Entry(entry =>
             {
-                Assert.NotNull(CardTests.MessageOf(() => Click("门诊保存")));
-            }
-            finally
+                entry.txtRyrq.Text = "2026121";
+                Assert.Equal("病人入院日期格式不正确!", CardTests.MessageOf(() => Click(entry, "住院保存")));
+                Assert.Equal(copies, Directory.GetFiles(writ).Length);
+                int port = SystemUtil.ftpInfo.Ftpdkh.Value;
+                SystemUtil.ftpInfo.Ftpdkh = 2299;
+                try
+                {
+                    Assert.NotNull(CardTests.MessageOf(() => Click(entry, "门诊保存")));
+                }
+                finally
+                {
+                    SystemUtil.ftpInfo.Ftpdkh = port;
+                }
+                Assert.Equal("保存未完成", entry.lblResult.Text);
+                string working = new MedicalRecordSaveError().GetSaveErrorFileList().Single(e => e.Wsid00 == "7001").LocalFileName;
+                Assert.StartsWith("该病历在最后一次时间“" + DateTime.Now.ToString("yyyy-MM-dd"), CardTests.MessageOf(() => Click(entry, "门诊提取"), true));
+                Assert.EndsWith(working + "（" + new FileInfo(form.txtFile.Text).Length + " 字节，与所选文件相同）", entry.lblResult.Text);
+                NoPromptLeft();
+                Click(entry, "门诊保存");
+                Assert.Equal("已保存", entry.lblResult.Text);
+                Assert.Empty(new MedicalRecordSaveError().GetSaveErrorFileList());
+            });
+        }
+
+        [Fact]
+        public void AFetchLeavesNoPromptBehindTheModalEntryAFailedOneSaysSoAndABadNumberGetsAPlainMessage()
+        {
+            Entry(entry =>
             {
-                SystemUtil.ftpInfo.Ftpdkh = port;
-            }
-            Assert.Equal("保存未完成", form.lblResult.Text);
-            string working = new MedicalRecordSaveError().GetSaveErrorFileList().Single(e => e.Wsid00 == "7001").LocalFileName;
-            Assert.StartsWith("该病历在最后一次时间“" + DateTime.Now.ToString("yyyy-MM-dd"), CardTests.MessageOf(() => Click("门诊提取"), true));
-            Assert.EndsWith(working + "（" + new FileInfo(form.txtFile.Text).Length + " 字节，与所选文件相同）", form.lblResult.Text);
-            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Text == "提示"));
-            Click("门诊保存");
-            Assert.Equal("已保存", form.lblResult.Text);
-            Assert.Empty(new MedicalRecordSaveError().GetSaveErrorFileList());
-            form.Close();
+                CardTests.MessageOf(() => Click(entry, "门诊保存"));
+                ClickActive(entry, "门诊提取");
+                Assert.StartsWith("已提取到", entry.lblResult.Text);
+                NoPromptLeft();
+                entry.txtWsid.Text = "70a1";
+                Assert.Equal("请输入正确的文书号！", CardTests.MessageOf(() => Click(entry, "门诊提取")));
+                Assert.Equal("提取失败", entry.lblResult.Text);
+                entry.txtWsid.Text = "7001";
+                entry.txtZyid.Text = "x";
+                Assert.Equal("请输入正确的住院号！", CardTests.MessageOf(() => Click(entry, "住院提取")));
+                SystemUtil.patient = null;
+                Assert.Equal("请先读卡选择病人！", CardTests.MessageOf(() => Click(entry, "门诊提取")));
+                NoPromptLeft();
+            });
         }
     }
 }

@@ -327,6 +327,8 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             TreeNode node = trvKnowledge.SelectedNode;
             if (node == null)
                 return;
+            // Expanded before the new category is added: expanding (AfterExpand) clears and reloads the children.
+            node.Expand();
             String ParentSortId = "";
             String BelongTo = "0";
             // Same scope code as mbgs00, taken from the radio buttons.

@@ -133,7 +133,8 @@ namespace Com.Obvivio.PubSystem.Common.Util
             {
                 if (form != null)
                 {
-                    form.Close();
+                    // 用 Dispose 而非 Close：有模态窗口打开时，Mono 不理会非模态窗口的 Close()
+                    form.Dispose();
                     form = null;
                 }
             }
