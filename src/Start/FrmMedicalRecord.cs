@@ -66,10 +66,7 @@ namespace Com.Obvivio.PubSystem.Start
         /// </summary>
         public Ys_mzblwsExtDTO OutpatientRecord(string writePath)
         {
-            if (SystemUtil.patient == null)
-            {
-                throw new CustomedException("请先读卡选择病人！");
-            }
+            FrmInterface.Patient();
             Ys_mzblwsExtDTO record = new Ys_mzblwsExtDTO();
             record.Wsid00 = Number(txtWsid, "文书号");
             record.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");

@@ -82,28 +82,49 @@ namespace Common.Tests
         }
 
         /// <summary>
-        /// Opens an interface entry of the start window, types its number, clicks one of its buttons and gives what it shows.
+        /// Opens an entry of the start window as the start does (modal) and acts on its dialog; what the act throws is thrown here.
         /// </summary>
-        internal static string Entry(string entry, string button, string number)
+        internal static void Open<T>(string entry, Action<T> act) where T : Form
         {
-            string result = null;
+            Exception failure = null;
             using (FrmMain main = new FrmMain())
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    FrmInterface form = Application.OpenForms.OfType<FrmInterface>().FirstOrDefault();
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault();
                     if (form == null)
                         return;
                     timer.Stop();
-                    form.txtNumber.Text = number;
-                    form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
-                    result = form.txtResult.Text;
+                    try
+                    {
+                        act(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
                     form.Close();
                 };
                 timer.Start();
                 ((Action)main.lvDialogs.Items.Cast<ListViewItem>().Single(i => i.Text == entry).Tag)();
             }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        /// <summary>
+        /// Opens an interface entry of the start window, types its number, clicks one of its buttons and gives what it shows.
+        /// </summary>
+        internal static string Entry(string entry, string button, string number)
+        {
+            string result = null;
+            Open<FrmInterface>(entry, form =>
+            {
+                form.txtNumber.Text = number;
+                form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                result = form.txtResult.Text;
+            });
             return result;
         }
 

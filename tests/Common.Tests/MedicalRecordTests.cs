@@ -112,32 +112,11 @@ namespace Common.Tests
         /// </summary>
         private void Entry(Action<FrmMedicalRecord> act)
         {
-            Exception failure = null;
-            using (FrmMain main = new FrmMain())
-            using (Timer timer = new Timer { Interval = 100 })
+            InterfaceTests.Open<FrmMedicalRecord>("病历文件保存与提取（FTP）", entry =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    FrmMedicalRecord entry = Application.OpenForms.OfType<FrmMedicalRecord>().FirstOrDefault();
-                    if (entry == null)
-                        return;
-                    timer.Stop();
-                    entry.txtFile.Text = form.txtFile.Text;
-                    try
-                    {
-                        act(entry);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                    }
-                    entry.Close();
-                };
-                timer.Start();
-                ((Action)main.lvDialogs.Items.Cast<ListViewItem>().Single(i => i.Text == "病历文件保存与提取（FTP）").Tag)();
-            }
-            if (failure != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+                entry.txtFile.Text = form.txtFile.Text;
+                act(entry);
+            });
         }
 
         private static void NoPromptLeft()
