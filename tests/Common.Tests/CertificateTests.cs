@@ -103,7 +103,7 @@ namespace Common.Tests
             {
                 Assert.Equal(7001, form.wsid00);
                 form.txtPin.Text = "123456";
-                CardTests.MessageOf(form.Sign);
+                Assert.Null(CardTests.MessageOf(form.Sign));
                 Assert.StartsWith("文书7001已签名", form.lblResult.Text);
                 form.Verify();
                 Assert.Equal("验证通过：文书与签名一致", form.lblResult.Text);

@@ -131,7 +131,7 @@ namespace Com.Obvivio.PubSystem.Common.Certificate
          //保存签名数据     true为成功，false为失败
         public bool SavaSignedData(string signedData, long? WSID)
         {
-            System.Windows.Forms.MessageBox.Show("进入SavaSignData函数");
+            System.Diagnostics.Debug.WriteLine("进入SavaSignData函数");
             Ys_mzblwsDTO dot = new Ys_mzblwsDTO();
             dot.Wsid00 = WSID;
             dot.Qmhsj0 = signedData;
