@@ -67,6 +67,12 @@ namespace Common.Tests
                 tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
                 Assert.Equal(new[] { "阿莫西林胶囊", "头孢呋辛酯片" }, Names(form));
             }
+            SystemUtil.SystemParameters["YS_SZYZYPXZ"] = "3";
+            using (DrugInputForm form = Show(0))
+            {
+                Assert.Equal(5, Names(form).Length);
+            }
+            SystemUtil.SystemParameters.Remove("YS_SZYZYPXZ");
         }
 
         [Fact]

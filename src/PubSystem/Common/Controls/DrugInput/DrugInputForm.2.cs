@@ -642,11 +642,11 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
                 // other non-"N" setting adds no condition.
                 if (szycxzbz == "1" || szycxzbz == "2")
                 {
-                    sb.Append(" AND A.YPXZ00='" + szycxzbz + "' ");
+                    sb.Append((sb.Length > 0 ? " AND " : " ") + "A.YPXZ00='" + szycxzbz + "' ");
                 }
                 else if (szycxzbz == "3")
                 {
-                    sb.Append(" AND A.YPXZ00 not in  (1,2) ");//不是集采 不是特殊药品
+                    sb.Append((sb.Length > 0 ? " AND " : " ") + "A.YPXZ00 not in  (1,2) ");//不是集采 不是特殊药品
                 }
             }
             if (this.ckbLkc.Checked&& SystemUtil.GetSystemParameter("YS_YPXZJMSFXSLKCFXK", "N") == "Y")
