@@ -153,13 +153,23 @@ namespace Common.Tests
                     ((Button)box.Controls.Find("btnOk", true)[0]).PerformClick();
                 }
             };
-            using (DrugInputForm form = Show(0))
+            OracleDataAccess.ExecuteNoneQuery("update BM_YBSFDY set ZFBL00=null where SFXMID=1001");
+            try
             {
-                Type(form, "blf", Keys.F);
-                Assert.Equal("10%", form.Controls.Find("txtZfbl00", true)[0].Text);
-                timer.Start();
-                Type(form, "blf", Keys.Return);
-                timer.Stop();
+                using (DrugInputForm form = Show(0))
+                {
+                    Type(form, "amx", Keys.X);
+                    Assert.Equal(1.0, Grid(form).CurrentRow.Cells["ZFBL00"].Value);
+                    Type(form, "blf", Keys.F);
+                    Assert.Equal("10%", form.Controls.Find("txtZfbl00", true)[0].Text);
+                    timer.Start();
+                    Type(form, "blf", Keys.Return);
+                    timer.Stop();
+                }
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("update BM_YBSFDY set ZFBL00=0 where SFXMID=1001");
             }
             Hashtable drug = Assert.Single(entry.Drugs);
             Assert.Equal("布洛芬缓释胶囊", drug["YPMC00"]);

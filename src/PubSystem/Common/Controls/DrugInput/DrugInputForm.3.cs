@@ -494,7 +494,7 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
                     string sfsx00 = "";
                     // 自负比例
                     object objZfbl = yb_dt.Rows[0]["ZFBL00"];
-                    if (objZfbl != null && !zfbl.ToString().Equals(""))
+                    if (objZfbl != null && !objZfbl.ToString().Equals(""))
                     {
                         zfbl = Convert.ToDouble(objZfbl);
                     }
