@@ -439,10 +439,6 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
             {
                 c.Append(" left join (select * from YS_LSYPB0 x where X.YGBH00=" + SystemUtil.userId + ") C on A.YPNM00=C.YPNM00");
             }
-            if (searchIndex.Equals("1") || searchIndex.Equals("2"))
-            {
-                c.Append(",YS_CYYMX0 B ");
-            }
             if (SystemUtil.GetSystemParameter("YS_YPSRFZFXSHSZT", "N") == "Y")
             {
                 try
@@ -463,6 +459,10 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
                 catch (Exception)
                 {
                 }
+            }
+            if (searchIndex.Equals("1") || searchIndex.Equals("2"))
+            {
+                c.Append(",YS_CYYMX0 B ");
             }
             c.Append(" WHERE ");
             c.Append("  A.YFBMBH=").Append(YFBMBH);
@@ -619,18 +619,17 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
                 return null;
             Vw_ys_brxxb0ExtDTO patient = SystemUtil.patient;
             StringBuilder sql = new StringBuilder("SELECT *FROM VW_YS_YBSFDY_MZDZBL WHERE SFYP00='Y' and YXBZ00='1' and SFXMID=");
+            string[] zfbrcs = null;
             if (SystemUtil.GetSystemParameter("YS_ZFBRYBBLCK", "N").Split(';').Length == 3 && patient != null && patient.Fbbh00 == 1)
             {
-                patient.Ybbrlb = SystemUtil.GetSystemParameter("YS_ZFBRYBBLCK", "N").Split(';')[0];
-                patient.Ybzxlb = SystemUtil.GetSystemParameter("YS_ZFBRYBBLCK", "N").Split(';')[1];
-                patient.Fbbh00 = Convert.ToInt32(SystemUtil.GetSystemParameter("YS_ZFBRYBBLCK", "N").Split(';')[2]);
+                zfbrcs = SystemUtil.GetSystemParameter("YS_ZFBRYBBLCK", "N").Split(';');
             }
             sql.Append(ypnm00.ToString());
             if (patient != null)
             {
-                sql.Append(" AND  YBBRLB='").Append(patient.Ybbrlb).Append("'");
-                sql.Append(" AND YBZXLB='").Append(patient.Ybzxlb).Append("'");
-                sql.Append(" AND FBBH00=").Append(patient.Fbbh00);
+                sql.Append(" AND  YBBRLB='").Append(zfbrcs != null ? zfbrcs[0] : patient.Ybbrlb).Append("'");
+                sql.Append(" AND YBZXLB='").Append(zfbrcs != null ? zfbrcs[1] : patient.Ybzxlb).Append("'");
+                sql.Append(" AND FBBH00=").Append(zfbrcs != null ? Convert.ToInt32(zfbrcs[2]) : patient.Fbbh00);
             }
             DataTable dt = SqliteQueryMgr.getInstance().queryDataService(sql.ToString(), 0, true);
             return dt;
@@ -654,14 +653,14 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DrugInput
             string flag = SystemUtil.SetTsbzxz(SystemUtil.dqghxx00.Tsbzbh, SystemUtil.patient.Ybzxlb);
             if (flag == "1" || flag == "3")
             {
-                if (dt == null)
+                if (dt == null || dt.Rows.Count == 0)
                 {
                     return false;
                 }
             }
             else if (flag == "4" || flag == "6")
             {
-                if (dt != null)
+                if (dt != null && dt.Rows.Count > 0)
                 {
                     return false;
                 }
