@@ -53,6 +53,26 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void Mode1PassesOverADeadDispatchedAddressAndKeepsTheServersOwnRefusal()
+        {
+            try
+            {
+                OracleDataAccess.ExecuteNoneQuery("insert into XT_FWQDZ0 values('" + HisFixture.DeadUrl + "', 0, '1')");
+                HisFixture.WriteIni("1", HisFixture.Url1, HisFixture.DeadUrl);
+                ConnectServerHLogic.FindServerWhenLogin_Mode1();
+                Assert.True(EditPwdHandler.checkPwd("abc123", 1001, 1));
+                OracleDataAccess.ExecuteNoneQuery("update XT_FWQDZ0 set FWQDZ0='" + HisFixture.Url1 + "' where FWQDZ0='" + HisFixture.DeadUrl + "'");
+                HisFixture.WriteIni("1", HisFixture.DeadUrl, HisFixture.Url1);
+                ServiceException refused = Assert.Throws<ServiceException>(() => EditPwdHandler.checkPwd("abcdefgh", 1001, 1));
+                Assert.Equal("密码至少6位，且须同时包含字母和数字！", refused.ErrMsg);
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("delete from XT_FWQDZ0 where FWQDZ0 in ('" + HisFixture.DeadUrl + "', '" + HisFixture.Url1 + "')");
+            }
+        }
+
+        [Fact]
         public void WithNoServerUpTheUserGetsTheCodesMessage()
         {
             HisFixture.WriteIni("1", HisFixture.DeadUrl);

@@ -116,18 +116,29 @@ namespace Com.Obvivio.PubSystem.Common.Framservice
             paramBean.ClientIp = SystemUtil.getIp();
             paramBean.ClientMac = SystemUtil.getMac();
             paramBean.CurUseAddress = SystemUtil.url;
-            ServerAddressDispatchExtDTO serverAddressExtBean = ServerAddressDispatchManager.getInstance().getDispatchServerAddress(paramBean);
-            string resultUrl = serverAddressExtBean.ResAddress;
-            try
+            while (true)
             {
-                framservice.ServiceGetMethodInfo.ServiceHessianMethodCallForTestConnect(resultUrl);
-            }
-            catch (Exception ex)//如果处理时择取的Url还是连不上则重择服务器当做连接失败处理，直到抛出系统异常(这里必须是网络故障)
-            {
-                // On a failed test of the dispatched address the whole selection runs again; it
-                // ends only when a test connect succeeds or the initial fail-over throws after
-                // every slot has failed.
-                FindServerWhenLogin_Mode1();
+                ServerAddressDispatchExtDTO serverAddressExtBean = ServerAddressDispatchManager.getInstance().getDispatchServerAddress(paramBean);
+                string resultUrl = serverAddressExtBean.ResAddress;
+                if (string.IsNullOrEmpty(resultUrl))
+                {
+                    break;
+                }
+                try
+                {
+                    framservice.ServiceGetMethodInfo.ServiceHessianMethodCallForTestConnect(resultUrl);
+                    break;
+                }
+                catch (Exception ex)//如果处理时择取的Url还是连不上则重择服务器当做连接失败处理，直到抛出系统异常(这里必须是网络故障)
+                {
+                    // On a failed test of the dispatched address the selection runs again with the
+                    // failed address excluded; it ends when a test connect succeeds, when the
+                    // dispatcher has no address left (the scan's server stays), or when the
+                    // fail-over throws after every slot has failed.
+                    _findUrlWhenLogicConnectOver();
+                    paramBean.RemoveAddressList = serverAddressExtBean.ResRemoveAddressList ?? paramBean.RemoveAddressList ?? new ArrayList();
+                    paramBean.RemoveAddressList.Add(resultUrl);
+                }
             }
             // Cleared so that a later fail-over in OperateWhenConnectOver_Mode1 does not treat an
             // old address as still usable.
@@ -189,9 +200,11 @@ namespace Com.Obvivio.PubSystem.Common.Framservice
             ServerAddressDispatchExtDTO serverAddressExtBean = ServerAddressDispatchManager.getInstance().getDispatchServerAddress(bean);
             string resultUrl=serverAddressExtBean.ResAddress;
             OutPutData outRe = null;
+            bool connected = false;
             try
             {
                 framservice.ServiceGetMethodInfo.ServiceHessianMethodCallForTestConnect (resultUrl);
+                connected = true;
                 try
                 {
 
@@ -206,6 +219,10 @@ namespace Com.Obvivio.PubSystem.Common.Framservice
             }
             catch (Exception ex)//如果处理时择取的Url还是连不上则重择服务器当做连接失败处理，直到抛出系统异常(这里必须是网络故障)
             {
+                if (connected)
+                {
+                    throw;
+                }
                 // The dispatcher's removed list plus the address that just failed are handed back,
                 // so the next dispatch is asked to skip them.
                 bean.RemoveAddressList = serverAddressExtBean.ResRemoveAddressList;
