@@ -39,6 +39,21 @@ namespace Com.Obvivio.PubSystem.Common.Frm
             return value == null ? value : value.Replace("'", "''");
         }
 
+        private void RunOnUi(MethodInvoker action)
+        {
+            if (!InvokeRequired)
+            {
+                action();
+                return;
+            }
+            try
+            {
+                Invoke(action);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
+
         private void buttonX2_Click(object sender, EventArgs e)
         {
             // Starts at -1 so that the finally block skips closing when the open call throws or
@@ -63,7 +78,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                     return;
                 }
                 funsystem.QS_Device_Beep(Status, 10);
-                string txtMsg = System.Text.Encoding.GetEncoding("GBK").GetString(cMsg);
+                string txtMsg = System.Text.Encoding.GetEncoding("GBK").GetString(cMsg).TrimEnd('\0');
                 XmlDocument xml = new XmlDocument();
                 // With a null resolver, no external resources are resolved while the card XML is
                 // parsed.
@@ -125,7 +140,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                 }
 
                 funsystem.QS_Device_Beep(Status, 10);
-                string txtMsg = System.Text.Encoding.GetEncoding("GBK").GetString(cMsg);
+                string txtMsg = System.Text.Encoding.GetEncoding("GBK").GetString(cMsg).TrimEnd('\0');
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
                 xml.LoadXml(txtMsg);
@@ -213,13 +228,16 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                 if (sec < 0)
                 {
                     sec = 20;
-                    labelX1.Text = "" ;
-                    buttonX1.Enabled = true;
-                    buttonX2.Enabled = true;
-                    buttonX3.Enabled = true;
+                    RunOnUi(delegate
+                    {
+                        labelX1.Text = "" ;
+                        buttonX1.Enabled = true;
+                        buttonX2.Enabled = true;
+                        buttonX3.Enabled = true;
+                    });
                     return;
                 }
-                labelX1.Text = "请扫码" + sec ;
+                RunOnUi(delegate { labelX1.Text = "请扫码" + sec ; });
                 sec -- ;
                 Thread.Sleep(1000);
      
@@ -277,7 +295,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                             SystemUtil.sCardNBH = dt.Rows[0]["icknbh"].ToString();                           
                             // Stops the countdown, and clearing the label lets the form close.
                             sec = -1;
-                            labelX1.Text = "";
+                            RunOnUi(delegate { labelX1.Text = ""; });
                             isok = true;
                         }
                     }
@@ -356,7 +374,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                                 SystemUtil.sCardNo = dt.Rows[0]["ickh00"].ToString();
                                 SystemUtil.sCardNBH = dt.Rows[0]["icknbh"].ToString();                              
                                 sec = -1;
-                                labelX1.Text = "";
+                                RunOnUi(delegate { labelX1.Text = ""; });
                                 isok = true;
                             }
                         }
@@ -370,7 +388,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                         SystemUtil.sCardNBH = txtMsg;
                      
                         sec = -1;
-                        labelX1.Text = "";
+                        RunOnUi(delegate { labelX1.Text = ""; });
                         isok = true;                        
                     }
 
@@ -384,7 +402,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
             }
             finally
             {
-                ClearText();
+                RunOnUi(ClearText);
                 if (Status.ToInt32() > 0)
                 {
                     funsystem.QS_Device_Close(Status);
@@ -394,7 +412,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                 // successful lookup.
                 if (isok)
                 {
-                    DialogResult = DialogResult.OK;
+                    RunOnUi(delegate { DialogResult = DialogResult.OK; });
                 }
             }
         }
