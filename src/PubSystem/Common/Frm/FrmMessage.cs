@@ -90,7 +90,7 @@ namespace Com.Obvivio.PubSystem.Common.Frm
             this.panelEx3.StyleMouseOver.LineAlignment = StringAlignment.Center;
             this.panelEx3.StyleMouseOver.TextTrimming = StringTrimming.EllipsisCharacter;
             this.panelEx3.TabIndex = 4;
-            this.panelEx3.Visible = false;
+            this.panelEx3.Visible = true;
             // 
             // lblx2
             // 
