@@ -62,12 +62,15 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void AnEmptyOrWrongAmountOrAnEmptyPayCodeIsRefused()
+        public void AnEmptyOrWrongAmountAnEmptyPayCodeOrNoPatientIsRefused()
         {
             bool open;
             Assert.Equal("请输入金额!", TopUp("YX", "", "280000000000000002", out open));
             Assert.Equal("请输入正确的金额数字!", TopUp("YX", "5O", "280000000000000002", out open));
             Assert.Equal("请扫码付款码!", TopUp("RB", "50.00", "", out open));
+            Assert.True(open);
+            SystemUtil.patient = null;
+            Assert.Equal("尚未读卡,请先读卡后挂号", CardTests.MessageOf(() => TopUp("YH", "50.00", "280000000000000002", out open)));
             Assert.True(open);
         }
 

@@ -60,6 +60,11 @@ namespace Com.Obvivio.PubSystem.Common.Frm
                     {
                         zfxltype = "25";
                     }
+                    if (this.patient == null)
+                    {
+                        MessageBox.Show("尚未读卡,请先读卡后挂号", "挂号", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
                     // The channel comes from YS_CZZFCJ. "YX" and "YH" have their own branches, and
                     // every other value, including "RB", goes to RbPay. FrmPay_Load applies the
                     // matching control visibility.
