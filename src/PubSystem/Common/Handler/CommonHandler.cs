@@ -1544,6 +1544,10 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                 foreach (string str in lstRDT)
                 {
                     string[] strArrayRDT = str.Split('|');
+                    if (strArrayRDT.Length < 9)
+                    {
+                        continue;
+                    }
                     string jclsh = strArrayRDT[3];
                     string detailString = GetExamineReportDetailMsg(brid00, jclsh);
 
@@ -1574,18 +1578,18 @@ namespace Com.Obvivio.PubSystem.Common.Handler
 
                     com.obvivio.his.model.extdto.Yj_yw0000ExtDTO dtoYwsh = new com.obvivio.his.model.extdto.Yj_yw0000ExtDTO();
 
-                    dtoYwsh.Zlxmjc = strArrayRDT[8];
-                    dtoYwsh.Bmmc00 = GetStrArrayData(strArrayRDT, 17, 1);
-                    dtoYwsh.Kdysxm = GetStrArrayData(strArrayRDT, 16, 1);
-
                     if (strArrayORC.Length < 10)
                     {
                         continue;
                     }
-                    if (strArrayRDT.Length < 5)
+                    if (strArrayZOR.Length < 9 || strArrayPID.Length < 9)
                     {
                         continue;
                     }
+
+                    dtoYwsh.Zlxmjc = strArrayRDT[8];
+                    dtoYwsh.Bmmc00 = GetStrArrayData(strArrayRDT, 17, 1);
+                    dtoYwsh.Kdysxm = GetStrArrayData(strArrayRDT, 16, 1);
 
                     dtoYwsh.Kdrq00 = GetFormatDate(strArrayORC[9]);
                     dtoYwsh.Zxrq00 = GetFormatDate(strArrayRDT[4]);
