@@ -32,7 +32,7 @@ namespace Com.Obvivio.PubSystem.Common.Handler
             if (!GetLastInputInfo(ref vLastInputInfo))
                 return 0;
             else
-                return Environment.TickCount - (long)vLastInputInfo.dwTime;
+                return unchecked((uint)Environment.TickCount - vLastInputInfo.dwTime);
         }
     }
 }
