@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
@@ -54,6 +55,21 @@ namespace Common.Tests
                 timer.Stop();
                 Assert.NotNull(shown);
                 Assert.Null(framservice.ServiceGetMethodInfo.effectiveServerAddress);
+            }
+        }
+
+        [Fact]
+        public void AStaffMemberWithNoDepartmentDoctorTypeOrDutyIsLoggedIn()
+        {
+            OracleDataAccess.ExecuteNoneQuery("insert into BM_YGBM00 (YGBH00, ZWXM00, XKH000, DLMM00, CFJB00, MRGHLB, CZBZ00) select 1009, '刘洋', '1009', DLMM00, CFJB00, MRGHLB, CZBZ00 from BM_YGBM00 where YGBH00=1001");
+            try
+            {
+                new UserHandler().Login("1009", "123456");
+                Assert.Equal("刘洋", SystemUtil.LoginUser.UserName);
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("delete from BM_YGBM00 where YGBH00=1009");
             }
         }
 

@@ -215,7 +215,7 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                     user.UserName = Convert.ToString(row["ZWXM00"]).Trim();
                     user.Gender = Convert.ToString(row["XB0000"]).Trim();
                     user.CardNumber = Convert.ToString(row["XKH000"]).Trim();
-                    user.Department.DeptId = Convert.ToInt32(row["BMBH00"]);
+                    user.Department.DeptId = row["BMBH00"] == DBNull.Value ? 0 : Convert.ToInt32(row["BMBH00"]);
 
                     list.Add(user);
                 }
@@ -266,10 +266,10 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                     user.PinyinCode = Convert.ToString(row["PYSM00"]).Trim();
                     user.WubiCode = Convert.ToString(row["WBSM00"]).Trim();
                     // The joins are left joins, so BMBH00, YSDJ00, ZWID00 or ZWDJ00 can come back
-                    // as DBNull. Convert.ToInt32 on DBNull throws, so a staff member without a
-                    // department, doctor type or duty makes this method fail. CFJB00 and MRGHLB
-                    // must also be non-null.
-                    user.Department.DeptId = Convert.ToInt32(row["BMBH00"]);
+                    // as DBNull. Such values are read as 0, so a staff member without a
+                    // department, doctor type or duty still loads. CFJB00 and MRGHLB
+                    // must be non-null.
+                    user.Department.DeptId = row["BMBH00"] == DBNull.Value ? 0 : Convert.ToInt32(row["BMBH00"]);
                     user.Department.DeptName = Convert.ToString(row["BMMC00"]);
                     user.UserAttribute = Convert.ToString(row["YGXZ00"]).Trim();
                     user.RecipeLevel = Convert.ToInt32(row["CFJB00"]);
@@ -281,10 +281,10 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                     user.State = Convert.ToString(row["CZBZ00"]).Trim();
                     user.DoctorType.TypeId = Convert.ToString(row["YSLB00"]).Trim();
                     user.DoctorType.TypeName = Convert.ToString(row["YSLBMC"]).Trim();
-                    user.DoctorType.TypeLevel = Convert.ToInt32(row["YSDJ00"]);
-                    user.Duty.DutyId = Convert.ToInt32(row["ZWID00"]);
+                    user.DoctorType.TypeLevel = row["YSDJ00"] == DBNull.Value ? 0 : Convert.ToInt32(row["YSDJ00"]);
+                    user.Duty.DutyId = row["ZWID00"] == DBNull.Value ? 0 : Convert.ToInt32(row["ZWID00"]);
                     user.Duty.DutyName = Convert.ToString(row["ZWMC00"]).Trim();
-                    user.Duty.DutyLevel = Convert.ToInt32(row["ZWDJ00"]);
+                    user.Duty.DutyLevel = row["ZWDJ00"] == DBNull.Value ? 0 : Convert.ToInt32(row["ZWDJ00"]);
                 }
             }
             catch (Exception exp)
