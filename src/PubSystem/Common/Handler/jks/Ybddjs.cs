@@ -463,11 +463,15 @@ namespace Com.Obvivio.PubSystem.Common.Handler.jks
                                 else
                                 {//读电子凭证失败提示
                                     LogHelper.Info("易惠读卡失败");
-                                    // On a failed read the message is shown but execution falls
-                                    // through to return true, so the caller sees success without
-                                    // any settlement having been sent.
+                                    // On a failed read the message is shown and the charge is
+                                    // reported as not settled.
                                     MessageBoxX.Show(jsonReturnObjSurplus["retMsg"] + "", readcardresult.ToString(), "医保多点结算", MessageBoxIconX.Error);
+                                    return false;
                                 }
+                            }
+                            else
+                            {
+                                return false;
                             }
                         }
                     }
