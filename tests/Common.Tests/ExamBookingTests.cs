@@ -133,6 +133,7 @@ namespace Common.Tests
                 labs.Cast<Vw_jy_yw0000ExtDTO>().Select(l => l.SectionNo + " " + l.Jgmc00 + " " + l.Zlxmjc));
             Assert.True(JcjyhrjkHandler.GetJymxyyXm("H0002", "JY2026121001", "20261210001", out lines));
             Assert.Equal(new[] { "白细胞计数 6.5 10^9/L", "血红蛋白 142 g/L" }, lines.Cast<Vw_jy_jyjg00ExtDTO>().Select(l => l.Zwmc00 + " " + l.Jyjg00 + " " + l.Jgdw00));
+            SystemUtil.patient.Brzjbh = null;
             Assert.True(JcjyhrjkHandler.GetJcyyXm(out exams));
             Assert.Equal("CT2026120801 胸部CT平扫 胸部CT平扫未见异常。", string.Join(",", exams.Cast<Yj_yw0000ExtDTO>().Select(e => e.Bgdh00 + " " + e.Zlxmjc + " " + e.Yxzd00)));
             Assert.True(JcjyhrjkHandler.GetJyJcXm("1"));
@@ -146,6 +147,7 @@ namespace Common.Tests
         public void ACitedResultRecordsTheRecognitionOfTheOrdersSoItsWindowCloses()
         {
             Assert.Equal("已引用CT2026120801为本次挂号的互认结果", ExamInterfaces.Cite("CT2026120801"));
+            Assert.DoesNotContain(",}", Sent("hr/savehrjgyy"));
             Assert.Equal("本次挂号没有检查单", ExamInterfaces.Confirm());
             long[] orders = OrderTwoExams();
             ExamHandler.Execute(new ArrayList { new Yj_yw0000ExtDTO { Yjdjh0 = orders[1] } });

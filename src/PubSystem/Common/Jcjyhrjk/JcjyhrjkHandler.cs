@@ -371,8 +371,8 @@ namespace Com.Obvivio.PubSystem.Common.Jcjyhrjk {
             // This reads locally stored outside exam reports rather than calling a web service.
             // Only rows valid at both header and detail level with RECOGNITION = '1' are kept,
             // newest performed first. The ID type is matched through the mapping table
-            // WLPT_HRZJDZ; quotes are doubled for the SQL literals. The values come from
-            // SystemUtil.patient directly, not from the fallback lookup above.
+            // WLPT_HRZJDZ; quotes are doubled for the SQL literals. The values are those found
+            // above, including the fallback lookup of the ID number.
             string sql = string.Format(@"select a.ORG_CODE,
             a.ORG_NAME,
             a.REPORT_FORM_NO,
@@ -404,8 +404,8 @@ namespace Com.Obvivio.PubSystem.Common.Jcjyhrjk {
  group by a.ORG_CODE, a.ORG_NAME, a.REPORT_FORM_NO, a.EVENT_TYPE, a.EVENT_NO, a.ID_NO, a.ID_TYPE_CODE,
             a.PARTICIPANT_DTIME, a.PERFORMER_DTIME, b.RECOGNITION, a.Authenticator_Name , a.Participant_Name,a.Author_DTime ,
             a.URL, a.PDF_URL, b.EXAM_ITEM_CODE, b.EXAM_ITEM_NAME, a.IMAGE_DESCR, a.CONCLUSION order by PERFORMER_DTIME desc ",
-            (Convert.ToString(SystemUtil.patient.Brzjbh) ?? "").Replace("'", "''"),
-            (Convert.ToString(SystemUtil.patient.Brzjlx) ?? "").Replace("'", "''"));
+            (sfzjh0 ?? "").Replace("'", "''"),
+            (sfzjlx ?? "").Replace("'", "''"));
             DataTable dt = SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
             LogHelper.Info("外院检查查询语句：" + sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -519,7 +519,7 @@ namespace Com.Obvivio.PubSystem.Common.Jcjyhrjk {
 				sbParam.Append("\"yyks00\":").Append("\"").Append(Hryy00.Yyks00 + "").Append("\",");
 				sbParam.Append("\"yyys00\":").Append("\"").Append(Hryy00.Yyys00 + "").Append("\",");
 				sbParam.Append("\"yyrq00\":").Append("\"").Append(Hryy00.Yyrq00 ?? "").Append("\",");
-				sbParam.Append("\"yysj00\":").Append("\"").Append(Hryy00.Yysj00 ?? "").Append("\",");
+				sbParam.Append("\"yysj00\":").Append("\"").Append(Hryy00.Yysj00 ?? "").Append("\"");
 				sbParam.Append("}");
 			}
 			sbParam.Append("]}");
