@@ -150,7 +150,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
         {
             try
             {
-                if (this.IsActiveEvent)
+                if (this.IsActiveEvent && this.SelectedChanged != null)
                 {
                     this.SelectedChanged(sender, e);
                 }
@@ -194,7 +194,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                     // Selecting the clicked node first matters because the Show and Hide handlers
                     // act on SelectedNode, not on the mouse position.
                     treeView1.SelectedNode = curNode;				        
-				    string flag = this.GetNodeShowHideFlag(curNode);
+				    string flag = this.GetNodeShowHideFlag != null ? this.GetNodeShowHideFlag(curNode) : null;
                     if (flag == null)
                     {
                         this.tsShow.Visible = false;
@@ -229,7 +229,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             {
                 return;
             }
-            this.SetShowHideNode(curNode,"1");
+            if (this.SetShowHideNode != null) this.SetShowHideNode(curNode,"1");
         }
         /***********************************************************
 		 * 右键隐藏
@@ -241,7 +241,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
             {
                 return;
             }
-            this.SetShowHideNode(curNode, "0");
+            if (this.SetShowHideNode != null) this.SetShowHideNode(curNode, "0");
         }       
     }
    
