@@ -98,6 +98,15 @@ namespace Common.Tests
             Find<TextBox>(form, "txtKnowledgeName").Text = "内科知识要点";
             Assert.Equal("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick(), true));
             Assert.Equal(4, Convert.ToInt32(Row("select LBID00 from ZS_ZSK000 where MC0000='内科知识要点'")[0]));
+
+            SignInLoader.SignIn("1002", "123456");
+            form = new FrmSetKnowledge(document);
+            form.Show();
+            Find<RadioButton>(form, "radStudy2").PerformClick();
+            Open(Find<TreeView>(form, "trvKnowledge"), "all", "类别1", "部门201");
+            Find<TextBox>(form, "txtKnowledgeName").Text = "外科知识要点";
+            Assert.NotEqual("保存成功！", CardTests.MessageOf(() => Find<Button>(form, "btnSave").PerformClick(), true));
+            Assert.True(form.Visible);
         }
 
         /// <summary>

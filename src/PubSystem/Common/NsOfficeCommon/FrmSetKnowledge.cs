@@ -36,6 +36,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
         String saveType = "";
         private int mbgs00 = 0;
         private Nullable<int> zsklb0;
+        private bool knowledgeSaved = false;
         public FrmSetKnowledge()
         {
             InitializeComponent();
@@ -127,6 +128,10 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                 return;
             }
             SaveKnowledge();
+            if (!knowledgeSaved)
+            {
+                return;
+            }
             MessageBox.Show("保存成功！");
             this.Close();
         }
@@ -181,6 +186,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
         }
         private void SaveKnowledge()
         {
+            knowledgeSaved = false;
             try
             {
                 Ys_zsk000ExtDTO knowledgeDto = new Ys_zsk000ExtDTO();
@@ -210,6 +216,7 @@ namespace Com.Obvivio.PubSystem.Common.NsOfficeCommon
                 knowledgeDto.Pysm00 = Chinese.GetPYSM(txtKnowledgeName.Text);
                 knowledgeDto.Zsnr00 = context;
                 knowledgeHandler.SaveKnowledge(knowledgeDto);
+                knowledgeSaved = true;
             }
             catch (Exception ex)
             {
