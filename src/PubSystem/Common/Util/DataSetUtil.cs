@@ -60,7 +60,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
                                 if (dt.Rows[i][j] != DBNull.Value)
                                 {
                                     obj = dt.Rows[i][j];
-                                    //数字型特殊处理，其他类型按字符串赋值
+                                    //数字型特殊处理，字符串类型按字符串赋值，其他类型按属性类型转换
                                     if (pi.PropertyType.Name.Equals("Int64") || pi.PropertyType.FullName.Contains("Int64"))
                                     {
                                         // An empty-text value leaves an integer property at its
@@ -87,10 +87,22 @@ namespace Com.Obvivio.PubSystem.Common.Util
                                     }
                                     else
                                     {
-                                        // Every other property type, including DateTime, gets the
-                                        // value's string form. That assignment fails unless the
-                                        // property is string or object.
-                                        pi.SetValue(t, Convert.ToString(obj), null);
+                                        // String and object properties get the value's string form;
+                                        // other property types, including DateTime, get the value
+                                        // converted to the property's type.
+                                        Type targetType = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
+                                        if (targetType == typeof(string) || targetType == typeof(object))
+                                        {
+                                            pi.SetValue(t, Convert.ToString(obj), null);
+                                        }
+                                        else if (targetType.IsInstanceOfType(obj))
+                                        {
+                                            pi.SetValue(t, obj, null);
+                                        }
+                                        else
+                                        {
+                                            pi.SetValue(t, Convert.ChangeType(obj, targetType), null);
+                                        }
                                     }
                                 }
                                 else//数据库值为空赋值为空或默认值
