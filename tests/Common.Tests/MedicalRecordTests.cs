@@ -145,6 +145,7 @@ namespace Common.Tests
                     SystemUtil.ftpInfo.Ftpdkh = port;
                 }
                 Assert.Equal("保存未完成", entry.lblResult.Text);
+                File.AppendAllText(Application.StartupPath + SystemUtil.secondPath + "/Templet/EmrSaveErrorFile.txt", "7002.tmp;1\n");
                 string working = new MedicalRecordSaveError().GetSaveErrorFileList().Single(e => e.Wsid00 == "7001").LocalFileName;
                 Assert.StartsWith("该病历在最后一次时间“" + DateTime.Now.ToString("yyyy-MM-dd"), CardTests.MessageOf(() => Click(entry, "门诊提取"), true));
                 Assert.EndsWith(working + "（" + new FileInfo(form.txtFile.Text).Length + " 字节，与所选文件相同）", entry.lblResult.Text);

@@ -48,8 +48,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
                     string fileInfoStr = sr.ReadLine();
                     while (fileInfoStr != null)
                     {
-                        // A line with fewer than six fields makes the index below throw, and the
-                        // whole read fails; a field containing ';' shifts every later field.
+                        // A line with fewer than six fields is skipped; a field containing ';'
+                        // shifts every later field.
+                        if (fileInfoStr.Split(';').Length < 6)
+                        {
+                            fileInfoStr = sr.ReadLine();
+                            continue;
+                        }
                         string[] strArray = fileInfoStr.Split(';');                        
                         SaveErrorFileInfoEntity FileInfo = new SaveErrorFileInfoEntity();                        
                         FileInfo.LocalFileName = strArray[0];                        
