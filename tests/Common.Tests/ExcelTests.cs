@@ -53,7 +53,7 @@ namespace Common.Tests
                     form.ExportNpoi(ext);
                     string[][] rows = Written("医嘱*" + ext);
                     Assert.Equal(new[] { "单号", "医嘱", "状态" }, rows[0]);
-                    Assert.Equal(new[] { "项目", "数量", "金额" }, rows[1].Skip(1).Take(3));
+                    Assert.Equal(new[] { "项目", "数量", "金额" }, rows[1]);
                     Assert.Equal(new[] { "8003", "血常规3", "3", "60", "0" }, rows[4]);
                     Assert.Equal(5, rows.Length);
                 }

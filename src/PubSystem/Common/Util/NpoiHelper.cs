@@ -198,6 +198,11 @@ namespace Com.Obvivio.PubSystem.Common.Util
                                     colIndex = colIndex + colSpan - 1;
                                 }
                             }
+                            else if (rowSpan > 1 && rowIndex > 0)
+                            {
+                                //已在首行合并,仅保持列位置
+                                colIndex = colIndex + colSpan - 1;
+                            }
                             else if (rowSpan > 1 && rowIndex < 2)
                             {
                                 //设置第一行
@@ -346,11 +351,11 @@ namespace Com.Obvivio.PubSystem.Common.Util
             string[] headers = newHeaders.Split(new char[] { '@' });
 
             int  rows = 0;
-            // ';' is not split here, so the last unit of one sheet and the first of the next are
-            // counted as a single string, together with their spaces.
+            // ';' is split as well, so the last unit of one sheet and the first of the next are
+            // counted separately.
             if (headers.Length <= 1)
             {
-                 headers = newHeaders.Split(new char[] { '#' });
+                 headers = newHeaders.Split(new char[] { '#', ';' });
             }
             foreach (string unitCols in headers)
             {
