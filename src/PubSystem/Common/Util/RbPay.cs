@@ -185,7 +185,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
                                 // On any code other than SUCCESS the order is reversed, then
                                 // refunded, then the refund is queried, in that order. None of
                                 // their boolean results are checked here.
-                                sfcgcz = true;
+                                sfcgcz = false;
                                 getreverseOrder(copyhospital_id, copybiz_id);
                                 // biz_id goes in as trade_no, the order serial as his_id and the
                                 // cashier as an empty string. The empty cashier still appears in
