@@ -76,6 +76,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
                 {
                     connection.Close();
                     connection.Dispose();
+                    connection = null;
                     
                 }
             }
@@ -173,8 +174,8 @@ namespace Com.Obvivio.PubSystem.Common.Util
         /// <returns></returns>
         public static DataSet ExecuteDataSet(String queryString)
         {
-            // Unlike the Pace variant, this never builds the connection string. OpenConnection
-            // must have run first, or command is null here.
+            // When no connection is held, GetConnection opens one and rebuilds the command.
+            GetConnection();
             command.CommandText=queryString;
             command.CommandType = CommandType.Text;
             // Clears parameters left on the shared command by earlier use.
