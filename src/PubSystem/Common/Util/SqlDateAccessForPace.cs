@@ -77,7 +77,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
                 {
                     connection.Close();
                     connection.Dispose();
-                    
+                    connection = null;
                 }
             }
             catch (Exception ex)
@@ -164,13 +164,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
         /// <returns></returns>
         public static DataSet ExecuteDataSet(String queryString)
         {
-            // This only fills the connection string. connection and command must already exist
-            // from OpenConnection or GetConnection, or the next line throws
-            // NullReferenceException.
+            // This fills the connection string. GetConnection then opens the shared connection
+            // and command when no connection is held.
             if (string.IsNullOrEmpty(connectionString))
             {
                 GetConnectionString();
             }
+            GetConnection();
             command.CommandText = queryString;
             command.CommandType = CommandType.Text;
             // Clears parameters left on the shared command by earlier use.
