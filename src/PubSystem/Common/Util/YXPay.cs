@@ -64,13 +64,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
                 }
 
                 // Convert.ToString turns a missing key into an empty string. That deserializes to
-                // a null dto1, and reading dto1.PZXZT00 then throws.
+                // a null dto1, which is treated as a failure below.
                 string reslut_xml = Convert.ToString(htable["SP_SF_Payment_HisRequest"]);
                 LogHelper.Info("SP_SF_PAYMENT_HISREQUEST诊间充值存储过程返回值" + reslut_xml);
                 SP_SF_Payment_HisRequestDTO dto1 = JsonConvert.DeserializeObject<SP_SF_Payment_HisRequestDTO>(reslut_xml.ToString());
-                // Only the exact status "0" stops here. Any other value, including null, goes on
-                // to the channel call.
-                if (dto1.PZXZT00 == "0")
+                // A missing reply or the exact status "0" stops here. Any other status, including
+                // null, goes on to the channel call.
+                if (dto1 == null || dto1.PZXZT00 == "0")
                 {
                     LogHelper.Info("SP_SF_PAYMENT_HISREQUEST存储过程返回失败！");
                     return "";
@@ -129,8 +129,8 @@ namespace Com.Obvivio.PubSystem.Common.Util
                 throw e;
             }
             // Returns the return procedure's status string. An empty string means the flow stopped
-            // before reaching that procedure.
-            return vo.PZXZT00;
+            // before reaching that procedure or that procedure gave no result.
+            return vo == null ? "" : vo.PZXZT00;
         }
 
         #region  存储过程
@@ -173,7 +173,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
             {
                 // A null service result likewise yields an empty table. The caller then reads
                 // "GetSP_SF_Payment_HisReturn", finds nothing, gets an empty string, and the
-                // deserialized null object makes its final read throw.
+                // deserialized null object makes it return an empty string.
                 Hashtable htable = new Hashtable();
                 Hashtable inTable = new Hashtable();
                 inTable.Add("PDDLSH0", PDDLSH0);

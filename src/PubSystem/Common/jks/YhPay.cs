@@ -58,10 +58,10 @@ namespace Com.Obvivio.PubSystem.Common.jks
             SP_SF_Payment_HisRequestDTO sP_SF_Payment_HisRequestDTO = JsonConvert.DeserializeObject<SP_SF_Payment_HisRequestDTO>
                 (outCursor1.ToString());
             //判断是否成功
-            if (sP_SF_Payment_HisRequestDTO.PZXZT00 == "0")
+            if (sP_SF_Payment_HisRequestDTO == null || sP_SF_Payment_HisRequestDTO.PZXZT00 == "0")
             {
                 LogHelper.Info("SP_SF_PAYMENT_HISREQUEST存储过程返回失败");
-                MessageBox.Show(sP_SF_Payment_HisRequestDTO.PERRMSG,"SP_SF_PAYMENT_HISREQUEST返回失败",
+                MessageBox.Show(sP_SF_Payment_HisRequestDTO == null ? "" : sP_SF_Payment_HisRequestDTO.PERRMSG,"SP_SF_PAYMENT_HISREQUEST返回失败",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
