@@ -366,7 +366,7 @@ namespace Com.Obvivio.PubSystem.Common.jks
             {
                 if (open != "Y") return;
 
-                String fid = "PS10004	";
+                String fid = "PS10004";
                 StringBuilder sb = new StringBuilder();
                 String head = GetHead(fid);
                 sb.Append("<ESBEntry>");
