@@ -40,7 +40,7 @@ namespace Com.Obvivio.PubSystem.Common.jks
                     dgrRow.Cells[colXg.Name].Value = "修改";
                     dgrRow.Cells[coldy.Name].Value = "回执单打印";
                 // ScheduleDate and ScheduleTimeDetail go into hidden columns. The receipt print
-                // reads them back later, so they must be filled for that row.
+                // reads them back later; one that is missing prints as empty.
                 if (n.SelectSingleNode("ScheduleDate") != null)
                 {
                     dgrRow.Cells[ScheduleDate.Name].Value =
@@ -110,9 +110,9 @@ namespace Com.Obvivio.PubSystem.Common.jks
                 dr2["NL0000"] = Convert.ToString(dt.Rows[0]["nl0000"]);
                 dr2["BRBLH0"] = Convert.ToString(dt.Rows[0]["brblh0"]);
                 // Joins the hidden date and time cells with one space. If either cell was never
-                // filled, Value is null and ToString throws.
-                dr2["YJSJ00"] = dataGridViewX1.CurrentRow.Cells[ScheduleDate.Name].Value.ToString().Trim() + " "
-                    + dataGridViewX1.CurrentRow.Cells[ScheduleTimeDetail.Name].Value.ToString().Trim();
+                // filled, Value is null and that part is empty.
+                dr2["YJSJ00"] = Convert.ToString(dataGridViewX1.CurrentRow.Cells[ScheduleDate.Name].Value).Trim() + " "
+                    + Convert.ToString(dataGridViewX1.CurrentRow.Cells[ScheduleTimeDetail.Name].Value).Trim();
                 dr2["ZLXMJC"] = Convert.ToString(dt.Rows[0]["zlxmjc"]);
                 // Records the print time, not the booking time.
                 dr2["YYSJ00"] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
