@@ -76,6 +76,7 @@ namespace Common.Tests
         {
             long[] orders = OrderTwoExams();
             Assert.True(MtywJk.Init());
+            Assert.NotNull(System.Xml.Linq.XElement.Parse(MtywJk.userToken).Element("Token"));
             string listed = ExamInterfaces.Orders();
             Assert.Contains(orders[0] + " 胸部CT平扫", listed);
             Assert.Contains(orders[1] + " 腹部彩超", listed);

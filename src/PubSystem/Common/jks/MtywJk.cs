@@ -68,12 +68,13 @@ namespace Com.Obvivio.PubSystem.Common.jks
                     // userToken is built once here and reused by every later call until Init runs
                     // again. Its timestamp is UTC milliseconds from getUnix, not the seconds value
                     // from GetTimeStamp.
-                    string userToken0 = GetMd5HashX2(userUID + getUnix() + StringToUnicode("YOUR_SECRET_KEY"));
+                    long unix = getUnix();
+                    string userToken0 = GetMd5HashX2(userUID + unix + StringToUnicode("YOUR_SECRET_KEY"));
                     StringBuilder json = new StringBuilder();
                     json.Append("<UserToken>");
-                    json.Append("<Timestamp>").Append(getUnix()).Append("<Timestamp>");
-                    json.Append("<Token>").Append(userToken0).Append("<Token>");
-                    json.Append("<UserToken>");
+                    json.Append("<Timestamp>").Append(unix).Append("</Timestamp>");
+                    json.Append("<Token>").Append(userToken0).Append("</Token>");
+                    json.Append("</UserToken>");
                     userToken = json.ToString();
                     // The check on open comes after the fields and token are loaded, so the static
                     // values are refreshed even when the interface is disabled.
@@ -381,9 +382,9 @@ namespace Com.Obvivio.PubSystem.Common.jks
         {
             try
             {
-                // Only the exact value "N" stops here. Any other value proceeds, provided web has
-                // been created.
-                if (open == "N")
+                // Any value other than "Y" stops here, so web is only used after a successful
+                // Init.
+                if (open != "Y")
                 {
                     return;
                 }
@@ -520,7 +521,7 @@ namespace Com.Obvivio.PubSystem.Common.jks
         {
             try
             {
-                if (open == "N")
+                if (open != "Y")
                 {
                     return;
                 }
