@@ -104,6 +104,10 @@ namespace Com.Obvivio.PubSystem.Common.sqlite
             {
                 sq.Append(whereSb);
             }
+            else
+            {
+                return 0;
+            }
             return SqliteDriverManage.ExecuteNoneQuery(sq.ToString(), sqliteParameter.ToArray());
         }
     }
