@@ -328,7 +328,7 @@ namespace Com.Obvivio.PubSystem.ObservationInput
             if (SystemUtil.GetSystemParameter("YS_SFXMKQYY") == "Y")
             {
                 //判断如果小于6岁或者是月年,屏蔽院前项目
-                if ((patient.Brnl00.Contains("岁") && Convert.ToInt32(patient.Brnl00.Replace("岁", "")) < 6) || patient.Brnl00.Contains("月"))
+                if ((patient.Brnl00.Contains("岁") && Convert.ToInt32(patient.Brnl00.Substring(0, patient.Brnl00.IndexOf("岁"))) < 6) || (!patient.Brnl00.Contains("岁") && patient.Brnl00.Contains("月")))
                 {
                     sb.Append(" and A.SFYEXM <> '1'");
                 }

@@ -907,7 +907,7 @@ namespace Com.Obvivio.PubSystem.Common.Handler
                     // picks the child item.
                     if(PCDZLXMID.Contains(","))
                     {
-                        if (SystemUtil.patient.Brnl00.Contains("岁") && Convert.ToInt32(SystemUtil.patient.Brnl00.Replace("岁", "")) >= 6)
+                        if (SystemUtil.patient.Brnl00.Contains("岁") && Convert.ToInt32(SystemUtil.patient.Brnl00.Substring(0, SystemUtil.patient.Brnl00.IndexOf("岁"))) >= 6)
                         {
                             PCDZLXMID = PCDZLXMID.Split(',')[0];
                         }
