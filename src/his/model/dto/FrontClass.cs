@@ -15,6 +15,8 @@ namespace com.obvivio.his.model.dto
         private ArrayList dataList = null;
         private com.obvivio.his.model.common.OutPutData outputData = null;
         private ArrayList fieldValueList = null;
+        private string fieldValueListName = null;
+        private ArrayList fieldValueListSource = null;
 
         public com.obvivio.his.model.common.OutPutData OutputData
         {
@@ -43,16 +45,17 @@ namespace com.obvivio.his.model.dto
         //根据字段名称获取其值的集合
         public ArrayList GetArrayListByFieldName(string fieldName)
         {
-            // The first non-empty result is cached and returned for any later fieldName, so a call
-            // for a different field gets the earlier field's values; an empty cache is rebuilt.
-            if (fieldValueList != null && fieldValueList.Count > 0)
+            // A non-empty result is cached and returned again only for the same fieldName and
+            // dataList; otherwise the list is rebuilt.
+            if (fieldValueList != null && fieldValueList.Count > 0 && fieldName == fieldValueListName && dataList == fieldValueListSource)
                 return fieldValueList;
             else if ("".Equals(fieldName) || enfieldname == null || enfieldname.Length <= 0 || dataList == null || dataList.Count <= 0)
                 return null;
             else
             {
-                if (fieldValueList == null)
-                    fieldValueList = new ArrayList();
+                fieldValueList = new ArrayList();
+                fieldValueListName = fieldName;
+                fieldValueListSource = dataList;
                 // Null fieldName passes the guard and reaches the lookup.
                 string fieldValue = "";
                 foreach (object obj in dataList)
