@@ -822,7 +822,11 @@ namespace com.obvivio.his.model.dto
                 RsData rsData = (RsData)data[0];
                 string[] enFieldNames = rsData.getEnFieldName();
                 System.Collections.ArrayList values = rsData.getDataList();
-                // The first result set is expected to hold at least one row, because row 0 is read
+                if ((values == null) || (values.Count <= 0))
+                {
+                    return null;
+                }
+                // A first result set with no rows gives null; otherwise row 0 is read
                 // directly. Each row is cast to a string array that lines up with the field names
                 // of that set.
                 result = FieldnamesAndValuesToPatientDTO(enFieldNames, (string[])values[0]);
