@@ -111,7 +111,7 @@ namespace Com.Obvivio.PubSystem.Start
         public bool Add(Hashtable drug)
         {
             drug["SF_ZF00"] = SystemUtil.sf_zf00;
-            drug["CSL000"] = ReadDose(out decimal dose) ? (object)dose : drug["ZJJL2J"];
+            drug["CSL000"] = ReadDose(out decimal dose) ? dose : drug["ZJJL2J"];
             Drugs.Add(drug);
             lvDrugs.Items.Add(new ListViewItem(Array.ConvertAll(new[] { drug["YPMC00"], drug["YPGG00"], drug["FYDJ00"], drug["MZFYDW"], drug["YKKCSL"], drug["ZFBL00"],
                 "1".Equals(drug["SF_ZF00"]) ? "是" : "否", drug["CSL000"] + Convert.ToString(drug["JLDW00"]) }, Convert.ToString)));

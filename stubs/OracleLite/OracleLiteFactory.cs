@@ -177,7 +177,7 @@ namespace OracleLite
         private static object BindValue(object v)
         {
             if (v == null || v is DBNull || (v is string s && s.Length == 0)) return DBNull.Value;
-            if (v is DateTime d) return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            if (v is DateTime d) return d.ToString(OracleLiteFunctions.DateFormat, CultureInfo.InvariantCulture);
             if (v is decimal m) return decimal.Truncate(m) == m && Math.Abs(m) < long.MaxValue ? (object)(long)m : (double)m;
             if (v is char[] chars) return new string(chars);
             if (v is bool b) return b ? 1L : 0L;
