@@ -328,10 +328,8 @@ namespace Com.Obvivio.PubSystem.Common.Util
             copybiz_id = dtoAll.biz_id;
             copykey = xmlsign.InnerText.ToString();
 
-            string ss = JsonConvert.SerializeObject(dtoAll);
-
             // This serialized form is what getActionXML wraps and what gets posted.
-            string xxxdto = XmlUtil.Serializer(typeof(request), dtoAll);
+            string orderXml = XmlUtil.Serializer(typeof(request), dtoAll);
 
             // PFHDDBW keeps the order XML as the procedure returned it, without the sign computed
             // here. PJKQQBW is the request that was sent to the procedure.
@@ -339,7 +337,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
             PJKQQBW = sbXML.ToString();
             PFHDDBW = dto.PQQDDBW;
 
-            return xxxdto;
+            return orderXml;
         }
 
         /// <summary>
