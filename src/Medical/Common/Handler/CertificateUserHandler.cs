@@ -716,8 +716,7 @@ namespace Medical.Common.Handler
                 {//清空之前的CA登录记录
                     SystemUtil.calogn = false;
                 }
-                string ss = "SOF_ExportUserCert";
-                string retstr1 = CALibrary.XTXInvoke(ss, frm.infoUniqueID).ToString();
+                string retstr1 = CALibrary.XTXInvoke("SOF_ExportUserCert", frm.infoUniqueID).ToString();
 
                 string info = bjca.GetCertificateExtInfo(retstr1, "1.2.156.112562.2.1.1.1");
                 // If the certificate on the key is not bound to this user, the cache is dropped.
@@ -774,8 +773,7 @@ namespace Medical.Common.Handler
                     return false;
                 }
 
-                string ss2 = "SOF_ExportUserCert";
-                string retstr = CALibrary.XTXInvoke(ss2, uniqueID).ToString();
+                string retstr = CALibrary.XTXInvoke("SOF_ExportUserCert", uniqueID).ToString();
 
                 // The certificate is read again after the dialog because the user may have picked
                 // a different key there. It must still match the bound user.
@@ -797,24 +795,21 @@ namespace Medical.Common.Handler
                 string signData = bjca.SignData(random);
                 string serverCert = bjca.GetServerCertificate();
 
-                string bb = "SOF_VerifySignedData";
                 // The client checks the server's signature over the challenge using the server
                 // certificate. This happens before the PIN is sent to the key.
-                object verifyByServer = CALibrary.XTXInvoke(bb, serverCert, random, signData);
+                object verifyByServer = CALibrary.XTXInvoke("SOF_VerifySignedData", serverCert, random, signData);
                 if (!Convert.ToBoolean(verifyByServer))
                 {
                     MessageBox.Show("客户端验证服务器签名失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
 
-                string ss1 = "SOF_Login";
                 // SOF_Login opens the key with the PIN. Only after it succeeds can the key sign
                 // the challenge.
-                object isLogined = CALibrary.XTXInvoke(ss1, uniqueID, pwd);
+                object isLogined = CALibrary.XTXInvoke("SOF_Login", uniqueID, pwd);
                 if (Convert.ToBoolean(isLogined))
                 {
-                    string aa = "SOF_SignData";
-                    string retStr = CALibrary.XTXInvoke(aa, uniqueID, random).ToString();
+                    string retStr = CALibrary.XTXInvoke("SOF_SignData", uniqueID, random).ToString();
                     // The server verifies the key's signature against the user certificate
                     // exported above (retstr). Zero means the signature is valid.
                     int iret = bjca.VerifySignedData(retstr, random, retStr);
@@ -858,10 +853,9 @@ namespace Medical.Common.Handler
                 }
                 else
                 {
-                    string strData = "SOF_GetRetryCount";
                     // The retry count separates a locked key (0) and a failed query (negative)
                     // from a plain wrong password (positive).
-                    int retryCount = Convert.ToInt32(CALibrary.XTXInvoke(strData, uniqueID));
+                    int retryCount = Convert.ToInt32(CALibrary.XTXInvoke("SOF_GetRetryCount", uniqueID));
                     if (retryCount == 0)
                     {
                         MessageBox.Show("您的证书已经锁死，请到相关部门进行解锁.",

@@ -136,11 +136,8 @@ namespace Com.Obvivio.PubSystem.Common.Handler
         /// </summary>
         public static  string Getdigest(string data,string timestamp)
         {
-            string digest = "";
             string datastr = Convert.ToBase64String(Encoding.UTF8.GetBytes(data));
-            string sss = appid + datastr + timestamp + appsecret;
-            digest = Sha256Hex((appid + datastr + timestamp + appsecret), Encoding.UTF8);
-            return digest;
+            return Sha256Hex(appid + datastr + timestamp + appsecret, Encoding.UTF8);
         }
 
 
