@@ -141,6 +141,20 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void TheOperationPickerQueriesTheViewItIsGivenAndHandsBackTheRowChosenAfterASort()
+        {
+            using (FrmOperation_Category frm = Open(new FrmOperation_Category("fqj", "VW_YS_CM3000_MZDZBL")))
+            {
+                Assert.Equal(new[] { "51.2300", "47.0100" }, Codes(frm, "ColCM3000_"));
+                DataGridView grid = Find<DataGridView>(frm, "dataGridViewX1");
+                grid.Sort(grid.Columns["ColCM3000_"], ListSortDirection.Ascending);
+                grid.CurrentCell = grid[0, 0];
+                Find<Button>(frm, "btn_Ok").PerformClick();
+                Assert.Equal("47.0100", frm.returnInfo.Ssm000);
+            }
+        }
+
+        [Fact]
         public void AnOperationNotDoneOrWithoutGradeIsRefusedAndCancelReturnsNothing()
         {
             using (FrmOperation_Category frm = Open(new FrmOperation_Category("zzz")))

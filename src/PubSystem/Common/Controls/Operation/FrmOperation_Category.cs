@@ -62,7 +62,7 @@ namespace Com.Obvivio.PubSystem.Common.Controls.Operation
         {
             InitializeComponent();
             _textValue = txtValue;
-            strTableName = "VW_ZS_BASCM3_ZYDZBL";
+            strTableName = viewName;
             Init();
         }
         private void Init()
@@ -172,9 +172,8 @@ namespace Com.Obvivio.PubSystem.Common.Controls.Operation
             if (dataGridViewX1.Rows.Count == 0) { MessageBox.Show("请选择！", "国际病例标准分类码", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }
             else
             {
-                // The grid row index is used as the DataTable row index. These match only while
-                // the grid shows rows in table order.
-                DataRow dr = ((DataTable)dataGridViewX1.DataSource).Rows[dataGridViewX1.CurrentRow.Index];
+                // The row is read through the grid row's bound item, so it stays the chosen one after a sort.
+                DataRow dr = ((DataRowView)dataGridViewX1.CurrentRow.DataBoundItem).Row;
 
                 // Any parameter value other than "N", including null, requires a grade before a
                 // procedure can be chosen. The grade check runs before the offered check.
