@@ -58,6 +58,20 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void APollThatCannotReachTheServerStopsAndIsShown()
+        {
+            using (SqliteServerForm form = new SqliteServerForm())
+            {
+                form.Show();
+                ((Button)form.Controls.Find("btnReflesh", true)[0]).PerformClick();
+                HisFixture.WriteIni("0", HisFixture.DeadUrl);
+                Assert.NotNull(CardTests.MessageOf(() => typeof(SqliteServerForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
+                Assert.Equal("服务器更新失败！", form.Controls.Find("lblmessage", true)[0].Text);
+                Assert.False(((Timer)typeof(SqliteServerForm).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled);
+            }
+        }
+
+        [Fact]
         public void TheClientDownloadsANewVersionAndAFailedDownloadIsNoSuccess()
         {
             string version = Rebuild();

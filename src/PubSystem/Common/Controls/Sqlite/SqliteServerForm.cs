@@ -181,16 +181,25 @@ namespace Com.Obvivio.PubSystem.Common.Controls.Sqlite
 
         /// <summary>
         /// Runs every 90 s (Interval 0x15f90 = 90000 ms) and keeps polling while the value equals
-        /// the one read before the request.
+        /// the one read before the request. A failed poll stops the timer and is shown.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            SqliteDownLoadManage manage = SqliteDownLoadManage.getInstance();
-            this.newSqliteVer = manage.getMaxBbh000();
-            if (!this.oldSqliteVer.Equals(this.newSqliteVer))
+            try
+            {
+                SqliteDownLoadManage manage = SqliteDownLoadManage.getInstance();
+                this.newSqliteVer = manage.getMaxBbh000();
+                if (!this.oldSqliteVer.Equals(this.newSqliteVer))
+                {
+                    this.timer1.Enabled = false;
+                    this.lblmessage.Text = "服务器更新成功！";
+                }
+            }
+            catch (Exception exception)
             {
                 this.timer1.Enabled = false;
-                this.lblmessage.Text = "服务器更新成功！";
+                this.lblmessage.Text = "服务器更新失败！";
+                Com.Obvivio.PubSystem.Common.Exceptions.MessageBoxX.Show(exception.Message, exception.StackTrace, "更新失败", MessageBoxIconX.Error);
             }
         }
     }
