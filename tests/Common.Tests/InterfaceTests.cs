@@ -169,6 +169,9 @@ namespace Common.Tests
             bool charged = true;
             Assert.Equal(new[] { "医保前置机未连接" }, Windows(() => charged = Ybddjs.Charge("1001", "101", "GH20261214001")));
             Assert.False(charged);
+            SystemUtil.SystemParameters["YS_YHJSSFCYJB"] = "Y";
+            Assert.Equal(new[] { "多点结算失败！" }, Windows(() => charged = Ybddjs.Charge("1001", "101", "GH20261214001")));
+            Assert.False(charged);
             Assert.Equal(new[] { "诊间建档出现异常：未检测到医保卡" }, Windows(Ybddjs.Zjjd));
             File.WriteAllText(CardFile, "type=sscard\nid=110101198003150016\nname=张三\nsex=男\nbirth=19800315\ncardno=S0001\n");
             Assert.Equal(new[] { "诊间建档成功！姓名：张三，卡号:S0001" }, Windows(Ybddjs.Zjjd));

@@ -352,11 +352,16 @@ namespace Com.Obvivio.PubSystem.Common.Handler.jks
                         int result = sicTrans(indata, outdata);
 
                         // outdata is always a fresh StringBuilder here, so this check is always
-                        // true; the response is only inspected when YS_YHJSSFCYJBBW is Y,
-                        // otherwise any sicTrans result counts as success.
+                        // true; a non-zero return is a failed settlement, and the response is
+                        // inspected as well when YS_YHJSSFCYJBBW is Y.
                         if (outdata != null)
                         {
                             LogHelper.Info("门诊收费接口[门诊收费接口]返回：" + outdata.ToString());
+                            if (result != 0)
+                            {
+                                MessageBoxX.Show("多点结算失败！", outdata.ToString(), "医保多点结算", MessageBoxIconX.Error);
+                                return false;
+                            }
 
                             if (SystemUtil.GetSystemParameter("YS_YHJSSFCYJBBW", "N") == "Y")
                             {
