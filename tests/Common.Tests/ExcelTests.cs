@@ -69,8 +69,10 @@ namespace Common.Tests
             Assert.Equal(new[] { "张三", "男", "北京市", "腰部", "6", "左下肢" }, new[] { pain[2][0], pain[2][1], pain[2][3], pain[2][6], pain[2][14], pain[2][15] });
         }
 
-        [Fact]
-        public void TheExcelExportGoesToTheFolderResidentIniNamesUnlessThereAreNoRows()
+        /// <summary>
+        /// A timer that answers each save dialog with its proposed name.
+        /// </summary>
+        private static Timer SaveDialogAnswerer()
         {
             Timer save = new Timer { Interval = 200 };
             save.Tick += (s, e) =>
@@ -81,6 +83,13 @@ namespace Common.Tests
                 }
             };
             save.Start();
+            return save;
+        }
+
+        [Fact]
+        public void TheExcelExportGoesToTheFolderResidentIniNamesUnlessThereAreNoRows()
+        {
+            Timer save = SaveDialogAnswerer();
             Array.ForEach(Directory.GetFiles(Export), File.Delete);
             PatientSelector.SelectByPatient(5002);
             using (FrmExcelExport form = new FrmExcelExport())
@@ -100,6 +109,31 @@ namespace Common.Tests
                 Assert.Equal("没有医嘱，未导出", form.lblResult.Text);
             }
             save.Stop();
+        }
+
+        [Fact]
+        public void TheEventReportListsTheFindingsFlaggedOneAsTheBasis()
+        {
+            Timer save = SaveDialogAnswerer();
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ExcelTemplate"));
+            File.Copy(Path.Combine(HisFixture.Home, "ExcelTemplate", "心脑血管事件报告标准模板.xlsx"), Path.Combine(Application.StartupPath, "ExcelTemplate", "心脑血管事件报告标准模板.xlsx"), true);
+            OracleDataAccess.ExecuteNoneQuery("update YS_XNXGBG set XDT000='0,V1,V2' where BRID00=5001");
+            try
+            {
+                PatientSelector.SelectByPatient(5001);
+                using (FrmExcelExport form = new FrmExcelExport())
+                {
+                    form.Show();
+                    form.Controls.OfType<Button>().Single(b => b.Text == "心脑血管事件报告").PerformClick();
+                    Assert.Equal("已导出心脑血管事件报告", form.lblResult.Text);
+                }
+                Assert.Contains("临床症状体征，生化标志物", Written("心脑血管事件报告*.xls")[2]);
+            }
+            finally
+            {
+                save.Stop();
+                OracleDataAccess.ExecuteNoneQuery("update YS_XNXGBG set XDT000='1,ST段抬高' where BRID00=5001");
+            }
         }
 
         [Fact]

@@ -186,7 +186,7 @@ namespace Com.Obvivio.PubSystem.Common.Util {
 
         /// <summary>
         /// Writes column names in row 1 and the values below, then saves to filePath. isShowExcle
-        /// only controls whether the window is visible. The Excel instance is not closed here.
+        /// controls whether the window is visible; a hidden Excel is quit after the save.
         /// </summary>
         public static bool DataTableToExcel(String filePath,System.Data.DataTable dataTable,bool isShowExcle)
         {
@@ -227,12 +227,17 @@ namespace Com.Obvivio.PubSystem.Common.Util {
             // Data occupies rows 2 to rowNumber+1, under the header row. For 3 rows that is rows
             // 2–4.
             Microsoft.Office.Interop.Excel.Range range = excelWorksheet.get_Range(excel.Cells[2,1],excel.Cells[rowNumber+1,columnNumber]);
-            range.Value2 = objData;
-            // Text format is applied after the values are written, so it does not change how Excel
-            // already parsed them.
+            // Text format is applied before the values are written, so codes such as "007" keep
+            // their leading zeros.
             range.NumberFormatLocal = "@";
+            range.Value2 = objData;
                         
             excelWorksheet.SaveAs(filePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);  
+            // A hidden Excel is quit once the file is saved; a shown one stays open for the user.
+            if (!isShowExcle)
+            {
+                excel.Quit();
+            }
             return true;
         }
 
@@ -354,49 +359,49 @@ namespace Com.Obvivio.PubSystem.Common.Util {
 
                     //ZhengCi_JieGuo 症次结果
                     string zhcijieguo="";
-                    // The check is a substring match on "1,", so "11," or "21," also count as a
-                    // hit. The same holds for each check below.
-                    if(row["LCZZTZ"].ToString().Contains("1,"))
+                    // Each field is "flag,result"; a flag of 1 lists the finding. The same holds
+                    // for each check below.
+                    if(row["LCZZTZ"].ToString().StartsWith("1,"))
                     {
                        zhcijieguo+="临床症状体征，";
                     }
-                    if(row["SHBZW0"].ToString().Contains("1,"))
+                    if(row["SHBZW0"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "生化标志物，";
                     }
-                    if(row["XDT000"].ToString().Contains("1,"))
+                    if(row["XDT000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "心电图，";
                     }
-                    if(row["XGZY00"].ToString().Contains("1,"))
+                    if(row["XGZY00"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "血管造影，";
                     }
-                    if(row["CSXDT0"].ToString().Contains("1,"))
+                    if(row["CSXDT0"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "超声心动图，";
                     }
-                    if(row["CT0000"].ToString().Contains("1,"))
+                    if(row["CT0000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "CT/CTA/SPECT，";
                     }
-                    if(row["MRI000"].ToString().Contains("1,"))
+                    if(row["MRI000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "MRI，";
                     }
-                    if(row["YC0000"].ToString().Contains("1,"))
+                    if(row["YC0000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "腰穿，";
                     }
-                    if(row["SS0000"].ToString().Contains("1,"))
+                    if(row["SS0000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "手术，";
                     }
-                    if(row["SJHBL0"].ToString().Contains("1,"))
+                    if(row["SJHBL0"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "尸检或病理，";
                     }
-                    if(row["BF0000"].ToString().Contains("1,"))
+                    if(row["BF0000"].ToString().StartsWith("1,"))
                     {
                         zhcijieguo += "补发，";
                     }
