@@ -1,9 +1,11 @@
-/* Stand-in for the Windows kernel32.dll profile API: GetPrivateProfileString reads the ini file for real. */
+/* Stand-in for the Windows kernel32.dll profile API and module handles: GetPrivateProfileString reads the ini file for real. */
 /*
  * int GetPrivateProfileString(section, key, def, ret, size, file): the value of key in [section] (names without case,
  * spaces around them trimmed; backslashes in the path are folders), else def; copied into ret (size bytes, cut to fit
  * as Windows does); gives the count of characters copied. A missing file gives def.
+ * void *GetModuleHandle(name): the handle of a module already loaded; null gives the program's own (its instance handle).
  */
+#include <dlfcn.h>
 #include <strings.h>
 #include "card.h"
 
@@ -39,4 +41,9 @@ int WINAPI GetPrivateProfileString(const char *section, const char *key, const c
     }
     copy_out(ret, (size_t)size, found);
     return (int)strlen(ret);
+}
+
+void *WINAPI GetModuleHandle(const char *name)
+{
+    return dlopen(name, RTLD_LAZY | RTLD_NOLOAD);
 }

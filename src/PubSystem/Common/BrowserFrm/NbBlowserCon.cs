@@ -67,9 +67,8 @@ namespace Com.Obvivio.PubSystem.Common.BrowserFrm
             try
             {
                 InitializeComponent();
-                // panel1 exists only after InitializeComponent, and reading Handle creates its
-                // window.
-                JallaliaBrowserSDK.BrowserInitialize(panel1.Handle);
+                // The kernel takes the application instance handle, as GetModuleHandle(null) gives it.
+                JallaliaBrowserSDK.BrowserInitialize(JallaliaBrowserSDK.GetModuleHandle(null));
             }
             catch (Exception ex)
             {
